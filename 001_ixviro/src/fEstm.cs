@@ -1,0 +1,449 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+
+using nn.cli;
+using nn.support;
+using nn.com;
+using nn.util;
+using nn.ui;
+using bn.srv;
+
+using futil;
+using nn.web;
+
+using System.IO;
+
+namespace ixviro {
+    public partial class fEstm : Form {
+        string mEstmReq = "http://stats.example/ofcwh/ofcestm/lookupestm2";
+
+        public fEstm() {
+            InitializeComponent();
+        }
+
+        int[] mWebTabs;
+        int[] mHalfTabs ;
+
+        delegate void onHandleRequst(brData data);
+
+        private void fEstm_Load(object sender, EventArgs e) {
+            DesignHelper.loadHeaderDesign(this);
+
+            // Web Reqeust Connection Time out.
+            webUtil.setHttpWait(50);
+
+            mWebTabs = new int[] {
+                tabEstm.TabPages.IndexOf(tabStoreCharge),
+                tabEstm.TabPages.IndexOf(tabSalary)
+            };
+
+            mHalfTabs = new int[] {
+                tabEstm.TabPages.IndexOf(tabPage1),
+                tabEstm.TabPages.IndexOf(tabPage2),
+            };
+
+            config.User.List.applyList(202, lOffice);
+            config.User.List.applyList(200, lGsEstm);
+            config.User.List.applyList(201, lStoreEstm);
+            config.User.List.applyList(203, lOrdList);
+
+            if (!Global.OfcCfg.Dunchon) {
+                lStoreEstm.Columns.RemoveAt(5);
+            }
+        }
+
+        private void fEstm_Shown(object sender, EventArgs e) {
+            dtStart.Value = DateTime.Now;
+            dtEnd.Value = DateTime.Now;
+
+            request(null, null);
+        }
+
+        void request() {
+            if (dtEnd.Value >= dtStart.Value)
+                request(getStart(), getEnd());
+        }
+
+        bool isWebReuestSelected() {
+            foreach (int t in mWebTabs) {
+                if (tabEstm.SelectedIndex == t) {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        bool isWebReuest(int idx) {
+            foreach (int t in mWebTabs) {
+                if (t == idx)
+                    return true;
+            }
+            return false;
+        }
+
+        string getDate(DateTime d) {
+            return string.Format("{0:yyyy-MM-dd}", d);
+        }
+
+        string getStart() {
+            return string.Format("{0:yyyy-MM-dd}", dtStart.Value);
+        }
+
+        string getEnd() {
+            return string.Format("{0:yyyy-MM-dd}", dtEnd.Value);
+        }
+
+        void request(string start, string end) {
+            bnEstm req = new bnEstm();
+
+            start = start != null ? start : getDate(DateTime.Now);
+            end = end != null ? end : getDate(DateTime.Now);
+
+            req.mStart = start;
+            req.mEnd = end;
+
+            enableRequest(false);
+
+            string url = mEstmReq
+                + "?start=" + start
+                + "&end=" + end
+                + "&" + Global.Login.getQueryString("id", "pw", true);
+
+            Thread t = new Thread(new ParameterizedThreadStart(threadReq));
+            t.Start(url);
+
+            if (isWebReuestSelected())
+                requestWeb(tabEstm.SelectedIndex);
+        }
+
+        void threadReq(object o) {
+            string url = (string)o;
+
+            string rep = webUtil.httpRequest(url);
+            if (rep != null) {
+                brEstm br = (brEstm)IoHelper.xml2Obj(rep, typeof(brEstm));
+                doHandle(br);
+            }
+            else {
+                doHandle(null);
+            }
+            
+        }
+
+        void enableRequest(bool enable) {
+            btnRefresh.Enabled = enable;
+            dtStart.Enabled = dtEnd.Enabled = enable;
+        }
+
+        void requestGs() {
+        }
+
+        void requestStore() {
+        }
+
+        public void doHandle(brData data) {
+            this.Invoke(new onHandleRequst(handleRequest), data);
+        }
+
+        enum estmType {
+            gs, store, ordList, office
+        }
+
+        ListViewItem createItem(estmType type) {
+            ListViewItem i = new ListViewItem();
+            int cnt = 9;
+            switch (type) {
+                case estmType.gs:
+                    cnt = 9;
+                    break;
+                case estmType.store:
+                    cnt = 6;
+                    break;
+                case estmType.ordList:
+                    cnt = 11;
+                    break;
+                case estmType.office:
+                    cnt = 6;
+                    break;
+            }
+
+            for (int x = 0; x < cnt; x++)
+                i.SubItems.Add("");
+
+            return i;
+        }
+
+        void handleRequest(brData data) {
+            enableRequest(true);
+            ListViewItem item = null;
+            if (data != null) {
+                switch (data.dataType) {
+                    case 1034:
+                        long total = 0, assign = 0, cancel = 0, money = 0, crExp = 0, expSum = 0;
+                        brEstm br = (brEstm)data;
+
+                        lGsEstm.Items.Clear();
+                        estmInf ei;
+                        while ((ei = br.nextGsEstm()) != null) {
+                            item = createItem(estmType.gs);
+
+                            item.SubItems[0].Text = ei.mName;
+                            item.SubItems[1].Text = ei.mTotal.ToString();
+                            item.SubItems[2].Text = ei.mAssign.ToString();
+                            item.SubItems[3].Text = ei.mCancel.ToString();
+                            item.SubItems[4].Text = STR.toMoney(ei.mMoney);
+                            item.SubItems[5].Text = STR.toMoney(-ei.mCrExp);
+                            item.SubItems[6].Text = STR.toMoney(ei.mMoney+ei.mCrExp);
+                            item.SubItems[7].Text = STR.toMoney(ei.mPrepay);
+                            item.SubItems[8].Text = STR.toMoney(ei.mPrepay+ei.mCrExp);
+                            item.Tag = ei;
+
+                            lGsEstm.Items.Add(item);
+
+                            total += ei.mTotal;
+                            assign += ei.mAssign;
+                            cancel += ei.mCancel;
+                            money += ei.mMoney;
+                            crExp += ei.mCrExp;
+                            expSum += ei.mMoney + ei.mCrExp;
+                        }
+
+                        item = createItem(estmType.gs);
+
+                        item.SubItems[0].Text = "합계";
+                        item.SubItems[1].Text = total.ToString();
+                        item.SubItems[2].Text = assign.ToString();
+                        item.SubItems[3].Text = cancel.ToString();
+                        item.SubItems[4].Text = STR.toMoney(money);
+                        item.SubItems[5].Text = STR.toMoney(-crExp);
+                        item.SubItems[6].Text = STR.toMoney(expSum);
+
+                        item.Tag = null;
+
+                        lGsEstm.Items.Add(item);
+
+                        money = crExp = cancel = assign = total = 0;
+
+                        lStoreEstm.Items.Clear();
+                        while ((ei = br.nextStoreEstm()) != null) {
+                            item = createItem(estmType.store);
+
+
+                            item.SubItems[0].Text = ei.mName;
+                            item.SubItems[1].Text = ei.mTotal.ToString();
+                            item.SubItems[2].Text = ei.mAssign.ToString();
+                            item.SubItems[3].Text = ei.mCancel.ToString();
+                            item.SubItems[4].Text = STR.toMoney(ei.mMoney);
+                            if (Global.OfcCfg.Dunchon)
+                                item.SubItems[5].Text =  ei.mCallLimit > 0 ? ei.mUseCall + "/" + ei.mCallLimit : "";
+
+                            item.Tag = ei;
+
+                            lStoreEstm.Items.Add(item);
+                            total += ei.mTotal;
+                            assign += ei.mAssign;
+                            cancel += ei.mCancel;
+                            money += ei.mMoney;
+                        }
+
+                        item = createItem(estmType.store);
+
+                        item.SubItems[0].Text = "합계";
+                        item.SubItems[1].Text = total.ToString();
+                        item.SubItems[2].Text = assign.ToString();
+                        item.SubItems[3].Text = cancel.ToString();
+                        item.SubItems[4].Text = STR.toMoney(money);
+
+                        item.Tag = null;
+
+                        lStoreEstm.Items.Add(item);
+
+                        lOffice.Items.Clear();
+                        estmBrInf bi;
+                        while ((bi = br.nextBrEstm()) != null) {
+                            item = createItem(estmType.office);
+
+                            item.SubItems[0].Text = futil.DU.LongDate(bi.mReg);
+                            item.SubItems[1].Text = bi.mMoney > 0 ? "입" : "출";
+                            item.SubItems[2].Text = STR.toMoney(Math.Abs(bi.mMoney));
+                            item.SubItems[3].Text = STR.toMoney(bi.mRmn);
+                            item.SubItems[4].Text = bi.mCmt;
+                            item.SubItems[5].Text = bi.mMngr;
+
+                            item.Tag = bi;
+
+                            lOffice.Items.Add(item);
+                        }
+
+                        break;
+                    case 1006:
+                        brOrdList brOl = (brOrdList)data;
+                        lOrdList.Items.Clear();
+                        ordInf oi;
+                        while ((oi = brOl.next()) != null) {
+                            item = createItem(estmType.ordList);
+
+                            item.SubItems[2].Text = oi.CNT;
+                            item.SubItems[1].Text = oi.TO + (oi.CARD ? "(카드)" : "");
+                            item.SubItems[4].Text = futil.DU.LongDate(oi.REG);
+                            item.SubItems[6].Text = futil.DU.LongDate(oi.DONETIME);
+                            item.SubItems[3].Text = oi.CRNAME;
+                            item.SubItems[8].Text = oi.CRHP;
+                            item.SubItems[0].Text = oi.FROM;
+                            item.SubItems[9].Text = ordStateHelper.desc(oi.STATE);
+                            item.SubItems[10].Text = ordRegTypeHelper.desc(oi.REGTYPE);
+                            item.SubItems[5].Text = oi.ASTIME != null ? futil.DU.LongDate(oi.ASTIME) : "";
+                            item.SubItems[7].Text = oi.PAY > 0 ? STR.toMoney(oi.PAY) : "";
+
+                            item.Tag = oi;
+
+                            lOrdList.Items.Add(item);
+                        }
+                        break;
+                }
+            }
+        }
+
+        private void fEstm_FormClosed(object sender, FormClosedEventArgs e) {
+            BrMain.INST.childClosed(formType.estm);
+            config.User.List.save(202, lOffice);
+            config.User.List.save(200, lGsEstm);
+            config.User.List.save(201, lStoreEstm);
+            config.User.List.save(203, lOrdList);
+        }
+
+        private void lGsEstm_SelectedIndexChanged(object sender, EventArgs e) {
+            if (lGsEstm.SelectedItems.Count > 0) {
+                estmInf i = (estmInf)lGsEstm.SelectedItems[0].Tag;
+                if (i != null) {
+                    string start = getStart();
+                    string end = getEnd();
+
+                    string cr = i.mId;
+                    string aefn = null;
+
+                    bnOrdList obj = new bnOrdList(1
+                            , 400, null, start, end,
+                            aefn, false, false, cr, false, false, 0, null, null);
+                    obj.cliData = 1;
+
+                    ((clientImpl)Global.Client).writeUTF8(obj.ToString());
+                }
+                else {
+                    lOrdList.Items.Clear();
+                }
+            }
+        }
+
+        private void lStoreEstm_SelectedIndexChanged(object sender, EventArgs e) {
+            if (lStoreEstm.SelectedItems.Count > 0) {
+                estmInf i = (estmInf)lStoreEstm.SelectedItems[0].Tag;
+
+                if (i != null) {
+                    string start = getStart();
+                    string end = getEnd();
+                    string f = i.mId;
+
+                    bnOrdList obj = new bnOrdList(1, 400, null, start, end,
+                        f, false, false, null, false, false, 0, null, null);
+                    obj.cliData = 100;
+
+                    ((clientImpl)Global.Client).writeUTF8(obj.ToString());
+                }
+                else {
+                    lOrdList.Items.Clear();
+                }
+            }
+        }
+
+        private void dtStart_ValueChanged(object sender, EventArgs e) {
+        }
+
+        private void tabEstm_SelectedIndexChanged(object sender, EventArgs e) {
+            for(int i=0; i<mWebTabs.Length; i ++) {
+                if (tabEstm.SelectedIndex == mWebTabs[i]) {
+                    requestWeb(mWebTabs[i]);
+                    break;
+                }
+            }
+            for (int i = 0; i < mHalfTabs.Length; i++) {
+                if (tabEstm.SelectedIndex == mHalfTabs[i]) {
+                    tabEstm.Dock = DockStyle.Left;
+                    pnOrdList.Dock = DockStyle.Fill;
+                    pnOrdList.Visible = true;
+                    return;
+                }
+            }
+
+            pnOrdList.Dock = DockStyle.None;
+            pnOrdList.Visible = false;
+            tabEstm.Dock = DockStyle.Fill;
+        }
+
+        private void dtStart_CloseUp(object sender, EventArgs e) {
+            request();
+        }
+
+        private void fEstm_Activated(object sender, EventArgs e) {
+            BrMain.INST.clearTbnHight(formType.estm);
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e) {
+            request();
+        }
+
+        void requestWeb(int idx) {
+            string code = (string)tabEstm.TabPages[idx].Tag;
+            string url;
+            string start = getStart();
+            string end = getEnd();
+
+            switch (code) {
+                case "STORECHARGE":
+                    url = "http://stats.example/storecharge/?" + Global.Login.getQueryString("id", "pw", true)
+                                    + "&start=" + start + "&end=" + end;
+                    wbStoreCharge.Navigate(url);
+                    break;
+                case "CRSALARY":
+                    url = "http://stats.example/ofcwh/salary?" + Global.Login.getQueryString("id", "pw", true)
+                                    + "&start=" + start + "&end=" + end;
+                    wbSalary.Navigate(url);
+                    break;
+            }
+        }
+
+        private void btnExcelSave_Click(object sender, EventArgs e) {
+            SaveFileDialog sfd = new SaveFileDialog();
+
+            sfd.RestoreDirectory = true;
+            sfd.Filter = "액셀파일 (*.xls)|*.xls|모든파일 (*.*)|*.*";
+            if (sfd.ShowDialog() == DialogResult.OK) {
+                string path = sfd.FileName;
+                if (path != null && path.Length > 0) {
+                    string s = path.Substring(0, path.LastIndexOf("."));
+                    string gs = s + "_기사통계.xls";
+                    ListViewExcel ee = new ListViewExcel(gs, lGsEstm);
+                    ee.save();
+
+                    ListViewExcel ee1 = new ListViewExcel( s + "_상점통계.xls", lStoreEstm);
+                    ee1.save();
+
+                    ListViewExcel ee2 = new ListViewExcel(s + "_지사지점.xls", lOffice);
+                    ee2.save();
+
+                    if (lOrdList.Items.Count > 0) {
+                        ListViewExcel ee3 = new ListViewExcel(s + "_콜목록.xls", lOrdList);
+                        ee3.save();
+                    }
+
+                    if (File.Exists(gs)) {
+                        System.Diagnostics.Process.Start("explorer.exe", "/select, \"" + gs + "\"");
+                    }
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+namespace bn.srv
+{
+    /// <summary>
+    /// Paged agent list query, message type 1013, with a search and sort column.
+    /// </summary>
+    [Serializable]
+    public class bnAgentList : bnData
+    {
+        public int mPage;
+        public String mSearch;
+        public String mSearchCol;
+        public int mCpp;
+
+        //for serialization
+        public bnAgentList()
+        {
+            dataType = 1013;
+        }
+
+        public bnAgentList(int page, String search, String sreachCol, int cpp, String ordCol, String ordDir)
+        {
+            dataType = 1013;
+            mPage = page;
+            mSearch = search;
+            mSearchCol = sreachCol;
+            mCpp = cpp;
+            // mColOrd is inherited from bnData and must already exist here, or these assignments
+            // throw.
+            mColOrd.mCol = ordCol;
+            mColOrd.mDir = ordDir;
+        }
+    }
+}

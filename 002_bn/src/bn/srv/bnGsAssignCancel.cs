@@ -1,0 +1,32 @@
+using System;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Cancels a courier's assignment to an order, sent as bnType.GSASSIGNCANCEL (1070).
+    /// </summary>
+    public class bnGsAssignCancel : bnData
+    {
+        public int mSeq;
+
+        public int mCarrier;
+
+        public String mCrName;
+
+        public bnGsAssignCancel()
+        {
+            this.dataType = 1070;
+        }
+
+        /// <summary>
+        /// gsName is carried along with the courier seq.
+        /// </summary>
+        public bnGsAssignCancel(int ordSeq, int gs, String gsName)
+        {
+            this.dataType = 1070;
+            this.mSeq = ordSeq;
+            this.mCarrier = gs;
+            this.mCrName = gsName;
+        }
+    }
+}

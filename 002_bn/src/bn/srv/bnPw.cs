@@ -1,0 +1,30 @@
+using System;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Password change request, type 1049 (PW).
+    /// </summary>
+    [Serializable]
+    public class bnPw : bnData
+    {
+        public String Pw;
+
+        public String ChrPw;
+
+        public bnPw()
+        {
+            this.dataType = 1049;
+        }
+
+        /// <summary>
+        /// Both values are stored as given.
+        /// </summary>
+        public bnPw(String pw, String chrPw)
+        {
+            this.dataType = 1049;
+            this.Pw = pw;
+            this.ChrPw = chrPw;
+        }
+    }
+}

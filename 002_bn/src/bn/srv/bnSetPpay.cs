@@ -1,0 +1,36 @@
+using System;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Sets one key/value entry for a store, type 1053 (PPAYSET).
+    /// </summary>
+    [Serializable]
+    public class bnSetPpay : bnData
+    {
+        public String mStore;
+
+        public String mBizId;
+
+        public String mPapId;
+
+        public String mKey;
+
+        public String mValue;
+
+        public bnSetPpay()
+        {
+            this.dataType = 1053;
+        }
+
+        public bnSetPpay(String store, String bizId, String papId, String key, String val)
+        {
+            this.dataType = 1053;
+            this.mStore = store;
+            this.mBizId = bizId;
+            this.mPapId = papId;
+            this.mKey = key;
+            this.mValue = val;
+        }
+    }
+}

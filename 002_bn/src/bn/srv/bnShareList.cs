@@ -1,0 +1,29 @@
+using System;
+using nn.com;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Share list query by range, carrier and office, type 1080.
+    /// </summary>
+    [Serializable]
+    public class bnShareList : bnData
+    {
+        public string mStart;
+        public string mEnd;
+        public int mGs;
+        public string mOfc;
+
+        public bnShareList() {
+            dataType = 1080;
+        }
+
+        public bnShareList(string start, string end, int gs, string ofcSeq) {
+            dataType = 1080;
+            mStart = start;
+            mEnd = end;
+            mGs = gs;
+            mOfc = ofcSeq;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+namespace bn.srv
+{
+    /// <summary>
+    /// Result of an address registration or change, message type 1015. mMsg carries the reply text.
+    /// </summary>
+    [Serializable]
+    public class brAddrReg : brData
+    {
+        public bool mResult;
+        public String mAddr;
+        public int mPay;
+
+        public bool mModify;
+        public int mSeq;
+
+        public String mMsg;
+          
+        public brAddrReg(bool suc, String addr, int pay, bool modify, int seq, String msg)
+        {
+            dataType = 1015;
+
+            mResult = suc;
+            mAddr = addr;
+            mPay = pay;
+
+            mModify = modify;
+            mSeq = seq;
+
+            mMsg = msg;
+        }
+
+        //for deserialization
+        public brAddrReg()
+        {
+            dataType = 1015;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+namespace bn.srv
+{
+    /// <summary>
+    /// Cancels an order by its number, message type 1004.
+    /// </summary>
+    [Serializable]
+    public class brCancel : brData
+    {
+        public int mOrder;
+
+        public brCancel(int order)
+        {
+            dataType = 1004;
+            mOrder = order;
+        }
+
+        //for deseriazlization
+        public brCancel()
+        {
+            dataType = 1004;
+        }
+    }
+}

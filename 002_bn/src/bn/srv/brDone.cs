@@ -1,0 +1,23 @@
+using nn.com;
+namespace bn.srv
+{
+    /// <summary>
+    /// Order completion, message type 1003, carrying the whole order.
+    /// </summary>
+    public class brDone : brData
+    {
+        public ordInf mOrder;
+
+        public brDone(ordInf doneOrder)
+        {
+            dataType = 1003;
+            mOrder = doneOrder;
+        }
+
+        //for deseriazlization
+        public brDone()
+        {
+            dataType = 1003;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace bn.srv
+{
+    /// <summary>
+    /// Assignment cancel, type 1070. Unlike the other messages it has no Serializable attribute,
+    /// and mCrName is not set by a constructor.
+    /// </summary>
+    public class brGsAssignCancel : brData
+    {
+        public bool mResult;
+        public int mSeq;
+        public int mCarrier;
+        public string mCrName;
+        public string mMsg;
+
+        public brGsAssignCancel(bool suc, int seq, int carrier, string msg) {
+            dataType = 1070;
+            mResult = suc;
+            mSeq = seq;
+            mCarrier = carrier;
+            mMsg = msg;
+        }
+
+        public brGsAssignCancel() {
+            dataType = 1070;
+        }
+    }
+}

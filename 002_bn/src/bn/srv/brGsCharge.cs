@@ -1,0 +1,29 @@
+using System;
+using nn.com;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Charge request or result for a carrier, type 1011; mResult defaults to false.
+    /// </summary>
+    [Serializable]
+    public class brGsCharge : brData
+    {
+        public string mId;
+        public int mMoney;
+        public bool mResult = false;
+        public string mMsg;
+        
+        public brGsCharge(string gsId, int money, bool suc, string msg ){
+            dataType = 1011;
+            mId = gsId;
+            mMoney = money;
+            mResult = suc;
+            mMsg = msg;
+        }
+
+        public brGsCharge() {
+            dataType = 1011;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Xml.Serialization;
+
+using nn.com;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Has no [Serializable] attribute, unlike its siblings. XmlSerializer does not need it, but
+    /// binary formatting would reject this type.
+    /// </summary>
+    public class bnGsList : bnData
+    {
+        public int mPage;
+        public string mSearch;
+        public string mSearchCol;
+        public int mCpp;
+
+        public bnGsList() {
+            this.dataType = 1010;
+        }
+        /// <summary>
+        /// Sort column and direction go into the inherited mColOrd rather than fields of their own.
+        /// </summary>
+        public bnGsList(int page, string search, string sreachCol, int cpp, string ordCol, string ordDir)
+        {
+            this.dataType = 1010;
+            mPage = page;
+            mSearch = search;
+            mSearchCol = sreachCol;
+            mCpp = cpp;
+            this.mColOrd.mCol = ordCol;
+            this.mColOrd.mDir = ordDir;
+        }
+    }
+
+    [Serializable()]
+    public class bnGsCharge : bnData
+    {
+        public string mId;
+        /// <summary>
+        /// The amount is an int, so values are whole units only, with no range check here.
+        /// </summary>
+        public int mMoney;
+
+        public bnGsCharge() {
+            this.dataType = 1011;
+        }
+        public bnGsCharge(string gsId, int money)
+        {
+            this.dataType = 1011;
+            mId = gsId;
+            mMoney = money;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using nn.com;
+
+namespace bn.srv
+{
+    /// <summary>
+    /// Reply carrying a new order, type 1001 (NEW).
+    /// </summary>
+    public class brNew : brData
+    {
+        public ordInf mOrder;
+
+        public brNew(ordInf newOrd)
+        {
+            this.dataType = 1001;
+            this.mOrder = newOrd;
+        }
+
+        public brNew()
+        {
+            this.dataType = 1001;
+        }
+    }
+}

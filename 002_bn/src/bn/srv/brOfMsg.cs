@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+
+using nn.com;
+
+namespace bn.srv
+{
+    [Serializable()]
+    public class brOfMsg : brData
+    {
+        public string Msg;
+        /// <summary>
+        /// Code 1044 matches the brOfMsg case in brData.desr. Msg is serialized as an element, not
+        /// an attribute.
+        /// </summary>
+        public brOfMsg() {
+            this.dataType = 1044;
+        }
+        public brOfMsg(string msg) {
+            this.dataType = 1044;
+            Msg = msg;
+        }
+    }
+}

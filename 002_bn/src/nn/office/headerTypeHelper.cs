@@ -1,0 +1,46 @@
+using System;
+using nn.util;
+
+namespace nn.office
+{
+        /// <summary>
+        /// Maps a two-letter code read from a file to a headerType.
+        /// </summary>
+        public class headerTypeHelper
+        {
+                /// <summary>
+                /// A missing file, a null read, or any unlisted code all fall back to bradelin, so
+                /// this never fails and never returns null.
+                /// </summary>
+                public static headerType fromFile(String path)
+                {
+                        String data = IoHelper.readFile(path);
+                        // Trim first, so a trailing newline or spaces in the file still match the
+                        // codes below.
+                        data = data == null ? null : data.Trim();
+
+                        if (data != null)
+                        {
+                                switch (data)
+                                {
+                                // Matching is exact and case-sensitive after trimming.
+                                case "HT":
+                                        return headerType.bradelin;
+                                case "BD":
+                                        return headerType.pelvilio;
+                                case "WN":
+                                        return headerType.lorrezo;
+                                case "CC":
+                                        return headerType.cytalin;
+                                case "BB":
+                                        return headerType.teltatia;
+                                case "BC":
+                                        return headerType.normefen;
+                                case "BG":
+                                        return headerType.tallazo;
+                                }
+                        }
+                        return headerType.bradelin;
+                }
+        }
+}

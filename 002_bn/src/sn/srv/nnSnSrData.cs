@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using nn.com;
+
+namespace sn.srv {
+	[Serializable]
+	public class srPolicy : srData {
+		public int mStart;
+		public int mEnd;
+		public int mNight;
+
+		public srPolicy(int start, int end, int night) { dataType = 15; mStart = start; mEnd = end; mNight = night; }
+		public srPolicy() { dataType = 15; }
+	}
+
+	[Serializable]
+	public class srStoreArea : srData {
+		public string mStoreAddr1;
+		public string mStoreAddr2;
+
+		public List<gpsAddr> mItems = new List<gpsAddr>();
+
+		public List<distPay> mPays = new List<distPay>();
+		public srStoreArea() { dataType = 24; }
+		public srStoreArea(string storeAddr, string storeaddr2) {
+			dataType = 24;
+			mStoreAddr1 = storeAddr;
+			mStoreAddr2 = storeaddr2;
+		}
+
+		public void add(gpsAddr addr) { mItems.Add(addr); }
+		public void addPay(distPay pay) { mPays.Add(pay); }
+	}
+
+	[Serializable]
+	public class srEstmPay : srData {
+		[XmlAttribute]
+		public int mPage;
+		[XmlAttribute]
+		public int mCpp;
+
+		public int mTotal;
+		public int mOut = 0;
+		public int mIn = 0;
+
+		public List<estmPay> mItem = new List<estmPay>();
+
+		public srEstmPay() { dataType = 17; }
+	}
+
+	[Serializable]
+	public class srOrdList : srData {
+		/// <summary>
+		/// The read cursor is not serialized, so a received list starts reading from the first
+		/// item.
+		/// </summary>
+		[NonSerialized]
+		private int mAddrIdx = 0;
+
+		public List<ordInf> mOrd = null;
+
+		public srOrdList() { dataType = 7; }
+
+		/// <summary>
+		/// Returns null when the list is null or used up.
+		/// </summary>
+		public ordInf next() { return (mOrd != null && mOrd.Count > mAddrIdx) ? mOrd[mAddrIdx++] : null; }
+		public void reset() { mAddrIdx = 0; }
+	}
+
+	[Serializable]
+	public class srIe : srData {
+		public string Start;
+		public string End;
+
+		public List<ieCnt> mCnt = new List<ieCnt>();
+		public srIe() { dataType = 18; }
+	}
+
+	[Serializable]
+	public class srOfficeState : srData {
+		public officeState mState;
+		public int mOfcDelay = 0;
+
+		public srOfficeState() { dataType = 13; }
+		public srOfficeState(officeState state, int ofcDelay) {
+			dataType = 13;
+			mState = state;
+			mOfcDelay = ofcDelay;
+		}
+	}
+
+	[Serializable]
+	public class srGstPay : srData {
+		public payState Stat;
+		public int Ord;
+		public string mTel;
+		public int Price;
+
+		public srGstPay() { dataType = 20; }
+		public srGstPay(payState stat, int order, string tel, int price) {
+			dataType = 20;
+			Stat = stat;
+			Ord = order;
+			mTel = tel;
+			Price = price;
+		}
+
+	}
+
+	[Serializable]
+	public class srAddr : srData {
+		/// <summary>
+		/// Stays null until assigned; add and next both need a list here.
+		/// </summary>
+		public List<addrInf> mAddr = null;
+		public string mSearch = null;
+		private int mAddrIdx = 0;
+
+		public srAddr(string search) { dataType = 6; mSearch = search; }
+		public void add(addrInf addr) { mAddr.Add(addr); }
+
+		public addrInf next() {
+			return (mAddr.Count > mAddrIdx) ? mAddr[mAddrIdx++] : null;
+		}
+
+		public void reset() { mAddrIdx = 0; }
+
+		public srAddr() { dataType = 6; }
+	}
+
+	[Serializable]
+	public class srEditCall : srData {
+		public List<editItem> mItems;
+
+		public srEditCall() { dataType = 35; }
+
+		public void add(editItem itm) {
+			if (mItems == null) {
+				mItems = new List<editItem>();
+			}
+			mItems.Add(itm);
+		}
+	}
+
+	[Serializable]
+	public class snOrdState : snData {
+		public int mOrder;
+		public changeState mState;
+		public snOrdState() { dataType = 9; }
+		public snOrdState(int orderSeq, changeState state) { dataType = 9; mOrder = orderSeq; mState = state; }
+	}
+
+	[Serializable]
+	public class snCancelOrder : snData {
+		public int mOrder;
+		public snCancelOrder() { dataType = 12; }
+		public snCancelOrder(int order) { dataType = 12; mOrder = order; }
+	}
+
+	[Serializable]
+	public class snNddrLook : snData {
+		public string mSearch;
+		public snNddrLook() { dataType = 32; }
+		public snNddrLook(string search) { dataType = 32; mSearch = search; }
+	}
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Net.Sockets;
+using System.Xml.Serialization;
+
+namespace sn.srv
+{
+	/// <summary>
+	/// Result of a new-order request, message type 2. The parameterless constructor also sets the
+	/// type, so a deserialized object keeps it.
+	/// </summary>
+	[System.Serializable]
+	public class srNew : srData
+	{
+		public bool Result = false;
+		public nn.com.ordInf Order = new nn.com.ordInf();
+		public string Msg = null;
+		public int mSellNo=0;
+		public int mPrice=0;
+		/// <summary>
+		/// -1 is kept when no remaining call count is given.
+		/// </summary>
+		public int mRemainCall = -1;
+		public srNew(bool suc, nn.com.ordInf newOrd, string msg,int price,int remainCall)
+		{
+			dataType = 2;
+			Result = suc;
+			Order = newOrd;
+			Msg = msg;
+			mPrice = price;
+			mRemainCall = remainCall;
+		}
+
+		/// <summary>
+		/// The parameterless constructor leaves mSellNo and mPrice at 0.
+		/// </summary>
+		public srNew() { dataType = 2; }
+	}
+
+	[System.Serializable]
+	public class srAssign : srData
+	{
+		public nn.com.ordInf mOrder;
+		public srAssign(nn.com.ordInf asignOrd)
+		{
+			dataType = 3;
+			mOrder = asignOrd;
+		}
+
+		public srAssign() { dataType = 3; }
+	}
+
+
+	/// <summary>
+	/// Message type 26, carrying a URL.
+	/// </summary>
+	public class srAd : srData
+	{
+		public string mUrl;
+		public srAd() { dataType = 26; }
+		public srAd(string url)
+		{
+			dataType = 26;
+			mUrl = url;
+		}
+	}
+
+	[System.Serializable]
+	public class snPw : snData
+	{
+		public string Pw;
+		public snPw() { dataType = 19; }
+		public snPw(string pw)
+		{
+			dataType = 19;
+			Pw = pw;
+		}
+	}
+
+	[System.Serializable]
+	public class snLogin : snData
+	{
+		public string mID;
+		public string mPW;
+		public string mKey;
+		public snLogin() { dataType = 1; }
+
+		public snLogin(string ID, string PW, string key)
+		{
+			dataType = 1;
+			mID = ID;
+			mPW = PW;
+			mKey = key;
+		}
+	}
+
+	/// <summary>
+	/// Plain data item with no dataType. It travels inside other messages, not on its own.
+	/// </summary>
+	[System.Serializable]
+	public class estmPay
+	{
+		public string mReg;
+		public int mPay;
+		public string mCmt;
+		public estmPay() { }
+		public estmPay(string reg, int pay, string cmt)
+		{
+			mReg = reg;
+			mPay = pay;
+			mCmt = cmt;
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using nn.com;
+
+namespace sn.srv
+{
+    /// <summary>
+    /// Completed order, type 4.
+    /// </summary>
+    [Serializable]
+    public class srDone : srData
+    {
+        public ordInf mOrder;
+
+        public srDone(ordInf doneOrder) {
+            dataType = 4;
+            mOrder = doneOrder;
+        }
+
+        public srDone() {
+            dataType = 4;
+        }
+    }
+}

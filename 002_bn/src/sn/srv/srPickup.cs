@@ -1,0 +1,24 @@
+using System;
+
+namespace sn.srv
+{
+    /// <summary>
+    /// Pickup time for an order, type 33.
+    /// </summary>
+    [Serializable]
+    public class srPickup : srData
+    {
+        public int mOrd;
+        public string mPickupTime; //예약시간
+
+        public srPickup() {
+            dataType = 33;
+        }
+
+        public srPickup(int ordSeq, string pickupTime) {
+            dataType = 33;
+            mOrd = ordSeq;
+            mPickupTime = pickupTime;
+        }
+    }
+}

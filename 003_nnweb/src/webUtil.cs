@@ -1,0 +1,64 @@
+using System;
+using System.Text;
+using System.Net;
+using System.IO;
+using System.Diagnostics;
+
+namespace nn.web {
+    public class webUtil {
+
+        public static int HttpWait = 50;         // 웹전문 수신 대기시간(초)
+        public static string Referer = "http://www.referrer.example";
+
+        /// <summary>
+        /// Changes the wait for every later call that passes no explicit wait.
+        /// </summary>
+        public static void setHttpWait(int sec) {
+            HttpWait = sec;
+        }
+
+        public static void setReferer(string refer) {
+            Referer = refer;
+        }
+        public static string httpRequest(string url, int waitSec) {
+            HttpWebRequest wReq;
+            HttpWebResponse wResp;
+            Stream respPostStream;
+            StreamReader readerPost;
+            string str;
+
+            try {
+                wReq = (HttpWebRequest)WebRequest.Create(url);
+
+                // Timeout is in milliseconds, so the seconds value is scaled by 1000; the default
+                // 50 gives 50000.
+                wReq.Timeout = waitSec * 1000;
+                wReq.Method = "GET";
+                // A null proxy makes the request connect directly instead of through any system
+                // proxy.
+                wReq.Proxy = null;
+                wReq.Referer = Referer;
+
+                wResp = (HttpWebResponse)wReq.GetResponse();
+                respPostStream = wResp.GetResponseStream();
+                // The body is always decoded as UTF-8, whatever charset the response declares.
+                readerPost = new StreamReader(respPostStream, System.Text.Encoding.UTF8);
+
+                str = readerPost.ReadToEnd();
+                wReq = null;
+                return str;
+            }
+            catch (Exception e) {
+                // Any failure, including a timeout or an HTTP error status, lands here and the
+                // caller only sees null.
+                Debug.WriteLine(e.ToString() + "\n" + e.StackTrace);
+            }
+
+            return null;
+        }
+
+        public static string httpRequest(string url) {
+            return httpRequest(url, HttpWait);
+        }
+    }
+}
