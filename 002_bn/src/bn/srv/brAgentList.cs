@@ -23,11 +23,9 @@ namespace bn.srv
         /// </summary>
         Int32 mAddrIdx = 0;
 
-        /// <summary>
-        /// This constructor does not set dataType, so it stays 0 rather than 1013.
-        /// </summary>
         public brAgentList(int page, int total)
         {
+            dataType = 1013;
             mPage = page;
             mTotal = total;
         }

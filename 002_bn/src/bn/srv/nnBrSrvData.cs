@@ -178,7 +178,7 @@ namespace bn.srv {
 		public searchInf mSk;
 
 		public brSummary(int reg, int assign, int complete, int cancel, int card, int total, int remain, searchInf sk) {
-			dataType = 1007;
+			dataType = 1018;
 			mSk = sk;
 			mReg = reg; mAssign = assign; 
 			mComplete = complete; mCancel = cancel; 

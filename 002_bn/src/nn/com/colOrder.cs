@@ -57,7 +57,7 @@ namespace nn.com
 
             if (secNodeName != null && secNodeName.Length > 0)
             {
-                xh.sE(secNodeName);
+                xh.eE();
             }
         }
 

@@ -21,12 +21,6 @@ namespace nn.com
         unEarn	//미수수료
     }
 
-    //오더 등록 타입. 조작방법
-	public enum ordRegType {	normal		//일반
-								,ars		//터치ars
-								,phone		//전화
-								,none
-	};
 
 	//주문 상태. 해당 상태 변경 시마다 생성되는 정보.
 	//반드시 마지막 줄에서부터 추가 해 주어야 한다.
@@ -45,6 +39,7 @@ namespace nn.com
 		, cancelLocal	//지부취소
 		, cancelStore	//가맹주픽업취소
         , assignCancel  //가맹주콜배차취소 20190625
+        , all           //전체 (no state filter)
 	}
 	//기사배차 타입
 	public enum askType {	none
@@ -150,7 +145,6 @@ namespace nn.com
 
     public enum crMsgType { none, cr2st, st2cr, cr2cr, cr2mngr, mngr2cr }
 
-    public enum ifmCmd { none, callDisable, callEnable }
 
     public enum shareType { none, support, share }
     public enum saleType { none, total, cash, card }

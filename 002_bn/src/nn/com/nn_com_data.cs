@@ -2,7 +2,6 @@ using System;
 
 namespace nn.com
 {
-	using com.common;
 
 	/////////////////
 	//주소 정보. mWriter 는 콜 입력자

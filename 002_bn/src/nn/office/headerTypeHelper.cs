@@ -9,7 +9,7 @@ namespace nn.office
         public class headerTypeHelper
         {
                 /// <summary>
-                /// A missing file, a null read, or any unlisted code all fall back to bradelin, so
+                /// A missing file, a null read, or any unlisted code all fall back to htong, so
                 /// this never fails and never returns null.
                 /// </summary>
                 public static headerType fromFile(String path)
@@ -25,22 +25,22 @@ namespace nn.office
                                 {
                                 // Matching is exact and case-sensitive after trimming.
                                 case "HT":
-                                        return headerType.bradelin;
+                                        return headerType.htong;
                                 case "BD":
-                                        return headerType.pelvilio;
+                                        return headerType.bedalo;
                                 case "WN":
-                                        return headerType.lorrezo;
+                                        return headerType.wncall;
                                 case "CC":
-                                        return headerType.cytalin;
+                                        return headerType.cacall;
                                 case "BB":
-                                        return headerType.teltatia;
+                                        return headerType.bab114;
                                 case "BC":
-                                        return headerType.normefen;
+                                        return headerType.bestcall;
                                 case "BG":
-                                        return headerType.tallazo;
+                                        return headerType.burego;
                                 }
                         }
-                        return headerType.bradelin;
+                        return headerType.htong;
                 }
         }
 }

@@ -1,4 +1,3 @@
-using nn.mDB;
 using nn.util;
 using System;
 

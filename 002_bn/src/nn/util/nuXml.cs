@@ -147,17 +147,14 @@ namespace nn.util
 
 		public xmlWriter2(string type)
 		{
-			StringWriter str = new StringWriter();
-			XmlTextWriter writer = new XmlTextWriter(str);
-			writer.Settings.Encoding = Encoding.UTF8;
-
+			mDoc = new System.Xml.XmlDocument();
 			mRoot = mDoc.CreateElement("srdata");
+			mDoc.AppendChild(mRoot);
 			if (type != null)
 			{
 				mRoot.SetAttribute("type", type);
 				mNode = mRoot;
 			}
-			str.ToString();
 		}
 
 		public void sE(string tagName)
@@ -175,7 +172,7 @@ namespace nn.util
 		public void wE(string tagName, string value)
 		{
 			XmlElement element = mDoc.CreateElement(tagName);
-			element.Value = value;
+			element.InnerText = value;
 			mNode.AppendChild(element);
 		}
 

@@ -1,9 +1,7 @@
-using bn.ti;
 using nn.com;
 
 namespace sn.srv
 {
-	using bn.fnc;
 	public class snType
 	{
 		/// <summary>

@@ -16,49 +16,6 @@ using nn.cli;
 
 namespace sn.srv
 {
-/// <summary>
-/// Base for the other message direction. Its codes overlap srData's, so the base type decides how a
-/// code is read.
-/// </summary>
-[Serializable, XmlInclude(typeof(snInit)), 
-               XmlInclude(typeof(snAuth)),
-               XmlInclude(typeof(snOrdInf)),
-               XmlInclude(typeof(snOrdState)),
-               XmlInclude(typeof(snOrdList)),
-               XmlInclude(typeof(snAssign)),
-               XmlInclude(typeof(snQc)),
-               XmlInclude(typeof(snReceipt)),
-               XmlInclude(typeof(snAccount)),
-               XmlInclude(typeof(snQcType)),
-               XmlInclude(typeof(snAccept)),
-               XmlInclude(typeof(snPw)),
-               XmlInclude(typeof(snIe)),
-               XmlInclude(typeof(snCorrection)),
-               XmlInclude(typeof(snEstmOrd)),
-               XmlInclude(typeof(snEstmPay)),
-               XmlInclude(typeof(snStoreInf)),
-               XmlInclude(typeof(snVA)),
-               XmlInclude(typeof(snPatList)),
-               XmlInclude(typeof(snItemList)),
-               XmlInclude(typeof(snEstmCall)),
-               XmlInclude(typeof(snPpay)),
-               XmlInclude(typeof(snPpayReq)),
-               XmlInclude(typeof(snOfcInf)),
-               XmlInclude(typeof(snReceiptList)),
-               XmlInclude(typeof(snNightFee)),
-               XmlInclude(typeof(snPpayResult)),
-               XmlInclude(typeof(snCrMsg)),
-               XmlInclude(typeof(snOfcAsk)),
-               XmlInclude(typeof(snOfcTransf))]
-public class snData
-{      
-  public int  dataType = 0;
-
-  public snData()
-  {
-    dataType = 0;
-  }
-}
 
 /// <summary>
 /// snInit uses 100, not 0.
@@ -90,14 +47,6 @@ public class snOrdInf : snData
   }
 }
 
-[Serializable]
-public class snOrdState : snData
-{
-    public snOrdState()
-  {
-    dataType = 3;    
-  }
-}
 
 [Serializable]
 public class snIe : snData
@@ -135,19 +84,6 @@ public class snOrdList : snData
   }
 }
 
-/// <summary>
-/// The page number and count-per-page requested for the estimate list.
-/// </summary>
-[Serializable]
-public class snEstmOrd : snData
-{
-  [XmlAttribute] public int mPage;
-  [XmlAttribute] public int mCpp;
-  public snEstmOrd()
-  {
-    this.dataType = 16;
-  }
-}
 
 [Serializable]
 public class snEstmCall : snData
@@ -220,14 +156,6 @@ public class snAccept : snData
   }   
 }
 
-[Serializable]
-public class snPw : snData
-{
-  public snPw()
-  {
-    this.dataType = 19;
-  }   
-}
 
 
 // 오더부르기 (옵션일자 정보)
@@ -243,14 +171,6 @@ public class snAssign : snData
    }
 }
 
-[Serializable]
-public class snStoreInf : snData
-{
-    public snStoreInf()
-  {
-    this.dataType = 15;
-  }
-}
 
 [Serializable]
 public class snPatList : snData
@@ -341,11 +261,9 @@ public class snNightFee : snData
     this.dataType = 27;
   }
 
-  /// <summary>
-  /// This constructor leaves dataType at 0 from the base, not 27 as the parameterless one sets.
-  /// </summary>
   public snNightFee(int date) : base()
   {
+    this.dataType = 27;
     Date = date;
   }
 }
@@ -359,11 +277,6 @@ public class snPpayResult : snData
   }
 }
 
-[Serializable]
-public class snCrMsg : snData
-{ 
-  public snCrMsg() { this.dataType = 29; }
-}
 
 [Serializable]
 public class snOfcAsk : snData

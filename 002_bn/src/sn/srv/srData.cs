@@ -18,50 +18,6 @@ namespace sn.srv
  *
  **************************************************/
 
-[Serializable, XmlInclude(typeof(srInit)), 
-               XmlInclude(typeof(srAuth)),
-               XmlInclude(typeof(srEntInf)),
-               XmlInclude(typeof(srOrdList)),
-               XmlInclude(typeof(srOrdInf)),
-               XmlInclude(typeof(srOrdState)),
-               XmlInclude(typeof(srGsList)),
-               XmlInclude(typeof(srApv)),
-               XmlInclude(typeof(srEstmPay)),
-               XmlInclude(typeof(srQcType)),
-               XmlInclude(typeof(srAccount)),
-               XmlInclude(typeof(srReceipt)),
-               XmlInclude(typeof(srPw)),
-               XmlInclude(typeof(srIe)),
-               XmlInclude(typeof(srEstmOrd)),
-               XmlInclude(typeof(srStoreInf)),
-               XmlInclude(typeof(srVA)),
-               XmlInclude(typeof(srItemList)),
-               XmlInclude(typeof(srPatList)),
-               XmlInclude(typeof(srPpay)),
-               XmlInclude(typeof(srPpayReply)),
-               XmlInclude(typeof(srCrSeal)),
-               XmlInclude(typeof(srReceiptList)),
-               XmlInclude(typeof(srPpayResult)),
-               XmlInclude(typeof(srEstmCall)),
-               XmlInclude(typeof(srCrMsg)),
-               XmlInclude(typeof(srCall)),
-               XmlInclude(typeof(srStateInfo)),
-               XmlInclude(typeof(srCfg)),
-               XmlInclude(typeof(srQc)),
-               XmlInclude(typeof(srInform)),
-               XmlInclude(typeof(srRechargeResult)),
-               XmlInclude(typeof(srOfcAsk))]
-public class srData
-{      
-  // The message type code. Each subclass sets its own value in its constructor, and receivers must
-  // keep these codes in step with them.
-  public int  dataType = 0;
-
-  public srData()
-  {
-    dataType = 0;
-  }
-}
 
   // 초기화 
   [Serializable]
@@ -238,58 +194,9 @@ public class srData
     }
   }
 
-  [Serializable]
-  public class srOrdState : srData
-  {
-    public bool Suc;
-    public int Order;
-    public int OrderType;
-    public string Gs;
-    public int State;
-    public int GsState;
-    public string Msg;
-    public srOrdState()
-    { 
-      this.dataType = 3;
-    }
-  }
-
-  // 게사목록
-  [Serializable]
-  public class srOrdList : srData
-  {
-    public srOrdList() 
-    { 
-      this.dataType = 6; 
-    }
-  }
 
 
-  /// <summary>
-  /// srEstmPay derives from snData, not srData, so srData's XmlInclude of it does not make it an
-  /// srData subtype.
-  /// </summary>
-  [Serializable]
-  public class srEstmPay : snData
-  {
-    [XmlAttribute] public int mPage;
-    [XmlAttribute] public int mCpp;
-    public string mStart;
-    public string mEnd;
-    public srEstmPay()
-    {
-      this.dataType = 17;
-    }
 
-    public srEstmPay(int page, int cpp, string start, string end)
-    {
-      this.dataType = 17;
-      mPage  = page;
-      mCpp   = cpp;
-      mStart = start;
-      mEnd   = end;
-    }
-  }
 
   [Serializable]
   public class srQcType : srData
@@ -307,22 +214,6 @@ public class srData
     }
   }
 
-  [Serializable]
-  public class srIe : srData
-  {
-    public int mEstm    = 0;
-    public int mAdj     = 0;
-    public int mCorr    = 0;
-    public int mCredit  = 0;
-    public int mDc      = 0;
-    public int mDeposit = 0;
-    public int mCorrCnt = 0;
-    public string mImg;
-    public srIe()
-    { 
-      this.dataType = 13; 
-    }
-  }
 
   [Serializable]
   public class srAccount : srData
@@ -579,10 +470,17 @@ public class srData
   {
     public int mResult; // 1:success, opOpen(B), opClose(A)가 (진행 중 주문 수 > 0) or (진행 중 주문 수 == 0 and 휴무시간 체크가 안되지 않은 상태), -1:opOpen으로 이관신청했으나 마감 한건도 달성 못함, -2:해당 지사 없음, -3:진행중인 이관신청이 있음, -4:마감 지사 이관신청시 이관대상지사는 개국(마감 휴무제외) or 마감(마감 휴무포함) 상태여야함, -5:개국상태인 지사에 이관신청했으나 이관대상지사는 마감(마감 휴무제외) or 개국(마감 휴무포함) 상태여야 함, -6:비흡수지사에 가입신청불가(예외로 이전에 흡수지사 이력이 있는 경우는 가능) 
     public srOfcTransf(){ this.dataType = 34; }
-  } 
+  }
 
-
-
-
-
+// Element types of the lists above; nothing reads a member of them.
+[Serializable] public class Point { }
+[Serializable] public class Office { }
+[Serializable] public class SpecialArea { }
+[Serializable] public class callInf { }
+[Serializable] public class Chk { }
+[Serializable] public class VA { }
+[Serializable] public class Item { }
+[Serializable] public class Gs { }
+[Serializable] public class Apv { }
+[Serializable] public class Receipt { }
 }
