@@ -15,11 +15,7 @@ using nn;
 using nn.cli;
 using nn.com;
 using nn.office;
-using SourceGrid;
 using ixviro.Properties;
-using ixviro.Util;
-using ixviro.@base;
-using ixviro.@not;
 using ixviro.option;
 
 #endregion
@@ -330,7 +326,7 @@ namespace ixviro {
                 // The timer starts only after login, and ticks every 10000 ms (10 s).
                 tm1.Enabled = true;
 
-                if (Global.Login.OfficeType == entType.CALL_MAN) {
+                if (Global.Login.OfficeType == entType.callMan) {
                     adjustCallManUi();
                 }
             }
@@ -432,9 +428,9 @@ namespace ixviro {
             // only gets the new client, with no connect.
             switch (reason) {
                 case cliFailType.PROTOCOL_ERROR:
-                case cliFailType.SOCKET_ERROR:
+                case cliFailType.socketException:
                 case cliFailType.SEQNO_ERROR:
-                case cliFailType.DISCONNECTED:
+                case cliFailType.sendingException:
                 case cliFailType.TIMEOUT:
                 case cliFailType.GRACEFUL_DISCONNECT:
                 case cliFailType.UNKNOWN: {
@@ -489,7 +485,7 @@ namespace ixviro {
 
                 // For a CALL_MAN office ManInfData may take the packet. When fixRequest returns
                 // true, nothing else sees it.
-                if (Global.Login.OfficeType == entType.CALL_MAN) {
+                if (Global.Login.OfficeType == entType.callMan) {
                     if (ManInfData.INST.fixRequest(data)) {
                         return;
                     }
@@ -1500,7 +1496,7 @@ namespace ixviro {
                     while ((st = o.nextStore()) != null) {
                         // A CALL_MAN office keeps only the stores ManInfData marks as its own;
                         // 1075 packets fill that list.
-                        if (Global.Login.OfficeType == entType.CALL_MAN) {
+                        if (Global.Login.OfficeType == entType.callMan) {
                             if (ManInfData.INST.isCmStore(st.mSeq)) {
                                 Global.Data.ManInf.add(seq++, st);
                             }
@@ -1573,14 +1569,14 @@ namespace ixviro {
                     var o = (brAllowShare) d;
                     // If this office sent the request, the reply is about an order share it
                     // forced, so the target is named; otherwise the sender is named.
-                    shareType type = (o.mFrom == Global.Login.OffSeq) ? shareType.FORCE : shareType.SHARE;
+                    shareType type = (o.mFrom == Global.Login.OffSeq) ? shareType.support : shareType.share;
                     string msg = null;
                     switch (type) {
-                        case shareType.SHARE: {
+                        case shareType.share: {
                             msg = $"{o.mFromName}이 배달지원을 {(o.mAllow ? "수락" : "거부")}했습니다.";
                             break;
                         }
-                        case shareType.FORCE: {
+                        case shareType.support: {
                             msg = $"{o.mToName}이 오더공유를 {(o.mAllow ? "수락" : "거부")}했습니다.";
                             break;
                         }
@@ -1701,7 +1697,7 @@ namespace ixviro {
             try {
                 string url;
                 switch (Global.OfcCfg.CardReader) {
-                    case cdReaderType.pjet:
+                    case cdReaderType.payjet:
                     case cdReaderType.payapp: {
                         url = config.Prog.PjetUrl;
                         break;
@@ -1709,7 +1705,7 @@ namespace ixviro {
                     case cdReaderType.swipe:
                     case cdReaderType.hpay:
                     case cdReaderType.mix: {
-                        url = (Global.Login.OfficeType == entType.CALL_MAN) ? config.Prog.SwipeCmUrl : config.Prog.SwipeUrl;
+                        url = (Global.Login.OfficeType == entType.callMan) ? config.Prog.SwipeCmUrl : config.Prog.SwipeUrl;
                         break;
                     }
                     default: {
@@ -1774,7 +1770,7 @@ namespace ixviro {
                                     break;
                                 }
                                 case "payjet": {
-                                    Global.OfcCfg.CardReader = cdReaderType.pjet;
+                                    Global.OfcCfg.CardReader = cdReaderType.payjet;
                                     break;
                                 }
                                 case "swipe": {
@@ -2058,7 +2054,7 @@ namespace ixviro {
                 mniOption
             };
 
-            if (Global.Login.OfficeType == entType.CALL_MAN) {
+            if (Global.Login.OfficeType == entType.callMan) {
                 foreach (var btn in btns) {
                     btn.Visible = false;
                 }

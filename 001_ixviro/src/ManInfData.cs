@@ -194,11 +194,11 @@ namespace ixviro
         }
         public bool isCm()
         {
-            return (Global.Login.OfficeType == nn.com.entType.Cm);
+            return (Global.Login.OfficeType == nn.com.entType.callMan);
         }
         public bool isNotCm()
         {
-            return (Global.Login.OfficeType != nn.com.entType.Cm);
+            return (Global.Login.OfficeType != nn.com.entType.callMan);
         }
         /// <summary>
         /// The list is replaced only when the reply carries stores; a null store list keeps the old

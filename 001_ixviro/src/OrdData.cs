@@ -70,13 +70,13 @@ namespace ixviro
                                 a.CRNO = 0;
                                 a.CRHP = null;
                                 a.ASSEQ = 0;
-                                a.STATE = nn.com.ordState.진행;
+                                a.STATE = nn.com.ordState.delivery;
                                 a.ASTIME = i.mTime;
                             }
                             break;
-                        case nn.com.changeState.진행취소:
-                        case nn.com.changeState.대기취소:
-                        case nn.com.changeState.예약취소:
+                        case nn.com.changeState.cancel:
+                        case nn.com.changeState.cancelLocal:
+                        case nn.com.changeState.cancelStore:
                             if ((i.mResult) && (null != (a = find(i.mOrder))))
                             {
                                 // Cancelled orders stay in the list, marked DEL, so callers must
@@ -91,7 +91,7 @@ namespace ixviro
                             }
                             break;
                         case nn.com.changeState.배차:
-                        case nn.com.changeState.완료:
+                        case nn.com.changeState.normalDone:
                             break;
                     }
                     break;

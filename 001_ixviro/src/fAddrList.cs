@@ -92,7 +92,7 @@ namespace ixviro
             // Only columns 0 and 4 get a sort key here.
             mOrdby.Add(0, "AD_ADDRESS", true);
             mOrdby.Add(4, "AD_REG", false);
-            Global.Util.ListViewHelper.showImageCol(lAddrList, colImages, 0, 0, 4);
+            Global.Util.ListViewHelper.showImageCol(lAddrList, colImages, 0, new int[] { 0, 4 });
         }
         /**
          * 지정한 목록페이지를 요청한다.

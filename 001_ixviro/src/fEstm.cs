@@ -4,10 +4,8 @@ using System.Threading;
 using System.Windows.Forms;
 
 using nn.cli;
-using nn.support;
 using nn.com;
 using nn.util;
-using nn.ui;
 using bn.srv;
 
 using futil;

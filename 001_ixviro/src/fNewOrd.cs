@@ -1,6 +1,5 @@
 namespace ixviro
 {
-    using bn.com;
     using bn.srv;
     using futil;
     using nn;

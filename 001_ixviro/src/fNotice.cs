@@ -690,7 +690,7 @@ namespace ixviro
 			lAgentNotice.Visible = false; lAgentNotice.Dock = DockStyle.Fill;
 			// Offices that are not head offices lose the branch tab, its navigator and its button.
 			// The branch list is requested only for head offices.
-			if( Global.Login.OfficeType != entType.head )
+			if( Global.Login.OfficeType != entType.main )
 			{
 				tabTo.Controls.Remove(tabPage3);
 				nvAgent.Visible = false; btnAgent.Visible = false;
@@ -701,7 +701,7 @@ namespace ixviro
             bnStores.cliData = bnGss.cliData = (int)deskto.MsgType.NOTIFY;
             Global.Client.writeUTF8(bnStores.ToString());
             Global.Client.writeUTF8(bnGss.ToString());
-			if( Global.Login.OfficeType == entType.head )
+			if( Global.Login.OfficeType == entType.main )
 			{
 				bn.srv.bnAgentList bnAgents = new bn.srv.bnAgentList(0, null, null, 0, null, null);
 				bnAgents.cliData = (int)deskto.MsgType.NOTIFY;
@@ -837,7 +837,7 @@ namespace ixviro
                 case entType.gs:
                     refPage = nvGs.Page;
                     break;
-                case entType.agent:
+                case entType.agentx:
                     refPage = nvAgent.Page;
                     break;
 
@@ -853,7 +853,7 @@ namespace ixviro
         /// </summary>
         private void fNotice_Activated(object sender, System.EventArgs e)
         {
-            BrMain.INST.clearTbnHight(nn.com.formType.notice);
+            BrMain.INST.clearTbnHight(formType.notice);
         }
         //최대 cols만큼 subItem을 포함하는 리스트뷰아이템 생성
         private ListViewItem createRow(int maxcols)
@@ -947,7 +947,7 @@ namespace ixviro
                             lvNotice = lStoreNotice;
                             nvStore.setPage(bnNotices.mPage, (bnNotices.mCpp > 0 ? (int)Math.Ceiling((double)bnNotices.mTotal / bnNotices.mCpp) : 0));
                             break;
-                        case entType.agent:
+                        case entType.agentx:
                             lvNotice = lAgentNotice;
                             nvAgent.setPage(bnNotices.mPage, (bnNotices.mCpp > 0 ? (int)Math.Ceiling((double)bnNotices.mTotal / bnNotices.mCpp) : 0));
                             break;
@@ -988,7 +988,7 @@ namespace ixviro
         private void fNotice_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             // Tells the main window this child form is gone before the list layout is saved.
-            BrMain.INST.childClosed(nn.com.formType.notice);
+            BrMain.INST.childClosed(formType.notice);
             ListView lv = null;
             switch (this.mToType)
             {
@@ -1049,7 +1049,7 @@ namespace ixviro
                     lStoreNotice.Visible = false; lGsNotice.Visible = false; lAgentNotice.Visible = true;
                     this.nvAgent.Visible = true; this.nvGs.Visible = this.nvStore.Visible = false;
                     cnt = lAgentNotice.Items.Count;
-                    mEntType = entType.agent;
+                    mEntType = entType.agentx;
                     break;
                 case toType.progNotice:
                     break;

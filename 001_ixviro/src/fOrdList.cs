@@ -891,18 +891,18 @@ namespace ixviro {
                 case ordState.assignCancel:
                     clr = config.User.Color.AssignCancel;
                     break;
-                case ordState.driverCancel:
-                case ordState.branchCancel:
-                case ordState.storeCancel:
+                case ordState.cancelLocal:
+                case ordState.cancel:
+                case ordState.cancelStore:
                     clr = config.User.Color.Cancel;
                     break;
                 case ordState.card:
                     clr = config.User.Color.Card;
                     break;
-                case ordState.done:
+                case ordState.complete:
                     clr = config.User.Color.Complete;
                     break;
-                case ordState.bearing:
+                case ordState.delivery:
                     clr = config.User.Color.Delivery;
                     break;
                 default:
@@ -1180,7 +1180,7 @@ namespace ixviro {
                     switch (stateReq.mState) {
                         // A successful assignment cancel clears the courier and takes the server's
                         // time as ASTIME. The row is then rebuilt from the order.
-                        case changeState.assignCancel:
+                        case changeState.cancelAssign:
                             MyListViewItem liAssignCancel = findOrder(stateReq.mOrder);
                             if (liAssignCancel != null) {
                                 if (!stateReq.mResult) {
@@ -1201,9 +1201,9 @@ namespace ixviro {
                             break;
                         // All three cancel kinds mark the order deleted, which removes it from
                         // courier counts and late checks.
-                        case changeState.driverCancel:
-                        case changeState.branchCancel:
-                        case changeState.storeCancel:
+                        case changeState.cancelLocal:
+                        case changeState.cancel:
+                        case changeState.cancelStore:
                             MyListViewItem liCancel = findOrder(stateReq.mOrder);
                             if (liCancel != null) {
                                 if (!stateReq.mResult) {
@@ -1222,13 +1222,13 @@ namespace ixviro {
                                 }
                             }
                             break;
-                        case changeState.cardOn:
-                        case changeState.cardOff:
+                        case changeState.setCard:
+                        case changeState.cancelCard:
                             MyListViewItem liCard = findOrder(stateReq.mOrder);
                             if (liCard != null) {
                                 ordInf o = (ordInf)liCard.Tag;
                                 if (o != null) {
-                                    o.CARD = stateReq.mState == changeState.cardOn;
+                                    o.CARD = stateReq.mState == changeState.setCard;
                                     liCard.SubItems[4].Text = "" + o.CNT + (o.CARD ? "(카드)" : "");
                                 }
                             }
@@ -1278,7 +1278,7 @@ namespace ixviro {
                 case CmdType.SB_ASK:
                     brAnswer req = (brAnswer)data;
                     switch (req.Type) {
-                        case askType.assignReq: {
+                        case askType.assign: {
                                 MyListViewItem li = findOrder(req.Ord);
                                 if (li != null && !req.Ans) {
                                     ordInf o = (ordInf)li.Tag;
@@ -1289,7 +1289,7 @@ namespace ixviro {
                                 }
                                 break;
                             }
-                        case askType.gsChangeReq: {
+                        case askType.gschg: {
                                 MyListViewItem li = findOrder(req.Ord);
                                 if (li != null && !req.Ans) {
                                     ordInf o = (ordInf)li.Tag;
@@ -1370,7 +1370,7 @@ namespace ixviro {
             while ((info = lst.next()) != null) {
                 ListViewItem li = createListItem();
                 updateRow(li, info);
-                lOrdList.vItems.vAdd(li);
+                lOrdList.vItems.vAdd((MyListViewItem)li);
                 if (isNewOrd(info)) {
                     needSound = true;
                 }
@@ -1422,7 +1422,7 @@ namespace ixviro {
                 li.SubItems[1].Text = req.mOrder.mOfcName;
                 li.Tag = req.mOrder;
 
-                lOrdList.vItems.vInsert(0, li);
+                lOrdList.vItems.vInsert(0, (MyListViewItem)li);
 
                 Global.Util.Sound.playAlarm();
                 message.fLatetAssignMsg.Confirm = false;
@@ -1694,7 +1694,7 @@ namespace ixviro {
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("배정취소 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.assignCancel);
+                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.cancelAssign);
                     ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
                 }
             }
@@ -1705,7 +1705,7 @@ namespace ixviro {
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("완료처리 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.done);
+                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.normalDone);
                     ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
                 }
             }
@@ -1727,7 +1727,7 @@ namespace ixviro {
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("일반완료 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.done);
+                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.normalDone);
                     ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
                 }
             }
@@ -1738,7 +1738,7 @@ namespace ixviro {
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("취소 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.branchCancel);
+                    bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.cancel);
                     ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
                 }
             }
@@ -1829,7 +1829,7 @@ namespace ixviro {
             agentInf ai = Global.Data.ManInf.getAgent(tsiAgent2.SelectedIndex);
             waitStart(ai != null ? "지점 정보를 처리중입니다." : "지사 정보를 처리중입니다.");
 
-            bnSu req = new bnSu(ai != null ? ai.mSeq : (Int32?)null, true);
+            bnSu req = new bnSu(ai != null ? ai.mSeq : null, true);
         }
 
         private void waitStart(string msg) {
@@ -1919,7 +1919,7 @@ namespace ixviro {
             if (lst.Count > 0) {
                 lOrdList.show(lst.ToArray());
             } else {
-                lOrdList.show(MyListView.filterType.All);
+                lOrdList.show(new[] { MyListView.filterType.All });
             }
         }
     }

@@ -418,7 +418,7 @@ namespace ixviro
                     }
 
 
-                    bn.srv.bnWriteNotice req = new bn.srv.bnWriteNotice(nn.com.entType.Store, arg, f.mAll, f.mCnt);
+                    bn.srv.bnWriteNotice req = new bn.srv.bnWriteNotice(nn.com.entType.store, arg, f.mAll, f.mCnt);
                     Global.Client.writeUTF8(req.ToString());
 
                 }
@@ -1211,20 +1211,20 @@ namespace ixviro
         {
             if (store != null)
             {
-                if (store.mDelayState != nn.com.officeState.None)
+                if (store.mDelayState != nn.com.officeState.none)
                 {
                     switch (mStoreSel.mDelayState)
                     {
                         default:
                             cbGsState.SelectedIndex = 0;
                             break;
-                        case nn.com.officeState.Smooth:
+                        case nn.com.officeState.smooth:
                             cbGsState.SelectedIndex = 1;
                             break;
-                        case nn.com.officeState.Delay:
+                        case nn.com.officeState.delay:
                             cbGsState.SelectedIndex = 2;
                             break;
-                        case nn.com.officeState.Overflow:
+                        case nn.com.officeState.overflow:
                             cbGsState.SelectedIndex = 3;
                             break;
                     }
@@ -1258,14 +1258,14 @@ namespace ixviro
                 switch (cbGsState.SelectedIndex)
                 {
                     case 1:
-                        return nn.com.officeState.Smooth;
+                        return nn.com.officeState.smooth;
                     case 2:
-                        return nn.com.officeState.Delay;
+                        return nn.com.officeState.delay;
                     case 3:
-                        return nn.com.officeState.Overflow;
+                        return nn.com.officeState.overflow;
                 }
             }
-            return nn.com.officeState.None;
+            return nn.com.officeState.none;
         }
 
         /// <summary>
@@ -1303,7 +1303,7 @@ namespace ixviro
                 switch (tag)
                 {
                     case "0":
-                        req = new bn.srv.bnOfcState(nn.com.officeState.None, 0, mStoreSel.mSeq);
+                        req = new bn.srv.bnOfcState(nn.com.officeState.none, 0, mStoreSel.mSeq);
                         break;
                     case "15":
                     case "20":
@@ -1313,16 +1313,16 @@ namespace ixviro
                     case "40":
                     case "45":
                     case "50":
-                        req = new bn.srv.bnOfcState(nn.com.officeState.None, int.Parse(tag), mStoreSel.mSeq);
+                        req = new bn.srv.bnOfcState(nn.com.officeState.none, int.Parse(tag), mStoreSel.mSeq);
                         break;
                     case "S":                        
-                        req = new bn.srv.bnOfcState(nn.com.officeState.Smooth, 0, mStoreSel.mSeq);
+                        req = new bn.srv.bnOfcState(nn.com.officeState.smooth, 0, mStoreSel.mSeq);
                         break;
                     case "D":                        
-                        req = new bn.srv.bnOfcState(nn.com.officeState.Delay, 0, mStoreSel.mSeq);
+                        req = new bn.srv.bnOfcState(nn.com.officeState.delay, 0, mStoreSel.mSeq);
                         break;
                     case "O":
-                        req = new bn.srv.bnOfcState(nn.com.officeState.Overflow, 0, mStoreSel.mSeq);
+                        req = new bn.srv.bnOfcState(nn.com.officeState.overflow, 0, mStoreSel.mSeq);
                         break;
                 }
 
@@ -1345,7 +1345,7 @@ namespace ixviro
                 nn.com.storeInf s = (nn.com.storeInf)lvi.Tag;
                 if (s != null)
                 {
-                    bn.srv.bnOfcState req = new bn.srv.bnOfcState(nn.com.officeState.None, 0, s.mSeq);
+                    bn.srv.bnOfcState req = new bn.srv.bnOfcState(nn.com.officeState.none, 0, s.mSeq);
                     Global.Client.writeUTF8(req.ToString());
                 }
             }

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using nn.com;
 using nn.cli;
 using ttt.util;
-using bn.com;
 using System.Drawing;
 using System.IO;
 
@@ -235,7 +234,7 @@ namespace ixviro
                         {
                             ++Total;
 
-                            if (ofc.CHARGE == payState.SHOP_CARD && ofc.DEL != true)
+                            if (ofc.CHARGE == payState.card && ofc.DEL != true)
                             {
                                 ++Card;
                             }
@@ -267,7 +266,7 @@ namespace ixviro
                         {
                             ++Total;
 
-                            if (ord.CHARGE == payState.SHOP_CARD && ord.DEL != true)
+                            if (ord.CHARGE == payState.card && ord.DEL != true)
                             {
                                 ++Card;
                             }
@@ -424,6 +423,7 @@ namespace ixviro
             public static int CallShow = 0;
             public static bool ShowWaitDone = false;
             public static bool ForceGps = false;
+            public static bool Daldevel = false;
         }
 
         #endregion

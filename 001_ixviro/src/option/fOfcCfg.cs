@@ -4,8 +4,6 @@ using System.Drawing;
 using nn.com;
 using nn.cli;
 using bn.srv;
-using gs.lib;
-using bn.ixviroApi;
 
 namespace ixviro.option {
 	public class fOfcCfg : Form {

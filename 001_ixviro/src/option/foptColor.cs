@@ -3,29 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using nn.com;
-using nn.sys;
-using nn.db;
-using nn.win;
 using nn.cli;
-using bn.etc;
-using bn.lib;
-using bn.com;
-using bn.lib.com;
-using bn.lib.cvt;
 using bn.srv;
-using bn.win;
-using bn.pda;
-using bn.mng;
-using gs.lib;
-using gs.sys;
-using gs.pda;
-using gs.win;
-using bn.nfx;
-using bn.plat2;
-using bn.wmp;
-using bn.df;
-using sl;
-using bn.ixviroApi;
 
 namespace ixviro.option {
 	/// <summary>

@@ -22,7 +22,12 @@ namespace nn.cli
 		socketException,
 		recvFail,
 		connectFail,
-		dnsFail
+		dnsFail,
+		PROTOCOL_ERROR,
+		SEQNO_ERROR,
+		TIMEOUT,
+		GRACEFUL_DISCONNECT,
+		UNKNOWN
 	}
-    public enum cliCloseType { none, serverClosed }
+    public enum cliCloseType { none, serverClosed, INETIONAL_CLOSE }
 }

@@ -14,6 +14,8 @@ namespace nn.com
             ,main	//본사림
             ,commander	//커맨더
             ,callMan	//콜맨
+            ,GENERAL	//지사 (general office)
+            ,Monitor	//모니터
     };	
     
     public enum ifmMsgType {
@@ -70,6 +72,22 @@ namespace nn.com
 		,dlDelay2		//완배지연(2차) 
 		,cancelCard		//카드결제 취소시
 		,setCard		//카드결제등록(카드최초등록)
+		,pickup			//픽업
+		,pickupOff		//픽업 해제
+		,delivery		//배달중
+		,deliveryOff	//배달중 해제
+		,ready			//준비완료
+		,readyOff		//준비완료 해제
+		,DONE5			//완료5분전
+		,DONE10			//완료10분전
+		,FAST			//빠름
+		,LATE			//지연
+		,GODONE5		//상점5분
+		,GODONE10		//상점10분
+		,승인			//카드승인
+		,승인취소		//카드승인취소
+		,진행			//진행
+		,배차			//배차
 	}
 	/// <summary>
 	/// Stored and sent by ordinal position; reordering members changes the meaning of saved payment
@@ -86,7 +104,7 @@ namespace nn.com
 							,authCancel
 						};
 	//영수증 자료 리더기 타입
-	public enum cdReaderType { none,payjet,swipe,payapp,hpay,mix };
+	public enum cdReaderType { none,payjet,swipe,payapp,hpay,mix,ACR120 };
 
     //지사설정 타입. 콜전송 타입에 따라 달라진다.
     public enum officeType
@@ -124,7 +142,7 @@ namespace nn.com
 	}
 
     //기사상태
-    public enum stConStateType { none, login,logout }
+    public enum stConStateType { none, login,logout, AutoDispatch }
 
     //기사상태
     public enum gsStateType { none, login, logout }

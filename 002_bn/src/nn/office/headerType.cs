@@ -12,6 +12,7 @@ namespace nn.office
 		rcab,
 		bestcall,
 		bab114,
-		burego
+		burego,
+		BOX
 	}
 }

@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ixviro
+{
+    /// <summary>The program's message box: the message under the caption, closed with 확인; modal.</summary>
+    public class fMsgBox : Form
+    {
+        readonly Label mMsg = new Label();
+
+        public fMsgBox()
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            MaximizeBox = MinimizeBox = false;
+            ShowInTaskbar = false;
+            ClientSize = new Size(380, 130);
+            mMsg.SetBounds(16, 16, 348, 66);
+            Button ok = new Button { Text = "확인", DialogResult = DialogResult.OK };
+            ok.SetBounds(152, 92, 76, 28);
+            Controls.Add(mMsg);
+            Controls.Add(ok);
+            AcceptButton = CancelButton = ok;
+        }
+
+        public static DialogResult Show(string msg, string title)
+        {
+            using (fMsgBox f = new fMsgBox())
+            {
+                f.Text = title;
+                f.mMsg.Text = msg;
+                return f.ShowDialog();
+            }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ixviro;
+using Xunit;
+
+public class AppTests
+{
+    static string TempIni(string text)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "branch-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "config.ini"), text);
+        return dir + "\\config.ini";
+    }
+
+    [Fact]
+    public void MainWindowLoadsItsSettingsFromConfigIni()
+    {
+        Global.ConfPath = TempIni("[Prog]\nName=테스트지사\nHttpWait=7\nTimerSec=2\n[Server]\nServerList=http://127.0.0.1:1/gw\n[User]\nCPP=15\nLastAssign=4\n");
+        using (BrMain main = new BrMain())
+        {
+            typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty });
+            Assert.Equal("테스트지사", config.Prog.Name);
+            Assert.Equal(7, config.Prog.HttpWait);
+            Assert.Equal(15, config.User.CPP);
+            Assert.Equal(4, config.User.mLastAssign);
+            Assert.Equal("http://127.0.0.1:1/gw", Global.ServerList);
+            Assert.NotNull(Global.CliKey);
+        }
+    }
+
+    [Fact]
+    public void SettingsAreWrittenBackToTheIniFile()
+    {
+        Global.ConfPath = TempIni("[Color]\n; kept\n[List]\nL1=10:0\n");
+        config.load();
+        config.User.Color.Cancel = System.Drawing.Color.FromArgb(255, 1, 2, 3);
+        ListView lv = new ListView();
+        lv.Columns.Add("a", 50); lv.Columns.Add("b", 70);
+        config.User.List.save(3, lv);
+        config.load();
+        Assert.Equal(System.Drawing.Color.FromArgb(255, 1, 2, 3).ToArgb(), config.User.Color.Cancel.ToArgb());
+        ListView back = new ListView();
+        back.Columns.Add("a", 1); back.Columns.Add("b", 1);
+        config.User.List.applyList(3, back);
+        Assert.Equal(70, back.Columns[1].Width);
+        string ini = File.ReadAllText(Global.ConfPath.Replace('\\', '/'));
+        Assert.Contains("L1=10:0", ini);
+        Assert.Contains("; kept", ini);
+    }
+}
