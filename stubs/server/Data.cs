@@ -1,0 +1,46 @@
+// Stand-in dispatch server: what it holds, seeded from seed.xml beside it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using bn.srv;
+using nn.com;
+
+namespace stub.server
+{
+    /// <summary>An office that logs in with the program, and everything it owns.</summary>
+    public class Office
+    {
+        public string Id, Pw, Seq, Name;
+        public entType Type;
+        public int Balance;
+        public brPolicy Policy = new brPolicy();
+        public List<cfgItem> Config = new List<cfgItem>();
+        public List<storeInf> Stores = new List<storeInf>();
+        public List<agentInf> Agents = new List<agentInf>();
+        public List<gsInf> Gs = new List<gsInf>();
+        public List<ordInf> Orders = new List<ordInf>();
+
+        public storeInf store(string seq) { return Stores.FirstOrDefault(s => s.mSeq == seq); }
+        public gsInf gs(int seq) { return Gs.FirstOrDefault(g => g.mSeq == seq); }
+    }
+
+    [XmlRoot("seed")]
+    public class Seed
+    {
+        [XmlElement("office")]
+        public List<Office> Offices = new List<Office>();
+
+        public static Seed load(string path)
+        {
+            using (StreamReader r = new StreamReader(path))
+                return (Seed)new XmlSerializer(typeof(Seed)).Deserialize(r);
+        }
+
+        public Office login(string id, string pw)
+        {
+            return Offices.FirstOrDefault(o => o.Id == id && o.Pw == pw);
+        }
+    }
+}

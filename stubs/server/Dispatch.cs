@@ -1,0 +1,246 @@
+// Stand-in dispatch server: the TCP side. Each connection is one program; requests are decoded into the
+// library's bn* classes, answered with br* classes written by their own ToString, framed as nn.cli reads them.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Serialization;
+using bn.srv;
+using nn.cli;
+using nn.com;
+
+namespace stub.server
+{
+    public class Session
+    {
+        readonly Socket mSocket;
+        readonly Dispatch mServer;
+        readonly object mSendLock = new object();
+        public Office Office;
+        public bool Started;
+
+        public Session(Socket s, Dispatch server) { mSocket = s; mServer = server; }
+
+        public void run()
+        {
+            cliBuff buf = new cliBuff();
+            byte[] b = new byte[4096];
+            try
+            {
+                int n;
+                while ((n = mSocket.Receive(b)) > 0)
+                {
+                    if (!buf.recv(b, n)) continue;
+                    do
+                    {
+                        string xml = buf.getStr();
+                        if (xml != null) mServer.handle(this, xml);
+                    } while (buf.parse());
+                }
+            }
+            catch (Exception) { }
+            close();
+            mServer.closed(this);
+        }
+
+        public void send(brData reply)
+        {
+            byte[] body = new UTF8Encoding(false).GetBytes(reply.ToString());
+            byte[] len = BitConverter.GetBytes(body.Length);
+            if (BitConverter.IsLittleEndian) Array.Reverse(len);
+            lock (mSendLock)
+            {
+                try { mSocket.Send(len.Concat(body).ToArray()); } catch (Exception) { }
+            }
+        }
+
+        public void close()
+        {
+            try { mSocket.Shutdown(SocketShutdown.Both); } catch (Exception) { }
+            mSocket.Close();
+        }
+    }
+
+    public partial class Dispatch
+    {
+        public readonly Seed Data;
+        public readonly TcpListener Listener;
+        readonly List<Session> mSessions = new List<Session>();
+        public Action<string> Log = Console.WriteLine;
+
+        public Dispatch(Seed data, int port)
+        {
+            Data = data;
+            Listener = new TcpListener(IPAddress.Loopback, port);
+        }
+
+        public int Port { get { return ((IPEndPoint)Listener.LocalEndpoint).Port; } }
+
+        public void start()
+        {
+            Listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Socket s;
+                    try { s = Listener.AcceptSocket(); } catch (Exception) { return; }
+                    Session ss = new Session(s, this);
+                    lock (mSessions) mSessions.Add(ss);
+                    new Thread(ss.run) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void stop()
+        {
+            Listener.Stop();
+            drop();
+        }
+
+        /// <summary>Closes every program's connection, as a lost network would.</summary>
+        public int drop()
+        {
+            Session[] all;
+            lock (mSessions) all = mSessions.ToArray();
+            foreach (Session s in all) s.close();
+            return all.Length;
+        }
+
+        internal void closed(Session s)
+        {
+            lock (mSessions) mSessions.Remove(s);
+        }
+
+        /// <summary>Sends a packet to every program logged in as this office.</summary>
+        public void push(Office o, brData p)
+        {
+            Session[] all;
+            lock (mSessions) all = mSessions.Where(s => s.Office == o).ToArray();
+            foreach (Session s in all) s.send(p);
+        }
+
+        /// <summary>Decodes a request by its root element, the library's class of that name.</summary>
+        public static bnData decode(string xml)
+        {
+            int lt = xml.IndexOf('<');
+            int end = xml.IndexOfAny(new[] { ' ', '>', '/', '\r', '\n' }, lt + 1);
+            Type t = typeof(bnData).Assembly.GetType("bn.srv." + xml.Substring(lt + 1, end - lt - 1));
+            if (t == null || !typeof(bnData).IsAssignableFrom(t)) return null;
+            using (StringReader r = new StringReader(xml))
+                return (bnData)new XmlSerializer(t).Deserialize(r);
+        }
+
+        internal void handle(Session s, string xml)
+        {
+            bnData req;
+            try { req = decode(xml); }
+            catch (Exception e) { Log("bad request: " + e.Message); return; }
+            if (req == null) { Log("unknown request: " + xml.Split('\n')[0]); return; }
+            Log("<- " + req.GetType().Name + " (" + req.dataType + ")");
+            if (s.Office == null && !(req is bnLogin)) return;
+            brData reply;
+            lock (Data) reply = answer(s, req);
+            if (reply == null) return;
+            reply.cliData = req.cliData;
+            s.send(reply);
+            // the policy and config follow the first manager-info request, once the main window listens
+            if (req is bnManInf && !s.Started) { s.Started = true; afterLogin(s); }
+        }
+
+        public static string Now() { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
+
+        brData answer(Session s, bnData req)
+        {
+            Office o = s.Office;
+            if (req is bnLogin)
+            {
+                bnLogin l = (bnLogin)req;
+                Office found = Data.login(l.mID, l.mPW);
+                if (found == null) return new brLogin(false, "아이디 또는 비밀번호가 맞지 않습니다.", entType.none, null, null, Now());
+                s.Office = found;
+                return new brLogin(true, found.Name, found.Type, found.Seq, Guid.NewGuid().ToString("N"), Now());
+            }
+            if (req is bnManInf)
+            {
+                brManInf m = new brManInf(o.Id, null) { mAgent = o.Agents.ToList(), mStore = o.Stores.ToList(), mGs = o.Gs.ToList() };
+                return m;
+            }
+            if (req is bnSummary) return summary(o, ((bnSummary)req).mSk);
+            if (req is bnOrdList) return orderList(o, (bnOrdList)req);
+            return null;
+        }
+
+        /// <summary>After a login: the office's policy and its config items, as the real server pushes them.</summary>
+        void afterLogin(Session s)
+        {
+            Office o = s.Office;
+            if (o.Type == entType.callMan) s.send(new brCmStore { mStore = o.Stores.ToList() });
+            s.send(o.Policy);
+            brCfg cfg = new brCfg();
+            foreach (cfgItem c in o.Config) cfg.add(c);
+            s.send(cfg);
+        }
+
+        static DateTime? day(string s)
+        {
+            DateTime d;
+            return !string.IsNullOrEmpty(s) && DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d.Date : (DateTime?)null;
+        }
+
+        /// <summary>The office's orders that the search keys pick.</summary>
+        IEnumerable<ordInf> search(Office o, searchInf sk)
+        {
+            IEnumerable<ordInf> q = o.Orders;
+            if (sk == null) return q;
+            DateTime? from = day(sk.mSkStartDate), to = day(sk.mSkEndDate);
+            if (from != null) q = q.Where(x => day(x.REG) >= from);
+            if (to != null) q = q.Where(x => day(x.REG) <= to);
+            if (!string.IsNullOrEmpty(sk.mSkStore)) q = q.Where(x => o.store(x.FROMSEQ) != null && o.store(x.FROMSEQ).mId == sk.mSkStore);
+            if (!string.IsNullOrEmpty(sk.mSkCarrier)) q = q.Where(x => o.gs(x.CRNO) != null && o.gs(x.CRNO).mId == sk.mSkCarrier);
+            if (!string.IsNullOrEmpty(sk.mSkAgent))
+            {
+                agentInf a = o.Agents.FirstOrDefault(x => x.mId == sk.mSkAgent);
+                q = q.Where(x => a != null && x.mOfcSeq == a.mSeq);
+            }
+            if (sk.mSkState != ordState.none && sk.mSkState != ordState.all) q = q.Where(x => x.STATE == sk.mSkState);
+            if (sk.mIsOurStore) q = q.Where(x => o.store(x.FROMSEQ) != null);
+            if (sk.mIsPtStore) q = q.Where(x => o.store(x.FROMSEQ) == null);
+            if (sk.mIsOurCarrier) q = q.Where(x => x.mCrOfcSeq == o.Seq);
+            if (sk.mIsPtCarrier) q = q.Where(x => x.CRNO != 0 && x.mCrOfcSeq != o.Seq);
+            return q;
+        }
+
+        static readonly Dictionary<string, Func<ordInf, object>> OrderCols = new Dictionary<string, Func<ordInf, object>>
+        {
+            { "OD_REG", x => x.REG }, { "cr.CR_NAME", x => x.CRNAME }, { "OD_CNT", x => x.CNT },
+            { "cr.CR_HP", x => x.CRHP }, { "ST_NAME", x => x.FROM }, { "SA_ADNAME", x => x.TO },
+        };
+
+        brOrdList orderList(Office o, bnOrdList req)
+        {
+            List<ordInf> all = search(o, req.mSk).ToList();
+            Func<ordInf, object> key;
+            if (req.mColOrd != null && req.mColOrd.mCol != null && OrderCols.TryGetValue(req.mColOrd.mCol, out key))
+                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key) : all.OrderBy(key)).ToList();
+            int cpp = req.mCpp > 0 ? req.mCpp : Math.Max(1, all.Count);
+            int page = Math.Max(1, req.mPage);
+            return new brOrdList(page, all.Count, req.mSk) { mOrd = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
+        }
+
+        brSummary summary(Office o, searchInf sk)
+        {
+            List<ordInf> l = search(o, sk).ToList();
+            int done = l.Count(x => !x.DEL && !string.IsNullOrEmpty(x.DONETIME));
+            int cancel = l.Count(x => x.DEL);
+            int card = l.Count(x => !x.DEL && x.CHARGE == payState.card);
+            int assign = l.Count(x => !x.DEL && string.IsNullOrEmpty(x.DONETIME) && x.ASSEQ > 0);
+            return new brSummary(l.Count - done - cancel - assign, assign, done, cancel, card, l.Count, o.Balance, sk);
+        }
+    }
+}
