@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using ixviro;
 using Xunit;
 
+// The program keeps its state in statics (Global, config): its tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class AppTests
 {
     static string TempIni(string text)

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using nn.cli;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -53,6 +55,21 @@ public class SessionTests : IDisposable
         return f;
     }
 
+    /// <summary>Closes every fMsgBox that opens while f runs, and returns their messages.</summary>
+    internal static string Answering(Action f)
+    {
+        string said = "";
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form o in Application.OpenForms)
+                if (o is fMsgBox) { said += o.Controls[0].Text; o.Close(); break; }
+        };
+        t.Start();
+        try { f(); } finally { t.Stop(); }
+        return said;
+    }
+
     [Fact]
     public void LoginThroughTheDialogFillsGlobalLogin()
     {
@@ -64,5 +81,49 @@ public class SessionTests : IDisposable
         Assert.Equal("강남지사", Global.Login.Name);
         Assert.Equal(mServer.Port, Global.SrvInfo.Port);
         Global.Client.close();
+    }
+
+    [Fact]
+    public void AWrongPasswordIsRefusedAndTheDialogStaysOpen()
+    {
+        fLogin f = null;
+        string said = Answering(() => { f = Login("branch1", "wrong"); Pump(() => false, 600); });
+        Assert.Contains("비밀번호", said);
+        Assert.NotEqual(DialogResult.OK, f.DialogResult);
+        Assert.False(Global.Login.IsLogin);
+        Assert.Contains("아이디를", Answering(() => Login("", "x")));
+    }
+
+    [Fact]
+    public void OnlyANewerGatewayVersionCountsAsAnUpdate()
+    {
+        Assert.Equal(new Version(1, 0, 0, 0), typeof(CliSrvInfo).Assembly.GetName().Version);
+        Func<string, bool> newer = v => new CliSrvInfo(new nn.web.srvInf { mVer = v }).newVer();
+        Assert.False(newer("0.9.5.0"));
+        Assert.False(newer("1.0.0.0"));
+        Assert.True(newer("1.0.1.0"));
+    }
+
+    [Fact]
+    public void ADroppedConnectionIsFollowedByANewLogin()
+    {
+        int logins = 0;
+        mServer.Log = l => { if (l.Contains("bnLogin")) Interlocked.Increment(ref logins); };
+        Assert.Equal(DialogResult.OK, Login("branch1", "1234").DialogResult);
+        Global.Login.ReconSleepTime = 100;
+        using (BrMain main = new BrMain())
+        {
+            IntPtr h = main.Handle;
+            // as BrMain's Shown handler does after the login dialog
+            Global.Client.setEvent((brClient.onConn)Delegate.CreateDelegate(typeof(brClient.onConn), main, "onConn"),
+                (brClient.onRecv)Delegate.CreateDelegate(typeof(brClient.onRecv), main, "onRecv"), null,
+                (brClient.onClose)Delegate.CreateDelegate(typeof(brClient.onClose), main, "onCliClosed"),
+                (brClient.onError)Delegate.CreateDelegate(typeof(brClient.onError), main, "onCliError"));
+            Assert.Equal(1, logins);
+            mServer.drop();
+            Assert.True(Pump(() => logins == 2, 10000));
+            Global.Login.IsLogin = false;
+            Global.Client.close();
+        }
     }
 }

@@ -148,9 +148,13 @@ namespace stub.server
             lock (Data) reply = answer(s, req);
             if (reply == null) return;
             reply.cliData = req.cliData;
+            // the first manager-info request shows the main window listens: a call-man office's own
+            // stores go before it (they filter it), the policy and config after it
+            bool first = req is bnManInf && !s.Started;
+            s.Started |= first;
+            if (first && s.Office.Type == entType.callMan) s.send(new brCmStore { mStore = s.Office.Stores.ToList() });
             s.send(reply);
-            // the policy and config follow the first manager-info request, once the main window listens
-            if (req is bnManInf && !s.Started) { s.Started = true; afterLogin(s); }
+            if (first) afterLogin(s);
         }
 
         public static string Now() { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
@@ -180,7 +184,6 @@ namespace stub.server
         void afterLogin(Session s)
         {
             Office o = s.Office;
-            if (o.Type == entType.callMan) s.send(new brCmStore { mStore = o.Stores.ToList() });
             s.send(o.Policy);
             brCfg cfg = new brCfg();
             foreach (cfgItem c in o.Config) cfg.add(c);
