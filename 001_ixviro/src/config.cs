@@ -62,7 +62,8 @@ namespace ixviro
 
             User.CPP = getInt("User", "CPP", User.CPP);
             User.mLastAssign = getInt("User", "LastAssign", User.mLastAssign);
-            User.Sound.mAlarm = get("User", "Alarm", User.Sound.mAlarm);
+            // the alarm file is named relative to the program's folder
+            User.Sound.mAlarm = System.IO.Path.Combine(Global.ExecDir, get("User", "Alarm", "alarm.wav"));
             User.Color.load();
         }
 
@@ -112,7 +113,7 @@ namespace ixviro
                 public static string mAlarm = "alarm.wav";
             }
 
-            /// <summary>List colours, kept in config.ini's [Color] section.</summary>
+            /// <summary>Background colours of the order rows by state, kept in config.ini's [Color] section.</summary>
             public static class Color
             {
                 static readonly Dictionary<string, System.Drawing.Color> mColors = new Dictionary<string, System.Drawing.Color>();
@@ -138,14 +139,14 @@ namespace ixviro
                     set("Color", key, c.ToArgb().ToString());
                 }
 
-                public static System.Drawing.Color Default { get { return read("Default", System.Drawing.Color.Black); } set { write("Default", value); } }
-                public static System.Drawing.Color Delivery { get { return read("Delivery", System.Drawing.Color.Blue); } set { write("Delivery", value); } }
-                public static System.Drawing.Color Complete { get { return read("Complete", System.Drawing.Color.Gray); } set { write("Complete", value); } }
-                public static System.Drawing.Color Card { get { return read("Card", System.Drawing.Color.Purple); } set { write("Card", value); } }
-                public static System.Drawing.Color AssignCancel { get { return read("AssignCancel", System.Drawing.Color.DarkOrange); } set { write("AssignCancel", value); } }
-                public static System.Drawing.Color Cancel { get { return read("Cancel", System.Drawing.Color.Red); } set { write("Cancel", value); } }
-                public static System.Drawing.Color GsAssign { get { return read("GsAssign", System.Drawing.Color.Green); } set { write("GsAssign", value); } }
-                public static System.Drawing.Color Pack { get { return read("Pack", System.Drawing.Color.Brown); } set { write("Pack", value); } }
+                public static System.Drawing.Color Default { get { return read("Default", System.Drawing.Color.White); } set { write("Default", value); } }
+                public static System.Drawing.Color Delivery { get { return read("Delivery", System.Drawing.Color.LightYellow); } set { write("Delivery", value); } }
+                public static System.Drawing.Color Complete { get { return read("Complete", System.Drawing.Color.Gainsboro); } set { write("Complete", value); } }
+                public static System.Drawing.Color Card { get { return read("Card", System.Drawing.Color.Lavender); } set { write("Card", value); } }
+                public static System.Drawing.Color AssignCancel { get { return read("AssignCancel", System.Drawing.Color.PeachPuff); } set { write("AssignCancel", value); } }
+                public static System.Drawing.Color Cancel { get { return read("Cancel", System.Drawing.Color.MistyRose); } set { write("Cancel", value); } }
+                public static System.Drawing.Color GsAssign { get { return read("GsAssign", System.Drawing.Color.PaleGreen); } set { write("GsAssign", value); } }
+                public static System.Drawing.Color Pack { get { return read("Pack", System.Drawing.Color.LightSkyBlue); } set { write("Pack", value); } }
             }
 
             /// <summary>Column widths and order of each list, kept in config.ini's [List] section by list id.</summary>

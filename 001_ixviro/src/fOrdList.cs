@@ -1818,8 +1818,12 @@ namespace ixviro {
                 ListViewExcel excel = new ListViewExcel(fileName, lOrdList);
                 excel.save();
                 // Explorer is only opened if the save actually produced the file.
+                // Where there is no explorer, the program goes on without it.
                 if (System.IO.File.Exists(fileName)) {
-                    Process.Start("explorer.exe", "/select, \"" + fileName + "\"");
+                    try {
+                        Process.Start("explorer.exe", "/select, \"" + fileName + "\"");
+                    } catch (Exception) {
+                    }
                 }
             }
         }

@@ -1,13 +1,24 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
-using bn.srv;
-using nn.com;
 
 namespace ixviro
 {
-    /// <summary>Please-wait window.</summary>
+    /// <summary>The small please-wait window; it shows the text given to setMsg.</summary>
     public class fWait : Form
     {
-        public void setMsg(string msg) { }
+        readonly Label lbMsg = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+
+        public fWait()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+            TopMost = true;
+            ClientSize = new Size(260, 60);
+            Controls.Add(lbMsg);
+        }
+
+        public void setMsg(string msg) { lbMsg.Text = msg; }
     }
 }

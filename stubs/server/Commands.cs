@@ -1,6 +1,7 @@
 // Stand-in dispatch server: the lines typed on its standard input, standing in for the other parties.
 using System;
 using System.Linq;
+using nn.com;
 
 namespace stub.server
 {
@@ -18,7 +19,17 @@ namespace stub.server
             switch (a[0])
             {
                 case "help":
-                    return "drop | version <v> | quit";
+                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | drop | version <v> | quit";
+                case "order":
+                    return order(a);
+                case "accept":
+                    return lockd(() => mServer.accept(num(a, 1), a.Length > 2 ? num(a, 2) : 0));
+                case "refuse":
+                    return lockd(() => mServer.refuse(num(a, 1)));
+                case "pickup":
+                    return lockd(() => mServer.pickup(num(a, 1)));
+                case "done":
+                    return lockd(() => mServer.done(num(a, 1), false));
                 case "drop":
                     return "dropped " + mServer.drop() + " connection(s)";
                 case "version":
@@ -26,6 +37,35 @@ namespace stub.server
                     return "gateway version " + mGateway.Version;
             }
             return "unknown command; help lists them";
+        }
+
+        static int num(string[] a, int i)
+        {
+            int v;
+            return a.Length > i && int.TryParse(a[i], out v) ? v : 0;
+        }
+
+        string lockd(Func<string> f)
+        {
+            lock (mServer.Data) return f();
+        }
+
+        /// <summary>A store registers an order: order &lt;store seq&gt; &lt;destination&gt; [price].</summary>
+        string order(string[] a)
+        {
+            if (a.Length < 3) return "order <store seq> <destination> [price]";
+            int price = num(a, a.Length - 1);
+            string to = string.Join(" ", a.Skip(2).Take(a.Length - (price > 0 ? 3 : 2)));
+            return lockd(() =>
+            {
+                foreach (Office o in mServer.Data.Offices)
+                {
+                    storeInf s = o.store(a[1]);
+                    if (s != null)
+                        return "order " + mServer.register(o, s, to, "(즉) 면", price > 0 ? price : 15000, o.Policy.mDefDlPay, false, ordRegType.phone).SEQ + " registered for " + o.Id;
+                }
+                return "no store " + a[1];
+            });
         }
     }
 }

@@ -177,7 +177,7 @@ namespace stub.server
             }
             if (req is bnSummary) return summary(o, ((bnSummary)req).mSk);
             if (req is bnOrdList) return orderList(o, (bnOrdList)req);
-            return null;
+            return orderRequest(o, req);
         }
 
         /// <summary>After a login: the office's policy and its config items, as the real server pushes them.</summary>
