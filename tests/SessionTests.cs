@@ -23,6 +23,9 @@ public class SessionTests : IDisposable
         mGateway.start();
         Global.ServerList = "http://127.0.0.1:" + mGateway.Port + "/srvinfo";
         Global.CliKey = "test-key";
+        // the program's folder: its config.ini and alarm sound are copied beside the tests
+        Global.ExecDir = Path.GetDirectoryName(typeof(SessionTests).Assembly.Location);
+        Global.ConfPath = Global.ExecDir + "\\config.ini";
         Global.Login.IsLogin = false;
     }
 
@@ -55,7 +58,7 @@ public class SessionTests : IDisposable
         return f;
     }
 
-    /// <summary>Closes every fMsgBox that opens while f runs, and returns their messages.</summary>
+    /// <summary>Closes every fMsgBox that opens while f runs and answers Yes to every MessageBox; returns the fMsgBox messages.</summary>
     internal static string Answering(Action f)
     {
         string said = "";
@@ -64,10 +67,21 @@ public class SessionTests : IDisposable
         {
             foreach (Form o in Application.OpenForms)
                 if (o is fMsgBox) { said += o.Controls[0].Text; o.Close(); break; }
+                else if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.Yes; break; }
         };
         t.Start();
         try { f(); } finally { t.Stop(); }
         return said;
+    }
+
+    /// <summary>Hands the logged-in client's events to the main window, as BrMain's Shown handler does after the login dialog.</summary>
+    internal static void Listen(BrMain main)
+    {
+        IntPtr h = main.Handle;
+        Global.Client.setEvent((brClient.onConn)Delegate.CreateDelegate(typeof(brClient.onConn), main, "onConn"),
+            (brClient.onRecv)Delegate.CreateDelegate(typeof(brClient.onRecv), main, "onRecv"), null,
+            (brClient.onClose)Delegate.CreateDelegate(typeof(brClient.onClose), main, "onCliClosed"),
+            (brClient.onError)Delegate.CreateDelegate(typeof(brClient.onError), main, "onCliError"));
     }
 
     [Fact]
@@ -113,12 +127,7 @@ public class SessionTests : IDisposable
         Global.Login.ReconSleepTime = 100;
         using (BrMain main = new BrMain())
         {
-            IntPtr h = main.Handle;
-            // as BrMain's Shown handler does after the login dialog
-            Global.Client.setEvent((brClient.onConn)Delegate.CreateDelegate(typeof(brClient.onConn), main, "onConn"),
-                (brClient.onRecv)Delegate.CreateDelegate(typeof(brClient.onRecv), main, "onRecv"), null,
-                (brClient.onClose)Delegate.CreateDelegate(typeof(brClient.onClose), main, "onCliClosed"),
-                (brClient.onError)Delegate.CreateDelegate(typeof(brClient.onError), main, "onCliError"));
+            Listen(main);
             Assert.Equal(1, logins);
             mServer.drop();
             Assert.True(Pump(() => logins == 2, 10000));

@@ -230,9 +230,10 @@ namespace stub.server
             List<ordInf> all = search(o, req.mSk).ToList();
             Func<ordInf, object> key;
             if (req.mColOrd != null && req.mColOrd.mCol != null && OrderCols.TryGetValue(req.mColOrd.mCol, out key))
-                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key) : all.OrderBy(key)).ToList();
+                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key).ThenByDescending(x => x.SEQ) : all.OrderBy(key).ThenBy(x => x.SEQ)).ToList();
             int cpp = req.mCpp > 0 ? req.mCpp : Math.Max(1, all.Count);
-            int page = Math.Max(1, req.mPage);
+            // a page past the end (a new search keeps the page it was on) gives the last page
+            int page = Math.Max(1, Math.Min(req.mPage, (all.Count + cpp - 1) / cpp));
             return new brOrdList(page, all.Count, req.mSk) { mOrd = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
         }
 

@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using bn.srv;
+using ixviro;
+using ixviro.MyControl;
+using nn.com;
+using stub.server;
+using Xunit;
+
+/// <summary>The order board (fOrdList) in the main window, logged in to the stand-in server of this process.</summary>
+public class OrderBoardTests : IDisposable
+{
+    readonly SessionTests mSession = new SessionTests();
+    readonly BrMain mMain = new BrMain();
+    readonly fOrdList mBoard;
+    readonly Office mOffice;
+
+    static T F<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    static void Call(object o, string name, params object[] args)
+    {
+        o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+    }
+
+    Dispatch Server { get { return F<Dispatch>(mSession, "mServer"); } }
+    MyListView Rows { get { return F<MyListView>(mBoard, "lOrdList"); } }
+
+    public OrderBoardTests()
+    {
+        mOffice = Server.Data.Offices.First(o => o.Id == "branch1");
+        Assert.Equal(DialogResult.OK, SessionTests.Login("branch1", "1234").DialogResult);
+        mMain.Show();   // its Shown handler leaves an existing login alone
+        SessionTests.Listen(mMain);
+        Global.Client.writeUTF8(new bnManInf(null).ToString());
+        mMain.openChild(formType.ordList);
+        mBoard = F<fOrdList>(mMain, "mOrdList");
+        SessionTests.Pump(() => F<ComboBox>(mBoard, "tsiStore2").Items.Count > 1);
+    }
+
+    public void Dispose()
+    {
+        Global.Login.IsLogin = false;
+        Global.Client.close();
+        mMain.Dispose();
+        mSession.Dispose();
+    }
+
+    ordInf Register(string store, string to)
+    {
+        lock (Server.Data) return Server.register(mOffice, mOffice.store(store), to, "(즉) 면", 15000, 3000, false, ordRegType.phone);
+    }
+
+    MyListViewItem Row(int seq)
+    {
+        return Rows.vItems.FirstOrDefault(i => ((ordInf)i.Tag).SEQ == seq);
+    }
+
+    bool Shows(int seq, int col, string text)
+    {
+        return SessionTests.Pump(() => Row(seq) != null && Row(seq).SubItems[col].Text.Contains(text));
+    }
+
+    void Select(int seq)
+    {
+        Rows.SelectedItems.Clear();
+        Row(seq).Selected = true;
+    }
+
+    /// <summary>Runs a menu action with its confirmation answered Yes; returns what fMsgBox showed.</summary>
+    string Menu(string handler, object tag = null, Func<bool> until = null)
+    {
+        return SessionTests.Answering(() =>
+        {
+            Call(mBoard, handler, new ToolStripMenuItem { Tag = tag }, EventArgs.Empty);
+            SessionTests.Pump(until ?? (() => false), until == null ? 700 : 5000);
+        });
+    }
+
+    [Fact]
+    public void ListsSearchesAndPagesTheServersOrders()
+    {
+        for (int i = 0; i < 33; i++) Register("11", "역삼동 " + i + "호");
+        ordInf other = Register("12", "삼성동 1호");
+        // before 조회 the board asks for no period; after it, for today's, which leaves this one out
+        Register("12", "삼성동 2호").REG = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss");
+        Call(mBoard, "requestList", 1);
+        Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 30));
+        Assert.Equal(2, F<int>(F<ucNavi>(mBoard, "pnPage"), "mPages"));
+        Assert.Equal(other.SEQ, ((ordInf)Rows.vItems[0].Tag).SEQ);   // newest first
+        mBoard.onPage(2);
+        Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 5));
+
+        ComboBox stores = F<ComboBox>(mBoard, "tsiStore2");
+        stores.SelectedIndex = stores.Items.IndexOf(stores.Items.Cast<object>().First(x => x.ToString() == "삼성분식"));
+        Call(mBoard, "tsiSearch2_Click", null, EventArgs.Empty);
+        Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 1 && Row(other.SEQ) != null));
+    }
+
+    [Fact]
+    public void PushedOrdersFollowTheirDriverToTheEnd()
+    {
+        ordInf o = Register("11", "역삼동 7호");
+        Assert.True(Shows(o.SEQ, 3, "역삼동 7호"));
+        lock (Server.Data) Server.accept(o.SEQ, 31);
+        Assert.True(Shows(o.SEQ, 5, "김기사"));
+        lock (Server.Data) Server.pickup(o.SEQ);
+        Assert.True(SessionTests.Pump(() => Row(o.SEQ).SubItems[9].Text.Length > 0));
+        lock (Server.Data) Server.done(o.SEQ, false);
+        Assert.True(SessionTests.Pump(() => Row(o.SEQ).SubItems[10].Text.Length > 0));
+        Assert.Equal(1, Global.Data.Status.Done);
+        Assert.Equal(config.User.Color.Complete, Row(o.SEQ).SubItems[3].BackColor);
+    }
+
+    [Fact]
+    public void MenuActionsAssignChangeCancelAndComplete()
+    {
+        ordInf a = Register("11", "역삼동 1호"), b = Register("11", "역삼동 2호");
+        Assert.True(Shows(b.SEQ, 3, "2호"));
+        gsInf kim = mOffice.gs(31), lee = mOffice.gs(32);
+
+        Select(a.SEQ);
+        Assert.Contains("배정을 요청", Menu("cimAssign_GsClick", kim, () => Row(a.SEQ).SubItems[5].Text == "김기사"));
+        Assert.Equal("김기사", a.AQCRNAME);
+        Assert.Contains("취소", Menu("cmiAssignCancel_Click", null, () => Row(a.SEQ).SubItems[5].Text == ""));
+        Assert.Null(a.AQCRNAME);
+
+        lock (Server.Data) Server.accept(a.SEQ, 31);
+        Assert.True(Shows(a.SEQ, 5, "김기사"));
+        Select(a.SEQ);
+        Assert.Contains("변경을 요청", Menu("cimGsChange_GsClick", lee, () => Row(a.SEQ).SubItems[5].Text.StartsWith("이기사<")));
+        Menu("cmiCancelAssign_Click", null, () => ((ordInf)Row(a.SEQ).Tag).STATE == ordState.assignCancel);
+        Assert.Equal(0, a.ASSEQ);
+
+        lock (Server.Data) Server.accept(b.SEQ, 32);
+        Assert.True(Shows(b.SEQ, 5, "이기사"));
+        Select(b.SEQ);
+        Menu("cmiDone_Click", null, () => Row(b.SEQ).SubItems[10].Text.Length > 0);
+        Assert.Equal(ordState.complete, b.STATE);
+
+        Select(a.SEQ);
+        Menu("cmiCancel_Click", null, () => ((ordInf)Row(a.SEQ).Tag).DEL);
+        Assert.Equal(config.User.Color.Cancel, Row(a.SEQ).SubItems[0].BackColor);
+    }
+
+    [Fact]
+    public void ARefusedActionShowsTheServersMessage()
+    {
+        ordInf o = Register("11", "역삼동 3호");
+        Assert.True(Shows(o.SEQ, 3, "3호"));
+        lock (Server.Data) { Server.accept(o.SEQ, 31); Server.done(o.SEQ, false); }
+        Assert.True(SessionTests.Pump(() => Row(o.SEQ).SubItems[10].Text.Length > 0));
+        Select(o.SEQ);
+        Assert.Contains("완료된 오더", Menu("cmiCancel_Click", null, () => false));
+        Assert.False(o.DEL);
+    }
+
+    [Fact]
+    public void TheFeeAndArrivalDialogsReachTheServer()
+    {
+        ordInf o = Register("11", "역삼동 9호");
+        Assert.True(Shows(o.SEQ, 3, "9호"));
+        ordInf mine = (ordInf)Row(o.SEQ).Tag;
+        using (fEditDlPay f = new fEditDlPay { Ord = mine })
+        {
+            f.Show();
+            F<NumericUpDown>(f, "nmPay").Value = 4500;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+        }
+        Assert.Equal(4500, mine.PAY);
+        Assert.True(SessionTests.Pump(() => o.PAY == 4500));
+
+        using (fSetPickup f = new fSetPickup { StoreName = "역삼치킨", StoreSeq = "11" })
+        {
+            f.Show();
+            F<ComboBox>(f, "cbState").SelectedIndex = 1;
+            F<NumericUpDown>(f, "nmDelay").Value = 15;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+        }
+        Assert.True(SessionTests.Pump(() => mOffice.store("11").mDelay == 15));
+        Assert.Equal(officeState.delay, mOffice.store("11").mDelayState);
+        Assert.Equal(officeState.none, mOffice.store("12").mDelayState);
+
+        using (fOrdInfo f = new fOrdInfo { Order = mine })
+        {
+            f.Show();
+            ListView info = F<ListView>(f, "lInfo");
+            Assert.Contains(info.Items.Cast<ListViewItem>(), i => i.Text == "목적지" && i.SubItems[1].Text == "역삼동 9호");
+        }
+    }
+
+    [Fact]
+    public void TheBoardIsExportedToASpreadsheetFile()
+    {
+        ordInf o = Register("12", "삼성동 5호");
+        Assert.True(Shows(o.SEQ, 3, "5호"));
+        string file = Path.Combine(Path.GetTempPath(), "board-" + Guid.NewGuid().ToString("N") + ".xls");
+        new nn.util.ListViewExcel(file, Rows).save();
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.Load(file);
+        string text = doc.DocumentElement.InnerText;
+        Assert.Contains("목적지", text);
+        Assert.Contains("삼성동 5호", text);
+    }
+
+    [Fact]
+    public void AnOrderWaitingPastTheLimitRaisesTheAlarm()
+    {
+        ordInf o = Register("11", "역삼동 8호");
+        Assert.True(Shows(o.SEQ, 3, "8호"));
+        config.User.mLastAssign = 1;
+        ixviro.message.fLatetAssignMsg.Confirm = false;
+        Call(mBoard, "processTime", 61);
+        Assert.Null(typeof(ixviro.message.fLatetAssignMsg).GetField("mInst", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+        ((ordInf)Row(o.SEQ).Tag).REG = DateTime.Now.AddMinutes(-2).ToString("yyyy-MM-dd HH:mm:ss");
+        Call(mBoard, "processTime", 61);
+        Form alarm = (Form)typeof(ixviro.message.fLatetAssignMsg).GetField("mInst", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        Assert.True(alarm.Visible);
+        Assert.Contains("1분이상 지연", alarm.Controls[0].Text);
+        alarm.Hide();
+    }
+
+    [Fact]
+    public void CheckBoxesFilterTheRowsByState()
+    {
+        ordInf fresh = Register("11", "역삼동 11호"), taken = Register("11", "역삼동 12호");
+        lock (Server.Data) Server.accept(taken.SEQ, 31);
+        Assert.True(Shows(taken.SEQ, 5, "김기사"));
+        F<CheckBox>(mBoard, "chkFtAssign").Checked = true;
+        Assert.Null(Row(fresh.SEQ).ListView);
+        Assert.NotNull(Row(taken.SEQ).ListView);
+        F<CheckBox>(mBoard, "chkFtNew").Checked = true;
+        Assert.NotNull(Row(fresh.SEQ).ListView);
+        F<CheckBox>(mBoard, "chkFtAll").Checked = true;
+        Assert.Equal(Rows.vItems.Count, Rows.Items.Count);
+    }
+
+    [Fact]
+    public void OrderCacheFollowsPushesAndCancels()
+    {
+        OrdData d = new OrdData();
+        ordInf o = new ordInf { SEQ = 5, REG = Dispatch.Now() };
+        d.recv(new brOrdList { mOrd = new List<ordInf> { o } });
+        d.recv(new brAssign(new ordInf { SEQ = 5, CRNAME = "김기사", CRNO = 31, ASSEQ = 7, STATE = ordState.delivery }));
+        Assert.Equal("김기사", d.mOrds[0].CRNAME);
+        d.recv(new brOrdState(true, 5, 7, changeState.cancelStore, false, Dispatch.Now(), null));
+        Assert.True(d.mOrds[0].DEL);
+        Assert.Equal(ordState.cancelStore, d.mOrds[0].STATE);
+        d.recv(new brAssign(new ordInf { SEQ = 99, CRNAME = "x" }));
+        Assert.Single(d.mOrds);
+    }
+}
