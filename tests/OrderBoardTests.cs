@@ -20,18 +20,19 @@ public class OrderBoardTests : IDisposable
     readonly fOrdList mBoard;
     readonly Office mOffice;
 
-    static T F<T>(object o, string name)
+    internal static T F<T>(object o, string name)
     {
         return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 
-    static void Call(object o, string name, params object[] args)
+    internal static void Call(object o, string name, params object[] args)
     {
         o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
     }
 
-    Dispatch Server { get { return F<Dispatch>(mSession, "mServer"); } }
-    MyListView Rows { get { return F<MyListView>(mBoard, "lOrdList"); } }
+    internal Dispatch Server { get { return F<Dispatch>(mSession, "mServer"); } }
+    internal MyListView Rows { get { return F<MyListView>(mBoard, "lOrdList"); } }
+    internal BrMain Main { get { return mMain; } }
 
     public OrderBoardTests()
     {
@@ -58,7 +59,7 @@ public class OrderBoardTests : IDisposable
         lock (Server.Data) return Server.register(mOffice, mOffice.store(store), to, "(즉) 면", 15000, 3000, false, ordRegType.phone);
     }
 
-    MyListViewItem Row(int seq)
+    internal MyListViewItem Row(int seq)
     {
         return Rows.vItems.FirstOrDefault(i => ((ordInf)i.Tag).SEQ == seq);
     }

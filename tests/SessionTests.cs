@@ -58,7 +58,7 @@ public class SessionTests : IDisposable
         return f;
     }
 
-    /// <summary>Closes every fMsgBox that opens while f runs and answers Yes to every MessageBox; returns the fMsgBox messages.</summary>
+    /// <summary>Closes every fMsgBox that opens while f runs and answers Yes to every MessageBox; returns their messages.</summary>
     internal static string Answering(Action f)
     {
         string said = "";
@@ -67,7 +67,12 @@ public class SessionTests : IDisposable
         {
             foreach (Form o in Application.OpenForms)
                 if (o is fMsgBox) { said += o.Controls[0].Text; o.Close(); break; }
-                else if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.Yes; break; }
+                else if (o.GetType().Name == "MessageBoxForm")
+                {
+                    said += o.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+                    o.DialogResult = DialogResult.Yes;
+                    break;
+                }
         };
         t.Start();
         try { f(); } finally { t.Stop(); }

@@ -21,9 +21,17 @@ namespace stub.server
         public List<agentInf> Agents = new List<agentInf>();
         public List<gsInf> Gs = new List<gsInf>();
         public List<ordInf> Orders = new List<ordInf>();
+        public List<StoreDest> StoreAddrs = new List<StoreDest>();
 
         public storeInf store(string seq) { return Stores.FirstOrDefault(s => s.mSeq == seq); }
         public gsInf gs(int seq) { return Gs.FirstOrDefault(g => g.mSeq == seq); }
+    }
+
+    /// <summary>A destination of one store, with that store's delivery fee to it.</summary>
+    public class StoreDest
+    {
+        public string Store;
+        public storeAddr Addr;
     }
 
     [XmlRoot("seed")]

@@ -177,6 +177,8 @@ namespace stub.server
             }
             if (req is bnSummary) return summary(o, ((bnSummary)req).mSk);
             if (req is bnOrdList) return orderList(o, (bnOrdList)req);
+            if (req is bnStoreList) return storeList(o, (bnStoreList)req);
+            if (req is bnStoreAddr) return storeAddr(o, (bnStoreAddr)req);
             return orderRequest(o, req);
         }
 
@@ -235,6 +237,39 @@ namespace stub.server
             // a page past the end (a new search keeps the page it was on) gives the last page
             int page = Math.Max(1, Math.Min(req.mPage, (all.Count + cpp - 1) / cpp));
             return new brOrdList(page, all.Count, req.mSk) { mOrd = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
+        }
+
+        static readonly Dictionary<string, Func<storeInf, object>> StoreCols = new Dictionary<string, Func<storeInf, object>>
+        {
+            { "ST_NAME", x => x.mName }, { "ST_ADDR", x => x.mAddr }, { "ST_TEL", x => x.mTel },
+            { "ST_HP", x => x.mHp }, { "ST_REG", x => x.mReg }, { "ST_ID", x => x.mId },
+        };
+
+        /// <summary>The office's stores, sorted and paged; no rows per page means all of them.</summary>
+        brStoreList storeList(Office o, bnStoreList req)
+        {
+            List<storeInf> all = o.Stores.Where(s => !req.mPpay || s.mPrePay).ToList();
+            Func<storeInf, object> key;
+            if (req.mColOrd != null && req.mColOrd.mCol != null && StoreCols.TryGetValue(req.mColOrd.mCol, out key))
+                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key) : all.OrderBy(key)).ToList();
+            int cpp = req.mCpp > 0 ? req.mCpp : Math.Max(1, all.Count);
+            int page = Math.Max(1, Math.Min(req.mPage, (all.Count + cpp - 1) / cpp));
+            return new brStoreList(page, all.Count) { mStore = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
+        }
+
+        /// <summary>The destinations of the stores asked for; destinations sent along are added to them first.</summary>
+        brStoreAddr storeAddr(Office o, bnStoreAddr req)
+        {
+            foreach (string st in req.mStore.Where(x => o.store(x) != null))
+                foreach (storeAddr a in req.mAddr.Where(a => !o.StoreAddrs.Any(d => d.Store == st && d.Addr.mAdNo == a.mAdNo && d.Addr.mName == a.mName)))
+                {
+                    int seq = o.StoreAddrs.Select(d => d.Addr.mSeq).DefaultIfEmpty(0).Max() + 1;
+                    o.StoreAddrs.Add(new StoreDest { Store = st, Addr = new storeAddr(seq, a.mAdNo, a.mName, a.mApart, a.mPay) });
+                }
+            brStoreAddr r = new brStoreAddr();
+            r.mStore.AddRange(req.mStore);
+            r.mAddr.AddRange(o.StoreAddrs.Where(d => req.mStore.Contains(d.Store)).Select(d => d.Addr));
+            return r;
         }
 
         brSummary summary(Office o, searchInf sk)

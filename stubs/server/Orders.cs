@@ -154,7 +154,9 @@ namespace stub.server
                 storeInf s = o.store(r.mStore);
                 if (s == null) return new brRegOrder(false, 0, r.mAddrSeq, r.mAddr, r.mCnt, null, "상점을 찾을 수 없습니다.");
                 if (!s.mEnable) return new brRegOrder(false, 0, r.mAddrSeq, r.mAddr, r.mCnt, null, "주문이 중지된 상점입니다.");
-                int pay = r.mDlPay > 0 ? (int)r.mDlPay : o.Policy.mDefDlPay;
+                // the fee: the one the program computed, else the store's fee to that destination, else the office's
+                StoreDest dest = o.StoreAddrs.FirstOrDefault(d => d.Store == s.mSeq && d.Addr.mSeq == r.mAddrSeq && r.mAddrSeq > 0);
+                int pay = r.mDlPay > 0 ? (int)r.mDlPay : dest != null ? dest.Addr.mPay : o.Policy.mDefDlPay;
                 ordInf x = register(o, s, r.mNewAddr ?? r.mAddr, r.mCnt, r.mPrice, pay, r.mCard, ordRegType.normal);
                 x.TOTEL = r.mTel; x.MSG = r.mMsg; x.mOnPay = r.mOnPay; x.PACK = r.mPack; x.ADDRSEQ = r.mAddrSeq;
                 return new brRegOrder(true, x.SEQ, r.mAddrSeq, x.TO, x.CNT, x.REG, "오더를 등록했습니다");
