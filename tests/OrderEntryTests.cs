@@ -86,4 +86,103 @@ public class OrderEntryTests : IDisposable
         Assert.Contains("주문이 중지된 상점", Ok());
         Assert.NotEqual(DialogResult.OK, mNew.DialogResult);
     }
+
+    static void Set(object o, string name, object v)
+    {
+        o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(o, v);
+    }
+
+    [Fact]
+    public void TheDistanceFeeIsTheFirstStepThatCoversTheDistance()
+    {
+        distPayTbl t = new distPayTbl(1, "t");
+        t.add(new distPay(2000, 3500));
+        t.add(new distPay(1000, 3000));
+        t.add(new distPay(3000, 4000));
+        Assert.Equal(3000, fNewOrdV2.fee(t, 400));
+        Assert.Equal(3000, fNewOrdV2.fee(t, 1000));
+        Assert.Equal(3500, fNewOrdV2.fee(t, 1001));
+        Assert.Equal(4000, fNewOrdV2.fee(t, 9000));
+        Assert.Equal(0, fNewOrdV2.fee(new distPayTbl(2, "empty"), 500));
+        // 역삼치킨 to 역삼동 737: about 730 m
+        Assert.InRange(fNewOrdV2.distance(127.0286, 37.5000, 127.0364, 37.5006), 680, 780);
+    }
+
+    [Fact]
+    public void TheZipSearchFindsAddressesWithTheirPosition()
+    {
+        using (fSearchZip f = new fSearchZip())
+        {
+            f.Show();
+            F<TextBox>(f, "txtKwd").Text = "GS타워";
+            OrderBoardTests.Call(f, "find");
+            ListBox found = F<ListBox>(f, "lAddr");
+            Assert.True(SessionTests.Pump(() => found.Items.Count == 1));
+            found.SelectedIndex = 0;
+            F<TextBox>(f, "txtDetail").Text = "12층";
+            OrderBoardTests.Call(f, "btnOk_Click", null, EventArgs.Empty);
+            Assert.Equal("서울특별시 강남구 역삼동 679 GS타워", f.Addr1);
+            Assert.Equal("12층", f.Addr2);
+            Assert.Equal(37.5020, f.Loc.lat, 4);
+        }
+    }
+
+    [Fact]
+    public void ADistancePricedOrderCarriesItsDistanceAndFee()
+    {
+        using (fNewOrdV2 f = new fNewOrdV2())
+        {
+            f.Show();
+            ComboBox store = F<ComboBox>(f, "cbStore");
+            Assert.True(SessionTests.Pump(() => store.Items.Count == 2 && F<System.Collections.IList>(f, "mTables").Count == 1));
+            Assert.Contains("상점을 선택하지", SessionTests.Answering(() => OrderBoardTests.Call(f, "btnOk_Click", null, EventArgs.Empty)));
+            store.SelectedIndex = 0;
+            Set(f, "mAddr1", "서울특별시 강남구 역삼동 712 개나리아파트");
+            Assert.Contains("좌표가 없습니다", SessionTests.Answering(() => OrderBoardTests.Call(f, "btnOk_Click", null, EventArgs.Empty)));
+            Set(f, "mLoc", new gps.geoLonLat(127.0448, 37.5025));   // about 1.45 km from the store
+            OrderBoardTests.Call(f, "price");
+            Assert.Equal("3,500원", F<Label>(f, "lbPay").Text);
+            F<TextBox>(f, "txtPrice").Text = "16000";
+            SessionTests.Answering(() =>
+            {
+                OrderBoardTests.Call(f, "btnOk_Click", null, EventArgs.Empty);
+                SessionTests.Pump(() => f.DialogResult == DialogResult.OK);
+            });
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+        }
+        ordInf made = mBoard.Server.Data.Offices.First(x => x.Id == "branch1").Orders.Last();
+        Assert.Equal(3500, made.PAY);
+        Assert.StartsWith("서울특별시 강남구 역삼동 712", made.TO);
+        Assert.True(SessionTests.Pump(() => mBoard.Row(made.SEQ) != null));
+    }
+
+    [Fact]
+    public void AFeeTableIsCreatedChangedAndDeleted()
+    {
+        Office o = mBoard.Server.Data.Offices.First(x => x.Id == "branch1");
+        using (fDistPay f = new fDistPay())
+        {
+            f.Show();
+            ListBox tables = F<ListBox>(f, "lTables");
+            Assert.True(SessionTests.Pump(() => tables.Items.Count == 1));
+            OrderBoardTests.Call(f, "show", new object[] { null });
+            F<TextBox>(f, "txtName").Text = "야간 요금";
+            OrderBoardTests.Call(f, "addStepRow", 1500, 4000L);
+            OrderBoardTests.Call(f, "addStepRow", 500, 3000L);
+            OrderBoardTests.Call(f, "btnSave_Click", null, EventArgs.Empty);
+            Assert.True(SessionTests.Pump(() => tables.Items.Count == 2));
+            distPayTbl made = o.PayTables.Last();
+            Assert.Equal(new[] { 500, 1500 }, made.mPayList.Select(p => p.mDist));
+
+            tables.SelectedIndex = 1;
+            OrderBoardTests.Call(f, "addStepRow", 3000, 5000L);
+            OrderBoardTests.Call(f, "btnSave_Click", null, EventArgs.Empty);
+            Assert.True(SessionTests.Pump(() => made.mPayList.Count == 3));
+
+            tables.SelectedIndex = 1;
+            SessionTests.Answering(() => OrderBoardTests.Call(f, "btnDel_Click", null, EventArgs.Empty));
+            Assert.True(SessionTests.Pump(() => tables.Items.Count == 1));
+            Assert.DoesNotContain(made, o.PayTables);
+        }
+    }
 }

@@ -22,6 +22,7 @@ namespace stub.server
         public List<gsInf> Gs = new List<gsInf>();
         public List<ordInf> Orders = new List<ordInf>();
         public List<StoreDest> StoreAddrs = new List<StoreDest>();
+        public List<distPayTbl> PayTables = new List<distPayTbl>();
 
         public storeInf store(string seq) { return Stores.FirstOrDefault(s => s.mSeq == seq); }
         public gsInf gs(int seq) { return Gs.FirstOrDefault(g => g.mSeq == seq); }
@@ -34,11 +35,22 @@ namespace stub.server
         public storeAddr Addr;
     }
 
+    /// <summary>A formal address of the zip search's address book, with its position.</summary>
+    public class Place
+    {
+        public string Sido, Gugun, Dong, Detail;
+        public double Lon, Lat;
+
+        public string area() { return Sido + " " + Gugun + " " + Dong; }
+        public string full() { return area() + " " + Detail; }
+    }
+
     [XmlRoot("seed")]
     public class Seed
     {
         [XmlElement("office")]
         public List<Office> Offices = new List<Office>();
+        public List<Place> Places = new List<Place>();
 
         public static Seed load(string path)
         {

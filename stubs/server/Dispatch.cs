@@ -179,6 +179,8 @@ namespace stub.server
             if (req is bnOrdList) return orderList(o, (bnOrdList)req);
             if (req is bnStoreList) return storeList(o, (bnStoreList)req);
             if (req is bnStoreAddr) return storeAddr(o, (bnStoreAddr)req);
+            if (req is bnDistPayGroup || req is bnDistPay || req is bnDistPayTblDel) return payTable(o, req);
+            if (req is bnZipSearch || req is bnZipSearch2) return zipSearch(req);
             return orderRequest(o, req);
         }
 
@@ -270,6 +272,61 @@ namespace stub.server
             r.mStore.AddRange(req.mStore);
             r.mAddr.AddRange(o.StoreAddrs.Where(d => req.mStore.Contains(d.Store)).Select(d => d.Addr));
             return r;
+        }
+
+        /// <summary>The office's distance fee tables: listed, read, created or changed, deleted.</summary>
+        brData payTable(Office o, bnData req)
+        {
+            if (req is bnDistPayTblDel)
+            {
+                int seq = ((bnDistPayTblDel)req).mSeq;
+                o.PayTables.RemoveAll(t => t.mSeq == seq);
+                foreach (storeInf s in o.Stores.Where(s => s.mPayTbl == seq)) { s.mPayTbl = 0; s.mPayTblName = null; }
+                return null;
+            }
+            if (req is bnDistPay)
+            {
+                bnDistPay r = (bnDistPay)req;
+                distPayTbl t = o.PayTables.FirstOrDefault(x => x.mSeq == r.mSeq);
+                if (r.mUpdate)
+                {
+                    if (t == null)
+                    {
+                        t = new distPayTbl(o.PayTables.Select(x => x.mSeq).DefaultIfEmpty(0).Max() + 1, r.mName);
+                        o.PayTables.Add(t);
+                    }
+                    t.mName = r.mName;
+                    t.mPayList = r.mItems.OrderBy(x => x.mDist).ToList();
+                    foreach (storeInf s in o.Stores.Where(s => s.mPayTbl == t.mSeq)) s.mPayTblName = t.mName;
+                }
+                brDistPay reply = new brDistPay();
+                if (t != null) reply.mItems = t.mPayList.ToList();
+                return reply;
+            }
+            brDistPayGroup g = new brDistPayGroup();
+            foreach (distPayTbl t in o.PayTables) g.add(t);
+            return g;
+        }
+
+        /// <summary>
+        /// The zip search of the address book: areas (sido, gugun, dong) whose names hold the keyword, or
+        /// formal addresses that hold it, each with its position joined by bnData.SEP.
+        /// </summary>
+        brData zipSearch(bnData req)
+        {
+            if (req is bnZipSearch2)
+            {
+                string k = ((bnZipSearch2)req).mKwd ?? "";
+                brZipSearch2 r = new brZipSearch2();
+                foreach (Place p in Data.Places.Where(p => p.area().Contains(k)).GroupBy(p => p.area()).Select(g => g.First()))
+                    r.add(new zipItem(p.Sido, p.Gugun, p.Dong));
+                return r;
+            }
+            string kwd = ((bnZipSearch)req).mKwd ?? "";
+            brZipSearch z = new brZipSearch();
+            foreach (Place p in Data.Places.Where(p => kwd.Length > 0 && p.full().Contains(kwd)))
+                z.add(p.full() + bnData.SEP + p.Lon.ToString(CultureInfo.InvariantCulture) + bnData.SEP + p.Lat.ToString(CultureInfo.InvariantCulture));
+            return z;
         }
 
         brSummary summary(Office o, searchInf sk)
