@@ -58,10 +58,14 @@ public class SessionTests : IDisposable
         return f;
     }
 
-    /// <summary>Closes every fMsgBox that opens while f runs and answers Yes to every MessageBox; returns their messages.</summary>
-    internal static string Answering(Action f)
+    /// <summary>
+/// Closes every fMsgBox that opens while f runs, answers Yes to every MessageBox and hands other modal
+/// windows, once each, to other; returns the messages.
+/// </summary>
+    internal static string Answering(Action f, Func<Form, bool> other = null)
     {
         string said = "";
+        System.Collections.Generic.HashSet<Form> handled = new System.Collections.Generic.HashSet<Form>();
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
@@ -71,6 +75,13 @@ public class SessionTests : IDisposable
                 {
                     said += o.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
                     o.DialogResult = DialogResult.Yes;
+                    break;
+                }
+                else if (other != null && o.Modal && handled.Add(o))
+                {
+                    // later, so that a message box the handler opens is answered by the next tick
+                    Form d = o;
+                    d.BeginInvoke((MethodInvoker)delegate { other(d); });
                     break;
                 }
         };

@@ -57,6 +57,7 @@ namespace ixviro
             Prog.PayUrl = get("Prog", "PayUrl", Prog.PayUrl);
             Prog.DistUpdateNews = get("Prog", "DistUpdateNews", Prog.DistUpdateNews);
             Prog.DefaultUpdateNews = get("Prog", "DefaultUpdateNews", Prog.DefaultUpdateNews);
+            Prog.HelpUrl = get("Prog", "HelpUrl", Prog.HelpUrl);
             Prog.Timer.mElpasedSec = getInt("Prog", "TimerSec", Prog.Timer.mElpasedSec);
             Global.ServerList = get("Server", "ServerList", Global.ServerList);
 
@@ -79,6 +80,8 @@ namespace ixviro
             public static string PayUrl = "";
             public static string DistUpdateNews = "";
             public static string DefaultUpdateNews = "";
+            /// <summary>Address of the help pages; a page's key follows it.</summary>
+            public static string HelpUrl = "";
 
             public static class Timer
             {

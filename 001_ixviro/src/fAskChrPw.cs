@@ -1,13 +1,36 @@
 using System;
 using System.Windows.Forms;
-using bn.srv;
-using nn.com;
 
 namespace ixviro
 {
-    /// <summary>Asks for the charge password.</summary>
+    /// <summary>Asks for the charge password; OK only when it equals the office's (Global.Login.ChrPw, from the policy).</summary>
     public class fAskChrPw : Form
     {
-        public static DialogResult Ask(string prompt) { return DialogResult.Cancel; }
+        readonly TextBox txtPw = new TextBox { PasswordChar = '*' };
+
+        public fAskChrPw(string prompt)
+        {
+            DialogHelper.init(this, "충전 비밀번호", 2);
+            DialogHelper.row(this, 0, "", new Label { Text = prompt });
+            DialogHelper.row(this, 1, "비밀번호", txtPw);
+            DialogHelper.buttons(this, btnOk_Click);
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(Global.Login.ChrPw) || txtPw.Text != Global.Login.ChrPw)
+            {
+                fMsgBox.Show("충전용 비밀번호가 맞지 않습니다.", config.Prog.Name);
+                txtPw.SelectAll();
+                return;
+            }
+            DialogResult = DialogResult.OK;
+        }
+
+        public static DialogResult Ask(string prompt)
+        {
+            using (fAskChrPw f = new fAskChrPw(prompt))
+                return f.ShowDialog();
+        }
     }
 }

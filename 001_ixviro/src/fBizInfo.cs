@@ -5,10 +5,38 @@ using nn.com;
 
 namespace ixviro
 {
-    /// <summary>A store's business registration.</summary>
+    /// <summary>The business-registration number of mStore, saved with bnSetBizInfo (cliData 13); fStoreList hands the reply to handleRequest.</summary>
     public class fBizInfo : Form
     {
         public storeInf mStore;
-        public void handleRequest(brData data) { }
+
+        readonly TextBox txtBizId = new TextBox();
+
+        public fBizInfo()
+        {
+            DialogHelper.init(this, "사업자등록정보", 1);
+            DialogHelper.row(this, 0, "사업자번호", txtBizId);
+            DialogHelper.buttons(this, btnOk_Click, "저장");
+            Load += (s, e) => { Text = mStore.mName + " " + Text; txtBizId.Text = mStore.mBizId; };
+        }
+
+        public void handleRequest(brData data)
+        {
+            brSetBizInfo r = data as brSetBizInfo;
+            if (r == null) return;
+            fMsgBox.Show(r.mResult ? "사업자등록정보 설정을 성공했습니다." : "사업자등록정보 설정을 실패했습니다.", config.Prog.Name);
+            if (r.mResult) DialogResult = DialogResult.OK;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            string biz = txtBizId.Text.Trim();
+            if (biz.Replace("-", "").Length != 10)
+            {
+                fMsgBox.Show("사업자번호 10자리를 입력해 주세요.", config.Prog.Name);
+                return;
+            }
+            Global.Client.writeUTF8(new bnSetBizInfo(mStore.mId, biz) { cliData = Global.Data.CliData.SETBIZ }.ToString());
+        }
     }
 }

@@ -91,7 +91,8 @@ namespace futil
             return s != null && parse(s, out d) && d.Date == DateTime.Today;
         }
 
-        public static int minToHour(int min) { return min / 60; }
+        /// <summary>The hour of the day of a minute count; counts past midnight (an overnight end) wrap.</summary>
+        public static int minToHour(int min) { return min / 60 % 24; }
         public static int minPart(int min) { return min % 60; }
 
         /// <summary>00:00 to 00:00 marks the whole day.</summary>

@@ -23,6 +23,8 @@ namespace stub.server
         public List<ordInf> Orders = new List<ordInf>();
         public List<StoreDest> StoreAddrs = new List<StoreDest>();
         public List<distPayTbl> PayTables = new List<distPayTbl>();
+        public List<Refusal> Refusals = new List<Refusal>();
+        public List<PayLink> PayLinks = new List<PayLink>();
 
         public storeInf store(string seq) { return Stores.FirstOrDefault(s => s.mSeq == seq); }
         public gsInf gs(int seq) { return Gs.FirstOrDefault(g => g.mSeq == seq); }

@@ -181,6 +181,8 @@ namespace stub.server
             if (req is bnStoreAddr) return storeAddr(o, (bnStoreAddr)req);
             if (req is bnDistPayGroup || req is bnDistPay || req is bnDistPayTblDel) return payTable(o, req);
             if (req is bnZipSearch || req is bnZipSearch2) return zipSearch(req);
+            if (req is bnStoreReg || req is bnStoreDel || req is bnStoreState || req is bnStoreCharge || req is bnGetPpay
+                || req is bnSetPpay || req is bnSetBizInfo || req is bnStoreCarrier) return storeRequest(o, req);
             return orderRequest(o, req);
         }
 
