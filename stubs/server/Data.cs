@@ -25,6 +25,8 @@ namespace stub.server
         public List<distPayTbl> PayTables = new List<distPayTbl>();
         public List<Refusal> Refusals = new List<Refusal>();
         public List<PayLink> PayLinks = new List<PayLink>();
+        /// <summary>Drivers logged in with the driver program (not kept in the seed).</summary>
+        [XmlIgnore] public HashSet<int> LoggedIn = new HashSet<int>();
 
         public storeInf store(string seq) { return Stores.FirstOrDefault(s => s.mSeq == seq); }
         public gsInf gs(int seq) { return Gs.FirstOrDefault(g => g.mSeq == seq); }
@@ -60,9 +62,10 @@ namespace stub.server
                 return (Seed)new XmlSerializer(typeof(Seed)).Deserialize(r);
         }
 
+        /// <summary>The office with this id and password; with no password, the one using the id.</summary>
         public Office login(string id, string pw)
         {
-            return Offices.FirstOrDefault(o => o.Id == id && o.Pw == pw);
+            return Offices.FirstOrDefault(o => o.Id == id && (pw == null || o.Pw == pw));
         }
     }
 }

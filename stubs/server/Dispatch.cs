@@ -183,6 +183,8 @@ namespace stub.server
             if (req is bnZipSearch || req is bnZipSearch2) return zipSearch(req);
             if (req is bnStoreReg || req is bnStoreDel || req is bnStoreState || req is bnStoreCharge || req is bnGetPpay
                 || req is bnSetPpay || req is bnSetBizInfo || req is bnStoreCarrier) return storeRequest(o, req);
+            if (req is bnAgentList || req is bnAgentReg || req is bnAgentCharge || req is bnAgentDel
+                || req is bnGsList || req is bnGsCharge || req is bnGsDel) return peopleRequest(s, o, req);
             return orderRequest(o, req);
         }
 
