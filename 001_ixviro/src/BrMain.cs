@@ -1051,10 +1051,10 @@ namespace ixviro {
         }
 
         /// <summary>
-        /// This button opens the storeAddr window, not addrList.
+        /// Opens the office's destination list (addrList), the window clearTbnHight gives this button.
         /// </summary>
         private void tbnAddrList_Click(object sender, EventArgs e) {
-            openChild(formType.storeAddr);
+            openChild(formType.addrList);
         }
 
         /// <summary>
@@ -1383,6 +1383,10 @@ namespace ixviro {
                         mShareEstm.WindowState = FormWindowState.Maximized;
                     }
 
+                    break;
+                }
+                case formType.addrPos: {
+                    mniRegBld_Click(this, EventArgs.Empty);
                     break;
                 }
             }

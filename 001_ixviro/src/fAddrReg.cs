@@ -5,10 +5,57 @@ using nn.com;
 
 namespace ixviro
 {
-    /// <summary>목적지등록: registers or changes a destination.</summary>
+    /// <summary>
+    /// 목적지등록: an office destination (apartment or lot) and its fee, sent as bnAddrReg; setInfo makes it
+    /// change an existing one. The server's brAddrReg arrives at doHandle; OK closes it.
+    /// </summary>
     public class fAddrReg : Form
     {
-        public void doHandle(brData data) { }
-        public void setInfo(string addr, bool apart, int seq) { }
+        readonly TextBox txtAddr = new TextBox();
+        readonly RadioButton rdApart = new RadioButton { Text = "아파트", AutoSize = true }, rdNormal = new RadioButton { Text = "번지", AutoSize = true };
+        readonly NumericUpDown nmPay = new NumericUpDown { Maximum = 1000000, Increment = 500, ThousandsSeparator = true };
+        int mSeq = 0;
+
+        public fAddrReg()
+        {
+            DialogHelper.init(this, "목적지등록", 3);
+            DialogHelper.row(this, 0, "목적지", txtAddr);
+            FlowLayoutPanel type = DialogHelper.row(this, 1, "구분", new FlowLayoutPanel());
+            type.Controls.AddRange(new Control[] { rdApart, rdNormal });
+            DialogHelper.row(this, 2, "배달료", nmPay);
+            DialogHelper.buttons(this, btnOk_Click);
+        }
+
+        public void setInfo(string addr, bool apart, int seq)
+        {
+            Text = "목적지수정";
+            txtAddr.Text = addr;
+            rdApart.Checked = apart;
+            rdNormal.Checked = !apart;
+            mSeq = seq;
+        }
+
+        public void doHandle(brData data)
+        {
+            brAddrReg r = data as brAddrReg;
+            if (r == null) return;
+            Invoke((MethodInvoker)delegate
+            {
+                fMsgBox.Show(r.mMsg, config.Prog.Name);
+                if (r.mResult) DialogResult = DialogResult.OK;
+            });
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            string no = txtAddr.Text.Trim().Length == 0 ? "목적지를 입력하지 않았습니다."
+                : !rdApart.Checked && !rdNormal.Checked ? "아파트인지 번지인지 선택해 주세요." : null;
+            if (no != null)
+            {
+                fMsgBox.Show(no, config.Prog.Name);
+                return;
+            }
+            Global.Client.writeUTF8(new bnAddrReg(txtAddr.Text.Trim(), rdApart.Checked, (int)nmPay.Value, mSeq > 0, mSeq, null).ToString());
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the outside map library gps (gps, gps.google, gps.htong): only the members the program calls.
-// gps.htong's building search is a web service; here it searches buildings.txt beside this assembly.
+// gps.htong's building search and gps.google's geocoding are web services; here they search buildings.txt
+// and geocode.txt beside this assembly.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +49,33 @@ namespace gps.google
     {
         public double lat;
         public double lng;
+    }
+
+    /// <summary>Geocoding: the known addresses that hold every word of the address asked for.</summary>
+    public static class Geocoder
+    {
+        public static string DataFile = Path.Combine(Path.GetDirectoryName(typeof(Geocoder).Assembly.Location), "geocode.txt");
+
+        public static GeocodeResponse geocode(string address)
+        {
+            GeocodeResponse r = new GeocodeResponse { status = "ZERO_RESULTS" };
+            string[] words = (address ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || !File.Exists(DataFile)) return r;
+            foreach (string line in File.ReadAllLines(DataFile, Encoding.UTF8))
+            {
+                string[] f = line.Split('\t');
+                double lat, lng;
+                if (f.Length < 3 || !Array.TrueForAll(words, w => f[0].Contains(w))
+                    || !double.TryParse(f[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat)
+                    || !double.TryParse(f[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lng)) continue;
+                GeocodeResult g = new GeocodeResult { formatted_address = "대한민국 " + f[0] };
+                g.geometry.location.lat = lat;
+                g.geometry.location.lng = lng;
+                r.results.Add(g);
+            }
+            r.status = r.results.Count > 0 ? "OK" : "ZERO_RESULTS";
+            return r;
+        }
     }
 }
 

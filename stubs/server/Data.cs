@@ -21,6 +21,7 @@ namespace stub.server
         public List<agentInf> Agents = new List<agentInf>();
         public List<gsInf> Gs = new List<gsInf>();
         public List<ordInf> Orders = new List<ordInf>();
+        public List<addrInf> Addrs = new List<addrInf>();
         public List<StoreDest> StoreAddrs = new List<StoreDest>();
         public List<distPayTbl> PayTables = new List<distPayTbl>();
         public List<Refusal> Refusals = new List<Refusal>();

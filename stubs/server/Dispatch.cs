@@ -185,6 +185,8 @@ namespace stub.server
                 || req is bnSetPpay || req is bnSetBizInfo || req is bnStoreCarrier) return storeRequest(o, req);
             if (req is bnAgentList || req is bnAgentReg || req is bnAgentCharge || req is bnAgentDel
                 || req is bnGsList || req is bnGsCharge || req is bnGsDel) return peopleRequest(s, o, req);
+            if (req is bnAddrList || req is bnAddrReg || req is bnAddrPay || req is bnAddrDel || req is bnStoreAddrPay
+                || req is bnStoreAddrDel) return addrRequest(o, req);
             return orderRequest(o, req);
         }
 
