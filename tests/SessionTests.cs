@@ -19,9 +19,10 @@ public class SessionTests : IDisposable
     {
         mServer = new Dispatch(Seed.load(Path.Combine(Path.GetDirectoryName(typeof(SessionTests).Assembly.Location), "seed.xml")), 0) { Log = s => { } };
         mServer.start();
-        mGateway = new Gateway(0, mServer.Port);
+        mGateway = new Gateway(0, mServer.Port) { Pages = Stats.pages(mServer) };
         mGateway.start();
         Global.ServerList = "http://127.0.0.1:" + mGateway.Port + "/srvinfo";
+        config.Prog.StatsUrl = "http://127.0.0.1:" + mGateway.Port;
         Global.CliKey = "test-key";
         // the program's folder: its config.ini and alarm sound are copied beside the tests
         Global.ExecDir = Path.GetDirectoryName(typeof(SessionTests).Assembly.Location);

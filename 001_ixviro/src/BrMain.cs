@@ -1549,6 +1549,7 @@ namespace ixviro {
                         mNoticeList = new fNoticeList();
                     }
 
+                    mNoticeList.doHandle(d);
                     mNoticeList.ShowDialog();
                     mNoticeList = null;
                     break;

@@ -58,6 +58,7 @@ namespace ixviro
             Prog.DistUpdateNews = get("Prog", "DistUpdateNews", Prog.DistUpdateNews);
             Prog.DefaultUpdateNews = get("Prog", "DefaultUpdateNews", Prog.DefaultUpdateNews);
             Prog.HelpUrl = get("Prog", "HelpUrl", Prog.HelpUrl);
+            Prog.StatsUrl = get("Prog", "StatsUrl", Prog.StatsUrl);
             Prog.Timer.mElpasedSec = getInt("Prog", "TimerSec", Prog.Timer.mElpasedSec);
             Global.ServerList = get("Server", "ServerList", Global.ServerList);
 
@@ -82,6 +83,8 @@ namespace ixviro
             public static string DefaultUpdateNews = "";
             /// <summary>Address of the help pages; a page's key follows it.</summary>
             public static string HelpUrl = "";
+            /// <summary>The statistics web service (통계).</summary>
+            public static string StatsUrl = "http://stats.example";
 
             public static class Timer
             {

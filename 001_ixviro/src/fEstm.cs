@@ -15,7 +15,7 @@ using System.IO;
 
 namespace ixviro {
     public partial class fEstm : Form {
-        string mEstmReq = "http://stats.example/ofcwh/ofcestm/lookupestm2";
+        string mEstmReq = config.Prog.StatsUrl + "/ofcwh/ofcestm/lookupestm2";
 
         public fEstm() {
             InitializeComponent();
@@ -400,12 +400,12 @@ namespace ixviro {
 
             switch (code) {
                 case "STORECHARGE":
-                    url = "http://stats.example/storecharge/?" + Global.Login.getQueryString("id", "pw", true)
+                    url = config.Prog.StatsUrl + "/storecharge/?" + Global.Login.getQueryString("id", "pw", true)
                                     + "&start=" + start + "&end=" + end;
                     wbStoreCharge.Navigate(url);
                     break;
                 case "CRSALARY":
-                    url = "http://stats.example/ofcwh/salary?" + Global.Login.getQueryString("id", "pw", true)
+                    url = config.Prog.StatsUrl + "/ofcwh/salary?" + Global.Login.getQueryString("id", "pw", true)
                                     + "&start=" + start + "&end=" + end;
                     wbSalary.Navigate(url);
                     break;

@@ -19,7 +19,7 @@ namespace stub.server
             switch (a[0])
             {
                 case "help":
-                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | drop | version <v> | quit";
+                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | notice <text> | drop | version <v> | quit";
                 case "order":
                     return order(a);
                 case "accept":
@@ -30,6 +30,8 @@ namespace stub.server
                     return lockd(() => mServer.pickup(num(a, 1)));
                 case "done":
                     return lockd(() => mServer.done(num(a, 1), false));
+                case "notice":
+                    return a.Length < 2 ? "notice <text>" : lockd(() => mServer.headNotice(line.Trim().Substring(6).Trim()));
                 case "gslogin":
                     return lockd(() => mServer.gsLogin(num(a, 1), a.Length < 3 || a[2] != "off"));
                 case "autodispatch":

@@ -26,6 +26,16 @@ namespace stub.server
         public List<distPayTbl> PayTables = new List<distPayTbl>();
         public List<Refusal> Refusals = new List<Refusal>();
         public List<PayLink> PayLinks = new List<PayLink>();
+        /// <summary>Money in and out of the office's balance (charges of stores, branches and drivers).</summary>
+        public List<estmBrInf> Ledger = new List<estmBrInf>();
+        public List<SentNotice> Notices = new List<SentNotice>();
+
+        /// <summary>Moves the office's balance (a minus amount pays out) and writes it in the ledger.</summary>
+        public void book(int money, string comment)
+        {
+            Balance += money;
+            Ledger.Add(new estmBrInf(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), money, Balance, comment, Name));
+        }
         /// <summary>Drivers logged in with the driver program (not kept in the seed).</summary>
         [XmlIgnore] public HashSet<int> LoggedIn = new HashSet<int>();
 

@@ -187,6 +187,8 @@ namespace stub.server
                 || req is bnGsList || req is bnGsCharge || req is bnGsDel) return peopleRequest(s, o, req);
             if (req is bnAddrList || req is bnAddrReg || req is bnAddrPay || req is bnAddrDel || req is bnStoreAddrPay
                 || req is bnStoreAddrDel) return addrRequest(o, req);
+            if (req is bnNoticeList || req is bnWriteNotice) return noticeRequest(o, req);
+            if (req is bnIeSum || req is bnIe) return countRequest(o, req);
             return orderRequest(o, req);
         }
 

@@ -53,7 +53,7 @@ namespace stub.server
                 bnAgentCharge r = (bnAgentCharge)req;
                 agentInf a = o.Agents.FirstOrDefault(x => x.mId == r.mId);
                 string no = a == null ? "지점을 찾을 수 없습니다." : r.mMoney > o.Balance ? "지사 잔액이 부족합니다." : a.mRemain + r.mMoney < 0 ? "지점 잔액이 부족합니다." : null;
-                if (no == null) { a.mRemain += r.mMoney; o.Balance -= r.mMoney; }
+                if (no == null) { a.mRemain += r.mMoney; o.book(-r.mMoney, a.mName + " 지점 충전"); }
                 return new brAgentCharge(r.mId, r.mMoney, no == null, no ?? a.mName + " 지점에 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
             if (req is bnAgentDel)
@@ -79,7 +79,7 @@ namespace stub.server
                 bnGsCharge r = (bnGsCharge)req;
                 gsInf g = o.Gs.FirstOrDefault(x => x.mId == r.mId);
                 string no = g == null ? "기사를 찾을 수 없습니다." : r.mMoney > o.Balance ? "지사 잔액이 부족합니다." : g.mRemain + r.mMoney < 0 ? "기사 잔액이 부족합니다." : null;
-                if (no == null) { g.mRemain += r.mMoney; o.Balance -= r.mMoney; }
+                if (no == null) { g.mRemain += r.mMoney; o.book(-r.mMoney, g.mName + " 기사 충전"); }
                 return new brGsCharge(r.mId, r.mMoney, no == null, no ?? g.mName + " 기사에게 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
             if (req is bnGsDel)

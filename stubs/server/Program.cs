@@ -21,7 +21,8 @@ static class Program
         Dispatch server = new Dispatch(Seed.load(seed), int.Parse(args[1]));
         server.start();
         Gateway gw = new Gateway(int.Parse(args[0]), server.Port);
-        gw.Pages = Pages.help(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.txt"));
+        Func<string, string> help = Pages.help(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.txt")), stats = Stats.pages(server);
+        gw.Pages = path => help(path) ?? stats(path);
         gw.start();
         Console.WriteLine("gateway http://127.0.0.1:" + gw.Port + "/  server 127.0.0.1:" + server.Port);
         Commands cmd = new Commands(server, gw);

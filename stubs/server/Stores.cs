@@ -56,7 +56,7 @@ namespace stub.server
                 if (no == null)
                 {
                     s.mRemain += (int)r.mMoney;
-                    o.Balance -= (int)r.mMoney;
+                    o.book(-(int)r.mMoney, s.mName + " 상점 충전" + (string.IsNullOrEmpty(r.mComment) ? "" : " (" + r.mComment + ")"));
                 }
                 return new brStoreCharge(r.mId, r.mMoney, no == null, no ?? s.mName + " 상점에 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
