@@ -1,5 +1,6 @@
 // Stand-in dispatch server: the lines typed on its standard input, standing in for the other parties.
 using System;
+using System.Globalization;
 using System.Linq;
 using nn.com;
 
@@ -19,7 +20,7 @@ namespace stub.server
             switch (a[0])
             {
                 case "help":
-                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | notice <text> | drop | version <v> | quit";
+                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | notice <text> | gpspos <driver seq> <lon> <lat> [off] | ofmsg <office id> <text> | drop | version <v> | quit";
                 case "order":
                     return order(a);
                 case "accept":
@@ -30,6 +31,13 @@ namespace stub.server
                     return lockd(() => mServer.pickup(num(a, 1)));
                 case "done":
                     return lockd(() => mServer.done(num(a, 1), false));
+                case "gpspos":
+                    double lon, lat;
+                    if (a.Length < 4 || !double.TryParse(a[2], NumberStyles.Float, CultureInfo.InvariantCulture, out lon)
+                        || !double.TryParse(a[3], NumberStyles.Float, CultureInfo.InvariantCulture, out lat)) return "gpspos <driver seq> <lon> <lat> [off]";
+                    return lockd(() => mServer.position(num(a, 1), lon, lat, a.Length < 5 || a[4] != "off"));
+                case "ofmsg":
+                    return a.Length < 3 ? "ofmsg <office id> <text>" : lockd(() => mServer.officeMessage(a[1], string.Join(" ", a.Skip(2))));
                 case "notice":
                     return a.Length < 2 ? "notice <text>" : lockd(() => mServer.headNotice(line.Trim().Substring(6).Trim()));
                 case "gslogin":

@@ -29,6 +29,9 @@ namespace stub.server
         /// <summary>Money in and out of the office's balance (charges of stores, branches and drivers).</summary>
         public List<estmBrInf> Ledger = new List<estmBrInf>();
         public List<SentNotice> Notices = new List<SentNotice>();
+        public List<StoreArea> Areas = new List<StoreArea>();
+        /// <summary>The drivers' last positions (not kept in the seed).</summary>
+        [XmlIgnore] public List<brCrLoc> Positions = new List<brCrLoc>();
 
         /// <summary>Moves the office's balance (a minus amount pays out) and writes it in the ledger.</summary>
         public void book(int money, string comment)

@@ -189,6 +189,14 @@ namespace stub.server
                 || req is bnStoreAddrDel) return addrRequest(o, req);
             if (req is bnNoticeList || req is bnWriteNotice) return noticeRequest(o, req);
             if (req is bnIeSum || req is bnIe) return countRequest(o, req);
+            if (req is bnCfg || req is bnPw) return settingRequest(o, req);
+            if (req is bnStoreArea) return storeArea(o, (bnStoreArea)req);
+            if (req is bnCrLocReq)
+            {
+                // one brCrLoc a driver
+                foreach (brCrLoc p in o.Positions) s.send(p);
+                return null;
+            }
             return orderRequest(o, req);
         }
 

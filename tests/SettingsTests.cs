@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using bn.srv;
+using ixviro;
+using nn.com;
+using stub.server;
+using Xunit;
+
+/// <summary>Settings, dispatch limits, store operating areas, the map overview and the office message.</summary>
+public class SettingsTests : IDisposable
+{
+    readonly OrderBoardTests mBoard = new OrderBoardTests();
+    readonly Office mOffice;
+
+    static T F<T>(object o, string name) { return OrderBoardTests.F<T>(o, name); }
+    static void Call(object o, string name) { OrderBoardTests.Call(o, name, null, EventArgs.Empty); }
+
+    static void Press(Control c, string text)
+    {
+        foreach (Control x in c.Controls)
+        {
+            if (x is Button && x.Text == text) { ((Button)x).PerformClick(); return; }
+            Press(x, text);
+        }
+    }
+
+    public SettingsTests() { mOffice = mBoard.Server.Data.Offices.First(o => o.Id == "branch1"); }
+
+    public void Dispose() { mBoard.Dispose(); }
+
+    [Fact]
+    public void TheAccountAndANewPasswordAreSavedAndTheNextLoginUsesIt()
+    {
+        using (fOption f = new fOption())
+        {
+            typeof(BrMain).GetField("mOption", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mBoard.Main, f);
+            f.Show();
+            F<TextBox>(F<ixviro.option.fOfcCfg>(f, "mOfcCfg"), "txtBankAccount").Text = "  신한 110-222-333333  ";
+            F<TextBox>(f, "txtPw").Text = F<TextBox>(f, "txtPw2").Text = "5678";
+            Assert.Contains("변경했습니다", SessionTests.Answering(() => { Call(f, "btnOk_Click"); SessionTests.Pump(() => f.DialogResult == DialogResult.OK); }));
+        }
+        Assert.Equal("신한 110-222-333333", mOffice.Config.Single(c => c.Key == "bank_account").Val);
+        Assert.Equal("5678", mOffice.Pw);
+        Assert.True(SessionTests.Pump(() => Global.OfcCfg.BankAccount == "신한 110-222-333333"));
+        Global.Client.close();
+        Global.Login.IsLogin = false;
+        // the main window read config.ini's gateway; the tests' one is elsewhere
+        Global.ServerList = "http://127.0.0.1:" + F<Gateway>(F<SessionTests>(mBoard, "mSession"), "mGateway").Port + "/";
+        Assert.Equal(DialogResult.OK, SessionTests.Login("branch1", "5678").DialogResult);
+    }
+
+    [Fact]
+    public void ConfigItemsAreEditedAndShown()
+    {
+        using (ixviro.Popup.fAllAsLimit f = new ixviro.Popup.fAllAsLimit())
+        {
+            f.Show();
+            F<NumericUpDown>(f, "nmValue").Value = 7;
+            Call(f, "btnOk_Click");
+        }
+        Label limit = F<Label>(mBoard.Main, "lbAllAsLimit");
+        Assert.True(SessionTests.Pump(() => limit.Text == "전체 배정제한: 7개"));
+        Assert.Equal("7", mOffice.Config.Single(c => c.Key == "cmd_aslmit").Val);
+
+        Global.OfcCfg.ForceMode = false;
+        SessionTests.Answering(() => Call(mBoard.Main, "mniForceMode_Click"));
+        Assert.True(SessionTests.Pump(() => F<Label>(mBoard.Main, "lbAssignMode").Text == "강제배차"));
+        Assert.Equal("Y", mOffice.Config.Single(c => c.Key == "cmd_ofc_force_ans").Val);
+    }
+
+    [Fact]
+    public void AStoreOperatingAreaIsAddedAndRemoved()
+    {
+        mBoard.Main.openChild(formType.storeGps);
+        fStoreGps f = F<fStoreGps>(mBoard.Main, "mStoreGps");
+        ListBox stores = F<ListBox>(f, "lStore"), areas = F<ListBox>(f, "lArea"), found = F<ListBox>(f, "lFound");
+        Assert.True(SessionTests.Pump(() => stores.Items.Count == 2));
+        stores.SelectedIndex = stores.Items.IndexOf("역삼치킨");
+        F<TextBox>(f, "txtKwd").Text = "삼성동";
+        Press(f, "지역 검색");
+        Assert.True(SessionTests.Pump(() => found.Items.Count == 1));
+        found.SelectedIndex = 0;
+        Press(f, "지역 추가");
+        Assert.True(SessionTests.Pump(() => areas.Items.Count == 1));
+        Assert.Equal("서울특별시 강남구 삼성동", areas.Items[0]);
+        areas.SelectedIndex = 0;
+        Press(f, "지역 삭제");
+        Assert.True(SessionTests.Pump(() => areas.Items.Count == 0));
+        Assert.Empty(mOffice.Areas);
+    }
+
+    [Fact]
+    public void DriverPositionsShowInTheMapOverview()
+    {
+        lock (mBoard.Server.Data) mBoard.Server.position(31, 127.0364, 37.5006, true);
+        mBoard.Main.openChild(formType.gpsOv);
+        fGpsOv f = F<fGpsOv>(mBoard.Main, "mGpsOv");
+        ListView gs = F<ListView>(f, "lGs");
+        Assert.True(SessionTests.Pump(() => gs.Items.Count == 1));
+        lock (mBoard.Server.Data) mBoard.Server.position(32, 127.0588, 37.5118, false);
+        Assert.True(SessionTests.Pump(() => gs.Items.Count == 2));
+        Assert.Equal(new[] { "이기사", "127.0588", "37.5118", "중지" }, gs.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+        f.Close();
+    }
+
+    [Fact]
+    public void TheOfficeMessageIsShown()
+    {
+        string said = SessionTests.Answering(() =>
+        {
+            lock (mBoard.Server.Data) mBoard.Server.officeMessage("branch1", "오늘 18시 점검");
+            SessionTests.Pump(() => false, 1500);
+        });
+        Assert.Contains("오늘 18시 점검", said);
+    }
+}
