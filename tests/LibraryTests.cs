@@ -70,7 +70,7 @@ public class LibraryTests
             }
         }
         // every code that brData.desr maps: 1000-1082 less the ones it leaves out
-        int[] none = { 1005, 1021, 1029, 1036, 1037, 1038, 1039, 1050, 1060, 1062, 1063, 1069, 1074, 1078 };
+        int[] none = { 1005, 1021, 1029, 1036, 1037, 1038, 1039, 1060, 1062, 1063, 1069, 1074, 1078 };
         Assert.Equal(Enumerable.Range(1000, 83).Except(none).OrderBy(c => c), replies.OrderBy(c => c));
 
         int requests = 0;

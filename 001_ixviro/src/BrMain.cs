@@ -864,6 +864,11 @@ namespace ixviro {
 
                         break;
                     }
+                    // the answer to this office's share request
+                    case 1032: {
+                        handleRequest(data);
+                        break;
+                    }
                     case 1033: {
                         var o = (brShareFin) data;
                         SoundPlayer.play(soundType.shareStop);

@@ -5,9 +5,29 @@ using nn.com;
 
 namespace ixviro
 {
-    /// <summary>Asks whether to accept a share request.</summary>
+    /// <summary>Another office asks to share calls (brAskShare in mData): 수락 or 거부 goes back as bnAllowShare.</summary>
     public class fAskShare : Form
     {
         public brAskShare mData;
+
+        readonly Label lbAsk = new Label();
+
+        public fAskShare()
+        {
+            DialogHelper.init(this, "콜공유 요청", 2, 360);
+            lbAsk.SetBounds(12, 16, 336, 44);
+            Controls.Add(lbAsk);
+            DialogHelper.buttons(this, (s, e) => answer(true), "수락");
+            Button refuse = (Button)CancelButton;
+            refuse.Text = "거부";
+            refuse.Click += (s, e) => answer(false);
+            Load += (s, e) => lbAsk.Text = mData.mFromName + "이 콜공유를 요청했습니다. 수락하시겠습니까?";
+        }
+
+        void answer(bool allow)
+        {
+            Global.Client.writeUTF8(new bnAllowShare(mData.mType, mData.mFrom, mData.mFromName, mData.mTo, mData.mToName, allow).ToString());
+            DialogResult = allow ? DialogResult.OK : DialogResult.Cancel;
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace stub.server
             switch (a[0])
             {
                 case "help":
-                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | notice <text> | gpspos <driver seq> <lon> <lat> [off] | ofmsg <office id> <text> | drop | version <v> | quit";
+                    return "order <store seq> <destination> [price] | accept <order> [driver seq] | refuse <order> | pickup <order> | done <order> | autodispatch <store seq> on|off | gslogin <driver seq> on|off | notice <text> | gpspos <driver seq> <lon> <lat> [off] | ofmsg <office id> <text> | askshare|allowshare|refuseshare|endshare <from office id> <to office id> | drop | version <v> | quit";
                 case "order":
                     return order(a);
                 case "accept":
@@ -38,6 +38,11 @@ namespace stub.server
                     return lockd(() => mServer.position(num(a, 1), lon, lat, a.Length < 5 || a[4] != "off"));
                 case "ofmsg":
                     return a.Length < 3 ? "ofmsg <office id> <text>" : lockd(() => mServer.officeMessage(a[1], string.Join(" ", a.Skip(2))));
+                case "askshare":
+                case "allowshare":
+                case "refuseshare":
+                case "endshare":
+                    return a.Length < 3 ? a[0] + " <from office id> <to office id>" : lockd(() => mServer.shareCommand(a[0], a[1], a[2]));
                 case "notice":
                     return a.Length < 2 ? "notice <text>" : lockd(() => mServer.headNotice(line.Trim().Substring(6).Trim()));
                 case "gslogin":

@@ -30,6 +30,8 @@ namespace stub.server
         public List<estmBrInf> Ledger = new List<estmBrInf>();
         public List<SentNotice> Notices = new List<SentNotice>();
         public List<StoreArea> Areas = new List<StoreArea>();
+        /// <summary>The offices this one shares calls with (their seqs).</summary>
+        public List<string> SharesWith = new List<string>();
         /// <summary>The drivers' last positions (not kept in the seed).</summary>
         [XmlIgnore] public List<brCrLoc> Positions = new List<brCrLoc>();
 

@@ -191,6 +191,8 @@ namespace stub.server
             if (req is bnIeSum || req is bnIe) return countRequest(o, req);
             if (req is bnCfg || req is bnPw) return settingRequest(o, req);
             if (req is bnStoreArea) return storeArea(o, (bnStoreArea)req);
+            if (req is bnShOfc || req is bnAskShare || req is bnAllowShare || req is bnShareFin || req is bnShEstm
+                || req is bnShareList) return shareRequest(o, req);
             if (req is bnCrLocReq)
             {
                 // one brCrLoc a driver

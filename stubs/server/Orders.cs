@@ -42,11 +42,15 @@ namespace stub.server
             Office o;
             ordInf x = order(seq, out o);
             if (x == null) return "no order " + seq;
+            // the driver: the office's own, the one it asked for, or one of an office it shares calls with
+            Office crOfc = o;
             gsInf g = o.gs(gsSeq) ?? o.Gs.FirstOrDefault(v => v.mName == (x.CHCRNAME ?? x.AQCRNAME));
+            if (g == null)
+                foreach (Office p in o.SharesWith.Select(office).Where(p => p != null && p.gs(gsSeq) != null)) { crOfc = p; g = p.gs(gsSeq); }
             if (g == null) return "no driver for order " + seq;
             if (x.DEL || !string.IsNullOrEmpty(x.DONETIME)) return "order " + seq + " is closed";
             x.CRNO = g.mSeq; x.CRNAME = g.mName; x.CRHP = g.mHp; x.ASSEQ = ++mAssignSeq;
-            x.STATE = ordState.delivery; x.ASTIME = Now(); x.mCrOfcSeq = o.Seq; x.mCrOfcName = o.Name;
+            x.STATE = ordState.delivery; x.ASTIME = Now(); x.mCrOfcSeq = crOfc.Seq; x.mCrOfcName = crOfc.Name;
             x.AQCRNAME = x.CHCRNAME = null;
             push(o, new brAssign(x));
             return "order " + seq + " assigned to " + g.mName;

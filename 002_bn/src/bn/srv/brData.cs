@@ -57,8 +57,8 @@ namespace bn.srv
                 int val = xmlProto.findAttrInt(data, null, "dataType", 0);
                 reader = new StringReader(data);
 
-                // Codes 1005, 1021, 1029, 1036 to 1039, 1050, 1060, 1062, 1063, 1069, 1074 and
-                // 1078 have no case here and return null.
+                // Codes 1005, 1021, 1029, 1036 to 1039, 1060, 1062, 1063, 1069, 1074 and 1078 have no
+                // case here and return null.
                 switch (val) { 
                     case 1000 :
                         desr = new XmlSerializer(typeof(brLogin));
@@ -129,6 +129,9 @@ namespace bn.srv
                     case 1020:
                         desr = new XmlSerializer(typeof(brNotice));
                         return (brNotice)desr.Deserialize(reader);
+                    case 1050:
+                        desr = new XmlSerializer(typeof(brShOfc));
+                        return (brShOfc)desr.Deserialize(reader);
                     case 1026:
                         desr = new XmlSerializer(typeof(brStoreCharge));
                         return (brStoreCharge)desr.Deserialize(reader);
