@@ -41,6 +41,7 @@ namespace ixviro
                 request(1);
             };
             FormClosed += (s, e) => BrMain.INST.childClosed(formType.agentList);
+            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.agentList);
         }
 
         void request(int page)

@@ -41,6 +41,7 @@ namespace ixviro
                 request(1);
             };
             FormClosed += (s, e) => BrMain.INST.childClosed(formType.gsList);
+            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.gsList);
         }
 
         void request(int page)

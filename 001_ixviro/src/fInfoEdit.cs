@@ -51,6 +51,7 @@ namespace ixviro
                 send(new bnIeSum(start(), end()));
             };
             FormClosed += (s, e) => BrMain.INST.childClosed(formType.infoEdit);
+            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.infoEdit);
         }
 
         string start() { return dtStart.Value.ToString("yyyy-MM-dd"); }

@@ -54,6 +54,7 @@ namespace ixviro
                 send(new bnAddrList(1, "", 0, null, null));
             };
             FormClosed += (s, e) => BrMain.INST.childClosed(formType.storeAddr);
+            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.storeAddr);
         }
 
         void send(bnData req)

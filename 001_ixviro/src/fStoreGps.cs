@@ -42,6 +42,7 @@ namespace ixviro
                 send(new bnStoreList(0, 0, false, null, null));
             };
             FormClosed += (s, e) => BrMain.INST.childClosed(formType.storeGps);
+            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.storeGps);
         }
 
         void send(bnData req)
