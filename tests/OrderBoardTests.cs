@@ -20,14 +20,19 @@ public class OrderBoardTests : IDisposable
     readonly fOrdList mBoard;
     readonly Office mOffice;
 
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+    /// <summary>A field of o's class or of a class it derives from.</summary>
     internal static T F<T>(object o, string name)
     {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        for (Type t = o.GetType(); ; t = t.BaseType)
+            if (t.GetField(name, Any) != null) return (T)t.GetField(name, Any).GetValue(o);
     }
 
     internal static void Call(object o, string name, params object[] args)
     {
-        o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        for (Type t = o.GetType(); ; t = t.BaseType)
+            if (t.GetMethod(name, Any) != null) { t.GetMethod(name, Any).Invoke(o, args); return; }
     }
 
     internal Dispatch Server { get { return F<Dispatch>(mSession, "mServer"); } }

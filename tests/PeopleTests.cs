@@ -34,7 +34,7 @@ public class PeopleTests : IDisposable
     {
         mBoard.Main.openChild(formType.agentList);
         fAgentList list = F<fAgentList>(mBoard.Main, "mAgentList");
-        ListView rows = F<ListView>(list, "lAgent");
+        ListView rows = F<ListView>(list, "mList");
         Assert.True(SessionTests.Pump(() => rows.Items.Count == 1));
 
         using (fAgentReg reg = new fAgentReg())
@@ -65,7 +65,7 @@ public class PeopleTests : IDisposable
     {
         mBoard.Main.openChild(formType.gsList);
         fGsList list = F<fGsList>(mBoard.Main, "mGsList");
-        ListView rows = F<ListView>(list, "lGs");
+        ListView rows = F<ListView>(list, "mList");
         Assert.True(SessionTests.Pump(() => rows.Items.Count == 2));
         lock (mBoard.Server.Data) mBoard.Server.gsLogin(31, true);
         Assert.True(SessionTests.Pump(() => rows.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "gs31").SubItems[0].Text == "접속"));

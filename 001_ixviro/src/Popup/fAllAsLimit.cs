@@ -1,28 +1,8 @@
-using System;
-using System.Windows.Forms;
-using bn.srv;
-using nn.com;
-
 namespace ixviro.Popup
 {
-    /// <summary>전체 배정제한: the office config item cmd_aslmit (0 for none), sent through bnCfg.</summary>
-    public class fAllAsLimit : Form
+    /// <summary>전체 배정제한: the office config item cmd_aslmit.</summary>
+    public class fAllAsLimit : fCfgNumber
     {
-        readonly NumericUpDown nmValue = new NumericUpDown { Maximum = 100 };
-
-        public fAllAsLimit()
-        {
-            DialogHelper.init(this, "전체 배정제한", 1, 300);
-            DialogHelper.row(this, 0, "개수", nmValue);
-            DialogHelper.buttons(this, btnOk_Click);
-            Load += (s, e) => nmValue.Value = Math.Min(nmValue.Maximum, Math.Max(0, Global.OfcCfg.AllAsLimit));
-        }
-
-        private void btnOk_Click(object sender, EventArgs e)
-        {
-            bnCfg cfg = new bnCfg();
-            cfg.Add(new cfgItem("cmd_aslmit", ((int)nmValue.Value).ToString()));
-            if (Global.Client.writeUTF8(cfg.ToString())) DialogResult = DialogResult.OK;
-        }
+        public fAllAsLimit() : base("전체 배정제한", "cmd_aslmit", () => Global.OfcCfg.AllAsLimit) { }
     }
 }
