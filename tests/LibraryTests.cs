@@ -192,14 +192,19 @@ public class LibraryTests
         brData got = null;
         brClient c = new brClient(d => got = d);
         ManualResetEvent conn = new ManualResetEvent(false);
-        c.setEvent(ok => conn.Set(), d => got = d, null, null, null);
+        System.Collections.Concurrent.ConcurrentQueue<cliCloseType> closed = new System.Collections.Concurrent.ConcurrentQueue<cliCloseType>();
+        c.setEvent(ok => conn.Set(), d => got = d, null, closed.Enqueue, null);
         Assert.True(c.connect("127.0.0.1", srv.Port));
         Assert.True(conn.WaitOne(5000));
         Assert.True(c.writeUTF8(new bnLogin("id1", "pw1", "key").ToString()));
         brLogin login = (brLogin)Wait(() => got);
         Assert.Equal("지점 하나", login.Name);
         Assert.Contains("<mID>id1</mID>", srv.Got);
-        c.close(); srv.Done();
+        srv.Done();
+        // the listener hung up: the server closed; then a close of the program's own
+        Assert.NotNull(Wait(() => closed.IsEmpty ? null : (object)closed));
+        c.close();
+        Assert.Equal(new[] { cliCloseType.serverClosed, cliCloseType.INETIONAL_CLOSE }, closed.ToArray());
 
         srv = new Loopback(Xml(new srLogin()));
         srData sgot = null;
