@@ -40,5 +40,21 @@ namespace ixviro
             f.CancelButton = cancel;
             return b;
         }
+
+        /// <summary>A period picker for a list window.</summary>
+        public static DateTimePicker day()
+        {
+            return new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+        }
+
+        /// <summary>The bar over a list window: the period from ~ to, and 조회, which calls search.</summary>
+        public static FlowLayoutPanel periodBar(DateTimePicker from, DateTimePicker to, System.Action search)
+        {
+            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+            Button b = new Button { Text = "조회", Width = 70 };
+            bar.Controls.AddRange(new Control[] { from, new Label { Text = "~", AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, to, b });
+            b.Click += (s, e) => search();
+            return bar;
+        }
     }
 }

@@ -13,8 +13,7 @@ namespace ixviro
     /// </summary>
     public class fInfoEdit : Form
     {
-        readonly DateTimePicker dtStart = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
-        readonly DateTimePicker dtEnd = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+        readonly DateTimePicker dtStart = DialogHelper.day(), dtEnd = DialogHelper.day();
         readonly ListView lStore = list("상점"), lGs = list("기사"), lCnt = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
 
         static ListView list(string name)
@@ -29,10 +28,7 @@ namespace ixviro
         {
             Text = "정보수정";
             foreach (string h in new[] { "상점", "기사", "주문내용", "접수시간" }) lCnt.Columns.Add(h, 150);
-            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            Button search = new Button { Text = "조회", Width = 70 };
-            bar.Controls.AddRange(new Control[] { dtStart, new Label { Text = "~", AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, dtEnd, search });
-            search.Click += (s, e) => send(new bnIeSum(start(), end()));
+            FlowLayoutPanel bar = DialogHelper.periodBar(dtStart, dtEnd, () => send(new bnIeSum(start(), end())));
             TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));

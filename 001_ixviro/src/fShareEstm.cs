@@ -13,8 +13,7 @@ namespace ixviro
     /// </summary>
     public class fShareEstm : Form
     {
-        readonly DateTimePicker dtStart = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
-        readonly DateTimePicker dtEnd = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+        readonly DateTimePicker dtStart = DialogHelper.day(), dtEnd = DialogHelper.day();
         readonly ListView lOfc = view(new[] { "지사", "타사기사 완료", "배달료", "자사기사 완료", "배달료" });
         readonly ListView lGs = view(new[] { "기사", "소속", "지사", "현금", "현금 배달료", "선결제", "선결제 배달료" });
         readonly ListView lList = view(new[] { "일시", "지사", "상점", "목적지", "금액", "배달료" });
@@ -29,10 +28,7 @@ namespace ixviro
         public fShareEstm()
         {
             Text = "콜공유 통계";
-            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            Button search = new Button { Text = "조회", Width = 70 };
-            bar.Controls.AddRange(new Control[] { dtStart, new Label { Text = "~", AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, dtEnd, search });
-            search.Click += (s, e) => request();
+            FlowLayoutPanel bar = DialogHelper.periodBar(dtStart, dtEnd, () => request());
             TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, RowCount = 3 };
             for (int i = 0; i < 3; i++) t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
             t.Controls.Add(lOfc, 0, 0);
