@@ -136,6 +136,48 @@ public class SessionTests : IDisposable
     }
 
     [Fact]
+    public void ANewerVersionAtLoginStartsTheUpdaterAndEndsTheProgram()
+    {
+        // the updater: a script that records the arguments it was started with
+        string dir = Path.Combine(Path.GetTempPath(), "branch-updater-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string script = Path.Combine(dir, "ncalldn.sh"), args = Path.Combine(dir, "args");
+        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + args + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+        string updater = Global.Updater.Path;
+        Global.Updater.Path = script;
+        mGateway.Version = "1.0.1.0";
+        string gateway = Global.ServerList;
+        // the program's start on a thread of its own, the login dialog answered by a timer
+        Thread program = new Thread(() =>
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                fLogin f = Application.OpenForms.OfType<fLogin>().FirstOrDefault();
+                if (f == null) return;
+                t.Stop();
+                Global.ServerList = gateway;   // BrMain read config.ini's gateway
+                Field<TextBox>(f, "txtId").Text = "branch1";
+                Field<TextBox>(f, "txtPw").Text = "1234";
+                Field<Button>(f, "btnOk").PerformClick();
+            };
+            t.Start();
+            typeof(BrMain).Assembly.GetType("ixviro.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+        }) { IsBackground = true };
+        program.SetApartmentState(ApartmentState.STA);
+        try
+        {
+            program.Start();
+            Assert.True(program.Join(20000), "the program did not end");
+            Assert.True(Pump(() => File.Exists(args) && File.ReadAllText(args).Length > 0, 5000));
+            Assert.Equal("http://127.0.0.1:" + mGateway.Port + "/pkg/branch.zip " + Global.Updater.Target + " branch.exe", File.ReadAllText(args).Trim());
+            Assert.False(Global.Login.IsLogin);
+        }
+        finally { Global.Updater.Path = updater; }
+    }
+
+    [Fact]
     public void ADroppedConnectionIsFollowedByANewLogin()
     {
         int logins = 0;

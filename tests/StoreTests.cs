@@ -44,6 +44,8 @@ public class StoreTests : IDisposable
         {
             Call(mList, handler, null, EventArgs.Empty);
             SessionTests.Pump(until ?? (() => false), until == null ? 600 : 5000);
+            // the reply, and the message it brings, comes after the server's change
+            if (until != null) SessionTests.Pump(() => false, 300);
         }, dialogs);
     }
 
@@ -196,13 +198,24 @@ public class StoreTests : IDisposable
     }
 
     [Fact]
-    public void AHelpPageOpensForItsKey()
+    public void HelpPagesOpenForTheirKeysOneAfterAnother()
     {
-        config.Prog.HelpUrl = "http://127.0.0.1:" + OrderBoardTests.F<Gateway>(OrderBoardTests.F<SessionTests>(mBoard, "mSession"), "mGateway").Port + "/help/";
-        OrderBoardTests.F<Gateway>(OrderBoardTests.F<SessionTests>(mBoard, "mSession"), "mGateway").Pages = k => k == "/help/fixpay" ? "<html><body><p>고정배달료 설명</p></body></html>" : null;
-        fHelp.show("fixpay");
-        fHelp f = Application.OpenForms.OfType<fHelp>().Last();
-        Assert.Equal("고정배달료 설명", F<TextBox>(f, "txtPage").Text);
-        f.Close();
+        Gateway gw = OrderBoardTests.F<Gateway>(OrderBoardTests.F<SessionTests>(mBoard, "mSession"), "mGateway");
+        config.Prog.HelpUrl = "http://127.0.0.1:" + gw.Port + "/help/";
+        gw.Pages = Pages.help(System.IO.Path.Combine(Global.ExecDir, "help.txt"));
+        int wait = config.Prog.HttpWait;
+        // a web call that keeps its connection makes the third page wait out HttpWait and fail
+        config.Prog.HttpWait = 3;
+        try
+        {
+            foreach (string[] button in new[] { new[] { "btnFixPayHelp_Click", "고정배달료" }, new[] { "btnNoOverHelp_Click", "초과금지" }, new[] { "btnOrderLimitHelp_Click", "주문제한" } })
+            {
+                Call(mList, button[0], null, EventArgs.Empty);
+                fHelp f = Application.OpenForms.OfType<fHelp>().Last();
+                Assert.Contains(button[1], F<TextBox>(f, "txtPage").Text);
+                f.Close();
+            }
+        }
+        finally { config.Prog.HttpWait = wait; }
     }
 }

@@ -10,7 +10,25 @@ namespace ixviro
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new BrMain());
+            Application.Run(new MainContext(new BrMain()));
+        }
+
+        /// <summary>
+        /// Runs BrMain. Under Mono, an Application.Exit inside the modal login dialog (the update check) closes
+        /// BrMain while the dialog's loop is current, and the quit for this loop is never posted. The context
+        /// lets go of a closed BrMain, so the Application.Exit that follows the dialog ends this loop.
+        /// </summary>
+        private class MainContext : ApplicationContext
+        {
+            public MainContext(Form main) : base(main)
+            {
+            }
+
+            protected override void OnMainFormClosed(object sender, EventArgs e)
+            {
+                base.OnMainFormClosed(sender, e);
+                MainForm = null;
+            }
         }
     }
 }

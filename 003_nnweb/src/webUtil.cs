@@ -45,6 +45,8 @@ namespace nn.web {
                 readerPost = new StreamReader(respPostStream, System.Text.Encoding.UTF8);
 
                 str = readerPost.ReadToEnd();
+                readerPost.Close();
+                wResp.Close();
                 wReq = null;
                 return str;
             }
