@@ -30,15 +30,43 @@ public class SettingsTests : IDisposable
     public void Dispose() { mBoard.Dispose(); }
 
     [Fact]
-    public void TheAccountAndANewPasswordAreSavedAndTheNextLoginUsesIt()
+    public void TheAccountColoursAndANewPasswordAreSavedAndTheNextLoginUsesIt()
     {
-        using (fOption f = new fOption())
+        // the colours are written to a copy of config.ini
+        string ini = Global.ConfPath;
+        Global.ConfPath = System.IO.Path.GetTempFileName();
+        System.IO.File.Copy(ini.Replace('\\', '/'), Global.ConfPath, true);
+        config.load();
+        bool editable = false;
+        try
         {
-            typeof(BrMain).GetField("mOption", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mBoard.Main, f);
-            f.Show();
-            F<TextBox>(F<ixviro.option.fOfcCfg>(f, "mOfcCfg"), "txtBankAccount").Text = "  신한 110-222-333333  ";
-            F<TextBox>(f, "txtPw").Text = F<TextBox>(f, "txtPw2").Text = "5678";
-            Assert.Contains("변경했습니다", SessionTests.Answering(() => { Call(f, "btnOk_Click"); SessionTests.Pump(() => f.DialogResult == DialogResult.OK); }));
+            string said = SessionTests.Answering(() => Call(mBoard.Main, "mniOption_Click"), d =>
+            {
+                if (!(d is fOption)) return false;
+                ixviro.option.fOfcCfg account = F<ixviro.option.fOfcCfg>(d, "mOfcCfg");
+                ixviro.option.foptColor colours = F<ixviro.option.foptColor>(d, "mColor");
+                editable = F<TextBox>(account, "txtBankAccount").Enabled && F<Label>(colours, "pnDefault").Enabled;
+                F<TextBox>(account, "txtBankAccount").Text = "  신한 110-222-333333  ";
+                colours.mDefault = System.Drawing.Color.FromArgb(255, 10, 20, 30);   // as the colour dialog sets it
+                Call(colours, "btnPack_Click");
+                F<TextBox>(d, "txtPw").Text = F<TextBox>(d, "txtPw2").Text = "5678";
+                Call(d, "btnOk_Click");
+                return true;
+            });
+            Assert.True(editable, "the hosted pages are disabled");
+            Assert.Contains("변경했습니다", said);
+            ordInf o;
+            lock (mBoard.Server.Data) o = mBoard.Server.register(mOffice, mOffice.store("11"), "역삼동 1호", "(즉) 면", 15000, 3000, false, ordRegType.phone);
+            Assert.True(SessionTests.Pump(() => mBoard.Row(o.SEQ) != null));
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb(), mBoard.Row(o.SEQ).SubItems[0].BackColor.ToArgb());
+            // read again at the next start, the cleared colour is none
+            config.load();
+            Assert.Equal(System.Drawing.Color.Empty, config.User.Color.Pack);
+        }
+        finally
+        {
+            Global.ConfPath = ini;
+            config.load();
         }
         Assert.Equal("신한 110-222-333333", mOffice.Config.Single(c => c.Key == "bank_account").Val);
         Assert.Equal("5678", mOffice.Pw);

@@ -134,7 +134,13 @@ namespace ixviro
                     System.Drawing.Color c;
                     if (mColors.TryGetValue(key, out c)) return c;
                     int argb;
-                    c = int.TryParse(get("Color", key, ""), out argb) ? System.Drawing.Color.FromArgb(argb) : def;
+                    if (!int.TryParse(get("Color", key, ""), out argb))
+                        c = def;
+                    else if (argb == 0)
+                        // a cleared colour is written as Color.Empty's 0; the colour dialog gives only opaque colours
+                        c = System.Drawing.Color.Empty;
+                    else
+                        c = System.Drawing.Color.FromArgb(argb);
                     mColors[key] = c;
                     return c;
                 }

@@ -50,7 +50,15 @@ namespace ixviro
             Controls.Add(tabs);
             Controls.Add(bottom);
             CancelButton = cancel;
-            Load += (s, e) => DesignHelper.loadHeaderDesign(this, Text);
+            Load += fOption_Load;
+        }
+
+        private void fOption_Load(object sender, EventArgs e)
+        {
+            DesignHelper.loadHeaderDesign(this, Text);
+            // Mono's ShowDialog disables every other open form, the pages hosted here too
+            mOfcCfg.Enabled = true;
+            mColor.Enabled = true;
         }
 
         static TabPage page(string title, Form f)
