@@ -69,19 +69,22 @@ public class DestinationTests : IDisposable
         addrInf made = mOffice.Addrs.Single(a => a.mAddr == "논현동 123");
         Assert.Equal(4500, made.mPay);
 
-        using (fAddrReg reg = new fAddrReg())
-        {
-            typeof(BrMain).GetField("mAddrReg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mBoard.Main, reg);
-            reg.setInfo(made.mAddr, false, made.mSeq);
-            reg.Show();
-            F<TextBox>(reg, "txtAddr").Text = "논현동 124";
-            SessionTests.Answering(() => { Call(reg, "btnOk_Click"); SessionTests.Pump(() => reg.DialogResult == DialogResult.OK); });
-        }
-        Assert.Equal("논현동 124", made.mAddr);
-
+        // 수정 from the list's menu: a new name, the fee kept
         list.doRefresh();
-        Assert.True(SessionTests.Pump(() => Row(lot, "논현동 124") != null));
+        Assert.True(SessionTests.Pump(() => Row(lot, "논현동 123") != null));
         F<TabControl>(list, "tabAddr").SelectedIndex = 1;   // the lot tab, whose row is then the one selected
+        Row(lot, "논현동 123").Selected = true;
+        SessionTests.Answering(() => Call(list, "cmnModify_Click"), d =>
+        {
+            if (!(d is fAddrReg)) return false;
+            F<TextBox>(d, "txtAddr").Text = "논현동 124";
+            Call(d, "btnOk_Click");
+            return true;
+        });
+        Assert.Equal("논현동 124", made.mAddr);
+        Assert.Equal(4500, made.mPay);
+
+        Assert.True(SessionTests.Pump(() => Row(lot, "논현동 124") != null));
         Row(lot, "논현동 124").Selected = true;
         Assert.Contains("삭제했습니다", SessionTests.Answering(() => { Call(list, "cmnDel_Click"); SessionTests.Pump(() => false, 1500); }));
         Assert.Null(Row(lot, "논현동 124"));

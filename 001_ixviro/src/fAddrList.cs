@@ -234,7 +234,7 @@ namespace ixviro
             ListViewItem item = lAddrList.Items[lAddrList.SelectedIndices[0]];
             fAddrReg dlg = new fAddrReg();
             nn.com.addrInf addr = (nn.com.addrInf)item.Tag;
-            dlg.setInfo(addr.mAddr, addr.mApart, addr.mSeq);
+            dlg.setInfo(addr.mAddr, addr.mApart, addr.mSeq, addr.mPay);
             // The dialog is registered before it is shown and released after it closes, whatever
             // the result.
             BrMain.INST.regChild(formType.addrReg, dlg);

@@ -26,12 +26,13 @@ namespace ixviro
             DialogHelper.buttons(this, btnOk_Click);
         }
 
-        public void setInfo(string addr, bool apart, int seq)
+        public void setInfo(string addr, bool apart, int seq, int pay)
         {
             Text = "목적지수정";
             txtAddr.Text = addr;
             rdApart.Checked = apart;
             rdNormal.Checked = !apart;
+            nmPay.Value = pay;
             mSeq = seq;
         }
 
