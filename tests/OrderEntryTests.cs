@@ -173,13 +173,13 @@ public class OrderEntryTests : IDisposable
             Assert.True(SessionTests.Pump(() => tables.Items.Count == 2));
             distPayTbl made = o.PayTables.Last();
             Assert.Equal(new[] { 500, 1500 }, made.mPayList.Select(p => p.mDist));
-
-            tables.SelectedIndex = 1;
+            // the saved table is the one shown: saving again changes it, 삭제 deletes it
+            Assert.True(SessionTests.Pump(() => tables.SelectedIndex == 1));
             OrderBoardTests.Call(f, "addStepRow", 3000, 5000L);
             OrderBoardTests.Call(f, "btnSave_Click", null, EventArgs.Empty);
             Assert.True(SessionTests.Pump(() => made.mPayList.Count == 3));
+            Assert.Equal(2, o.PayTables.Count);
 
-            tables.SelectedIndex = 1;
             SessionTests.Answering(() => OrderBoardTests.Call(f, "btnDel_Click", null, EventArgs.Empty));
             Assert.True(SessionTests.Pump(() => tables.Items.Count == 1));
             Assert.DoesNotContain(made, o.PayTables);

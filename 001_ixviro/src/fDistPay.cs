@@ -82,6 +82,14 @@ namespace ixviro
                 lTables.Items.Clear();
                 foreach (distPayTbl t in mTables) lTables.Items.Add(t.mName);
                 int at = mTables.FindIndex(t => t.mSeq == mSeq);
+                if (at < 0 && mSeq == 0)
+                {
+                    // a table saved as new: the reply names no number, so it is the last one of its name
+                    for (int i = 0; i < mTables.Count; i++)
+                    {
+                        if (mTables[i].mName == txtName.Text.Trim()) at = i;
+                    }
+                }
                 if (at >= 0) lTables.SelectedIndex = at;
             }
             else if (data is brDistPay)
