@@ -94,7 +94,7 @@ public class OrderBoardTests : IDisposable
     public void ListsSearchesAndPagesTheServersOrders()
     {
         for (int i = 0; i < 33; i++) Register("11", "역삼동 " + i + "호");
-        ordInf other = Register("12", "삼성동 1호");
+        ordInf other = Register("12", "청담동 1호");
         // before 조회 the board asks for no period; after it, for today's, which leaves this one out
         Register("12", "삼성동 2호").REG = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss");
         Call(mBoard, "requestList", 1);
@@ -108,6 +108,14 @@ public class OrderBoardTests : IDisposable
         stores.SelectedIndex = stores.Items.IndexOf(stores.Items.Cast<object>().First(x => x.ToString() == "삼성분식"));
         Call(mBoard, "tsiSearch2_Click", null, EventArgs.Empty);
         Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 1 && Row(other.SEQ) != null));
+
+        // sorted by 목적지, then by 상점: the first click on a column sorts it ascending
+        stores.SelectedIndex = 0;
+        Call(mBoard, "tsiSearch2_Click", null, EventArgs.Empty);
+        Call(mBoard, "lOrdList_ColumnClick", null, new ColumnClickEventArgs(3));
+        Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 30 && Rows.vItems[0].SubItems[3].Text == "역삼동 0호"));
+        Call(mBoard, "lOrdList_ColumnClick", null, new ColumnClickEventArgs(2));
+        Assert.True(SessionTests.Pump(() => Row(other.SEQ) == Rows.vItems[0]));
     }
 
     [Fact]
@@ -142,6 +150,7 @@ public class OrderBoardTests : IDisposable
         Assert.True(Shows(a.SEQ, 5, "김기사"));
         Select(a.SEQ);
         Assert.Contains("변경을 요청", Menu("cimGsChange_GsClick", lee, () => Row(a.SEQ).SubItems[5].Text.StartsWith("이기사<")));
+        Assert.StartsWith("이기사<김기사", Row(a.SEQ).SubItems[5].Text);   // until the driver answers
         Menu("cmiCancelAssign_Click", null, () => ((ordInf)Row(a.SEQ).Tag).STATE == ordState.assignCancel);
         Assert.Equal(0, a.ASSEQ);
 

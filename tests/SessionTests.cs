@@ -148,33 +148,48 @@ public class SessionTests : IDisposable
         Global.Updater.Path = script;
         mGateway.Version = "1.0.1.0";
         string gateway = Global.ServerList;
-        // the program's start on a thread of its own, the login dialog answered by a timer
-        Thread program = new Thread(() =>
+        // the program's start on this thread, which made the earlier tests' forms: its exit closes every
+        // open form, so those go first. A timer answers the login dialog.
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Dispose();
+        System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+        answer.Tick += (s, e) =>
         {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                fLogin f = Application.OpenForms.OfType<fLogin>().FirstOrDefault();
-                if (f == null) return;
-                t.Stop();
-                Global.ServerList = gateway;   // BrMain read config.ini's gateway
-                Field<TextBox>(f, "txtId").Text = "branch1";
-                Field<TextBox>(f, "txtPw").Text = "1234";
-                Field<Button>(f, "btnOk").PerformClick();
-            };
-            t.Start();
-            typeof(BrMain).Assembly.GetType("ixviro.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
-        }) { IsBackground = true };
-        program.SetApartmentState(ApartmentState.STA);
+            fLogin f = Application.OpenForms.OfType<fLogin>().FirstOrDefault();
+            if (f == null) return;
+            answer.Stop();
+            Global.ServerList = gateway;   // BrMain read config.ini's gateway
+            Field<TextBox>(f, "txtId").Text = "branch1";
+            Field<TextBox>(f, "txtPw").Text = "1234";
+            Field<Button>(f, "btnOk").PerformClick();
+        };
+        // a program that does not end is ended here: Mono's loop ends once its context has no main form
+        bool hung = false;
+        System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 20000 };
+        watchdog.Tick += (s, e) =>
+        {
+            watchdog.Stop();
+            hung = true;
+            Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            object current = thread.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+            ((ApplicationContext)thread.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(current)).MainForm = null;
+            Application.Exit();
+        };
         try
         {
-            program.Start();
-            Assert.True(program.Join(20000), "the program did not end");
+            answer.Start();
+            watchdog.Start();
+            typeof(BrMain).Assembly.GetType("ixviro.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+            Assert.False(hung, "the program did not end");
             Assert.True(Pump(() => File.Exists(args) && File.ReadAllText(args).Length > 0, 5000));
             Assert.Equal("http://127.0.0.1:" + mGateway.Port + "/pkg/branch.zip " + Global.Updater.Target + " branch.exe", File.ReadAllText(args).Trim());
             Assert.False(Global.Login.IsLogin);
         }
-        finally { Global.Updater.Path = updater; }
+        finally
+        {
+            answer.Dispose();
+            watchdog.Dispose();
+            Global.Updater.Path = updater;
+        }
     }
 
     [Fact]

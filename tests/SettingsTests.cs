@@ -45,6 +45,7 @@ public class SettingsTests : IDisposable
                 if (!(d is fOption)) return false;
                 ixviro.option.fOfcCfg account = F<ixviro.option.fOfcCfg>(d, "mOfcCfg");
                 ixviro.option.foptColor colours = F<ixviro.option.foptColor>(d, "mColor");
+                d.Controls.OfType<TabControl>().Single().SelectedIndex = 1;   // 색상
                 editable = F<TextBox>(account, "txtBankAccount").Enabled && F<Label>(colours, "pnDefault").Enabled;
                 F<TextBox>(account, "txtBankAccount").Text = "  신한 110-222-333333  ";
                 colours.mDefault = System.Drawing.Color.FromArgb(255, 10, 20, 30);   // as the colour dialog sets it
@@ -59,8 +60,15 @@ public class SettingsTests : IDisposable
             lock (mBoard.Server.Data) o = mBoard.Server.register(mOffice, mOffice.store("11"), "역삼동 1호", "(즉) 면", 15000, 3000, false, ordRegType.phone);
             Assert.True(SessionTests.Pump(() => mBoard.Row(o.SEQ) != null));
             Assert.Equal(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb(), mBoard.Row(o.SEQ).SubItems[0].BackColor.ToArgb());
-            // read again at the next start, the cleared colour is none
+            // 확인 without opening 색상 keeps the colours; read again at the next start, the cleared one is none
+            SessionTests.Answering(() => Call(mBoard.Main, "mniOption_Click"), d =>
+            {
+                if (!(d is fOption)) return false;
+                Call(d, "btnOk_Click");
+                return true;
+            });
             config.load();
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb(), config.User.Color.Default.ToArgb());
             Assert.Equal(System.Drawing.Color.Empty, config.User.Color.Pack);
         }
         finally

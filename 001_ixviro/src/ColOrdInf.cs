@@ -133,7 +133,7 @@ public class ColOrdInf {
         public void toggle() {
             mClick = true;
             // Both null and "" start at "asc", so the first click always sorts ascending.
-            mDir = mDir == null || mDir == "desc" ? "asc" : "desc";
+            mDir = string.IsNullOrEmpty(mDir) || mDir == "desc" ? "asc" : "desc";
         }
 
         public bool isDefault() {

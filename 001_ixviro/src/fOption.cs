@@ -96,7 +96,8 @@ namespace ixviro
                 return;
             }
             mOfcCfg.apply();
-            mColor.apply();
+            // a page whose tab was never shown has read no colours and changed none
+            if (mColor.Created) mColor.apply();
             if (txtPw.Text.Length == 0 && txtChrPw.Text.Length == 0)
             {
                 DialogResult = DialogResult.OK;

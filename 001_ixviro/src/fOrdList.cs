@@ -1131,6 +1131,7 @@ namespace ixviro {
                         if (gsChangeReq.mResult) {
                             ordInf o = (ordInf)liGsChange.Tag;
                             if (o != null) {
+                                o.CHCRNAME = gsChangeReq.mToName;
                                 liGsChange.SubItems[5].Text = gsChangeReq.mToName + "<" + o.CRNAME;
                                 liGsChange.SubItems[5].BackColor = config.User.Color.GsAssign;
                             }
