@@ -9,7 +9,6 @@ namespace ixviro
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainContext(new BrMain()));
         }
 
