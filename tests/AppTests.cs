@@ -21,10 +21,19 @@ public class AppTests
     [Fact]
     public void MainWindowLoadsItsSettingsFromConfigIni()
     {
-        Global.ConfPath = TempIni("[Prog]\nName=테스트지사\nHttpWait=7\nTimerSec=2\n[Server]\nServerList=http://127.0.0.1:1/gw\n[User]\nCPP=15\nLastAssign=4\n");
+        // the mobile payment page: a script that records that it was opened
+        string dir = Path.Combine(Path.GetTempPath(), "branch-pay-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string page = Path.Combine(dir, "pay.sh");
+        File.WriteAllText(page, "#!/bin/sh\ntouch " + page + ".opened\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + page).WaitForExit();
+        Global.ConfPath = TempIni("[Prog]\nName=테스트지사\nHeader=BOX\nPayUrl=" + page + "\nHttpWait=7\nTimerSec=2\n[Server]\nServerList=http://127.0.0.1:1/gw\n[User]\nCPP=15\nLastAssign=4\n");
         using (BrMain main = new BrMain())
         {
             typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty });
+            // the BOX toolbar's 모바일결재 관리 opens the page as its classic twin does
+            ((ToolStrip)typeof(BrMain).GetField("tbMainWn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Items["tbnPpayWn"].PerformClick();
+            Assert.True(SessionTests.Pump(() => File.Exists(page + ".opened"), 3000));
             Assert.Equal("테스트지사", config.Prog.Name);
             Assert.Equal(7, config.Prog.HttpWait);
             Assert.Equal(15, config.User.CPP);

@@ -3673,6 +3673,7 @@ namespace ixviro {
             this.tbnPpayWn.Size = new System.Drawing.Size(99, 54);
             this.tbnPpayWn.Text = "모바일결재 관리";
             this.tbnPpayWn.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tbnPpayWn.Click += new System.EventHandler(this.tbnPpay_Click);
             // 
             // toolStripLabel3
             // 

@@ -1,4 +1,4 @@
-// Stand-in for the web pages the program opens (help pages, update news), served by the gateway.
+// Stand-in for the web pages the program opens (help pages, update news, the payment service's pages), served by the gateway.
 using System;
 using System.IO;
 using System.Linq;
@@ -20,6 +20,18 @@ namespace stub.server
                 string text = line != null ? line.Substring(key.Length + 1) : "도움말이 없습니다: " + key;
                 return "<html><body><h1>도움말</h1><p>" + WebUtility.HtmlEncode(text) + "</p></body></html>";
             };
+        }
+
+        /// <summary>
+        /// /pay/&lt;page&gt;?title=&lt;office&gt;: a stand-in for the payment service's management pages (card
+        /// readers, mobile payment), showing which page was asked for and the title it was given.
+        /// </summary>
+        public static string pay(string path)
+        {
+            if (!path.StartsWith("/pay/")) return null;
+            string[] parts = path.Substring(5).Split(new[] { '?' }, 2);
+            string title = parts.Length > 1 && parts[1].StartsWith("title=") ? WebUtility.UrlDecode(parts[1].Substring(6)) : "";
+            return "<html><body><h1>" + WebUtility.HtmlEncode(title) + "</h1><p>결재 관리: " + WebUtility.HtmlEncode(parts[0]) + "</p></body></html>";
         }
     }
 }

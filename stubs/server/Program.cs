@@ -22,7 +22,7 @@ static class Program
         server.start();
         Gateway gw = new Gateway(int.Parse(args[0]), server.Port);
         Func<string, string> help = Pages.help(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help.txt")), stats = Stats.pages(server);
-        gw.Pages = path => help(path) ?? stats(path);
+        gw.Pages = path => help(path) ?? stats(path) ?? Pages.pay(path);
         gw.start();
         Console.WriteLine("gateway http://127.0.0.1:" + gw.Port + "/  server 127.0.0.1:" + server.Port);
         Commands cmd = new Commands(server, gw);
