@@ -212,16 +212,43 @@ public class OrderBoardTests : IDisposable
         }
     }
 
+    /// <summary>Answers a save dialog as a user does: types the file's name and presses Save.</summary>
+    internal static bool SaveAs(Form dialog, string file)
+    {
+        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+        all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+        ComboBox name = all(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+        if (name == null) return false;
+        name.Text = file;
+        ((Button)dialog.AcceptButton).PerformClick();
+        return true;
+    }
+
+    /// <summary>Runs an export handler, saving as file, in the program's folder, where the program runs explorer.exe.</summary>
+    internal static void Export(Form f, string handler, string file)
+    {
+        string dir = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = Path.Combine(Global.ExecDir, "..", "..", "..", "..", "001_ixviro", "bin", Path.GetFileName(Path.GetDirectoryName(Global.ExecDir)), "net48");
+        try { SessionTests.Answering(() => Call(f, handler, null, EventArgs.Empty), d => SaveAs(d, file)); }
+        finally { Environment.CurrentDirectory = dir; }
+    }
+
+    /// <summary>The text of an exported spreadsheet.</summary>
+    internal static string Sheet(string file)
+    {
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.Load(file);
+        return doc.DocumentElement.InnerText;
+    }
+
     [Fact]
     public void TheBoardIsExportedToASpreadsheetFile()
     {
         ordInf o = Register("12", "삼성동 5호");
         Assert.True(Shows(o.SEQ, 3, "5호"));
         string file = Path.Combine(Path.GetTempPath(), "board-" + Guid.NewGuid().ToString("N") + ".xls");
-        new nn.util.ListViewExcel(file, Rows).save();
-        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-        doc.Load(file);
-        string text = doc.DocumentElement.InnerText;
+        Export(mBoard, "btnExcelSave_Click", file);
+        string text = Sheet(file);
         Assert.Contains("목적지", text);
         Assert.Contains("삼성동 5호", text);
     }

@@ -52,6 +52,12 @@ public class ReportTests : IDisposable
         ListView orders = F<ListView>(f, "lOrdList");
         Assert.True(SessionTests.Pump(() => orders.Items.Count == 1));
         Assert.Equal("삼성동 2호", orders.Items[0].SubItems[1].Text);
+
+        // 액셀저장 writes one sheet a list beside the chosen name
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "estm-" + Guid.NewGuid().ToString("N"));
+        OrderBoardTests.Export(f, "btnExcelSave_Click", file + ".xls");
+        Assert.Contains("김기사", OrderBoardTests.Sheet(file + "_기사통계.xls"));
+        Assert.Contains("삼성동 2호", OrderBoardTests.Sheet(file + "_콜목록.xls"));
     }
 
     [Fact]

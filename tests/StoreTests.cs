@@ -60,6 +60,11 @@ public class StoreTests : IDisposable
         Assert.Equal("st12", Rows.Items[0].SubItems[2].Text);   // by name: 삼성분식 before 역삼치킨
         Call(mList, "lStoreList_ColumnClick", null, new ColumnClickEventArgs(11));   // 등록일
         Assert.True(SessionTests.Pump(() => Rows.Items[0].SubItems[2].Text == "st11"));
+
+        // 액셀저장 writes the listed stores
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "stores-" + Guid.NewGuid().ToString("N") + ".xls");
+        OrderBoardTests.Export(mList, "btnExcelSave_Click", file);
+        Assert.Contains("역삼치킨", OrderBoardTests.Sheet(file));
     }
 
     [Fact]

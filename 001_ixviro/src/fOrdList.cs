@@ -1819,12 +1819,8 @@ namespace ixviro {
                 ListViewExcel excel = new ListViewExcel(fileName, lOrdList);
                 excel.save();
                 // Explorer is only opened if the save actually produced the file.
-                // Where there is no explorer, the program goes on without it.
                 if (System.IO.File.Exists(fileName)) {
-                    try {
-                        Process.Start("explorer.exe", "/select, \"" + fileName + "\"");
-                    } catch (Exception) {
-                    }
+                    Process.Start("explorer.exe", "/select, \"" + fileName + "\"");
                 }
             }
         }
