@@ -100,11 +100,15 @@ namespace stub.server
                 if (!xml && !charge && !salary) return null;
                 Dictionary<string, string> q = query(path);
                 brEstm r;
+                List<int> completed;
                 lock (server.Data)
                 {
                     Office o = server.Data.login(b64(q, "id") ?? "", b64(q, "pw") ?? "");
                     if (o == null) return "<html><body>로그인 정보가 맞지 않습니다.</body></html>";
-                    r = estm(o, day(q, "start"), day(q, "end"));
+                    DateTime from = day(q, "start"), to = day(q, "end");
+                    r = estm(o, from, to);
+                    // each driver's completed orders, in the order of r.mGsEstm
+                    completed = o.Gs.Select(g => o.Orders.Count(x => x.CRNO == g.mSeq && within(x.REG, from, to) && done(x))).ToList();
                 }
                 if (xml)
                 {
@@ -114,7 +118,7 @@ namespace stub.server
                 }
                 string body = charge
                     ? table(new[] { "일시", "금액", "잔액", "내용" }, r.mBrEstm.Select(b => new[] { b.mReg, b.mMoney.ToString("#,0"), b.mRmn.ToString("#,0"), b.mCmt }))
-                    : table(new[] { "기사", "완료", "배달료", "콜비", "수익" }, r.mGsEstm.Select(g => new[] { g.mName, (g.mAssign - g.mCancel).ToString(), g.mMoney.ToString("#,0"), (-g.mCrExp).ToString("#,0"), (g.mMoney + g.mCrExp).ToString("#,0") }));
+                    : table(new[] { "기사", "완료", "배달료", "콜비", "수익" }, r.mGsEstm.Select((g, i) => new[] { g.mName, completed[i].ToString(), g.mMoney.ToString("#,0"), (-g.mCrExp).ToString("#,0"), (g.mMoney + g.mCrExp).ToString("#,0") }));
                 return "<html><body><h1>" + r.mStart + " ~ " + r.mEnd + "</h1>" + body + "</body></html>";
             };
         }
