@@ -9,6 +9,7 @@ namespace ixviro
         static void Main()
         {
             Application.EnableVisualStyles();
+            // text keeps the compatible rendering: Mono's other one clips auto-sized bordered labels (BrMain's status boxes)
             Application.Run(new MainContext(new BrMain()));
         }
 
