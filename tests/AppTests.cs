@@ -22,11 +22,7 @@ public class AppTests
     public void MainWindowLoadsItsSettingsFromConfigIni()
     {
         // the mobile payment page: a script that records that it was opened
-        string dir = Path.Combine(Path.GetTempPath(), "branch-pay-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string page = Path.Combine(dir, "pay.sh");
-        File.WriteAllText(page, "#!/bin/sh\ntouch " + page + ".opened\n");
-        System.Diagnostics.Process.Start("chmod", "+x " + page).WaitForExit();
+        string page = SessionTests.Script("touch \"$0.opened\"");
         Global.ConfPath = TempIni("[Prog]\nName=테스트지사\nHeader=BOX\nPayUrl=" + page + "\nHttpWait=7\nTimerSec=2\n[Server]\nServerList=http://127.0.0.1:1/gw\n[User]\nCPP=15\nLastAssign=4\n");
         using (BrMain main = new BrMain())
         {

@@ -91,6 +91,17 @@ public class SessionTests : IDisposable
         return said;
     }
 
+    /// <summary>A shell script running line, in a folder of its own: a program that the tested code starts.</summary>
+    internal static string Script(string line)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "branch-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string script = Path.Combine(dir, "program.sh");
+        File.WriteAllText(script, "#!/bin/sh\n" + line + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+        return script;
+    }
+
     /// <summary>Hands the logged-in client's events to the main window, as BrMain's Shown handler does after the login dialog.</summary>
     internal static void Listen(BrMain main)
     {
@@ -139,11 +150,7 @@ public class SessionTests : IDisposable
     public void ANewerVersionAtLoginStartsTheUpdaterAndEndsTheProgram()
     {
         // the updater: a script that records the arguments it was started with
-        string dir = Path.Combine(Path.GetTempPath(), "branch-updater-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string script = Path.Combine(dir, "ncalldn.sh"), args = Path.Combine(dir, "args");
-        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + args + "\n");
-        System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+        string script = Script("echo \"$@\" > \"$0.args\""), args = script + ".args";
         string updater = Global.Updater.Path;
         Global.Updater.Path = script;
         mGateway.Version = "1.0.1.0";
