@@ -42,16 +42,6 @@ public class LibraryTests
         return Bn.GetTypes().Where(t => root.IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null);
     }
 
-    internal static string Xml(object o)
-    {
-        XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
-        xsn.Add("", "");
-        MemoryStream ms = new MemoryStream();
-        using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, Encoding = new UTF8Encoding(false) }))
-            new XmlSerializer(o.GetType()).Serialize(w, o, xsn);
-        return Encoding.UTF8.GetString(ms.ToArray());
-    }
-
     [Fact]
     public void BranchRepliesAndRequestsSurviveToStringAndDecoding()
     {
@@ -62,7 +52,7 @@ public class LibraryTests
             {
                 brData o = (brData)Make(t, 7);
                 if (code != 0) o.dataType = code;
-                brData back = brData.desr(o.ToString());
+                brData back = brData.desr(stub.server.Session.xml(o));
                 if (back == null || back.GetType() != t) continue;
                 SameFields(o, back);
                 Assert.Equal(7, back.cliData);
@@ -95,7 +85,7 @@ public class LibraryTests
         foreach (Type t in Concrete(typeof(srData)))
         {
             srData o = (srData)Make(t, 5);
-            srData back = srData.desr(Xml(o));
+            srData back = srData.desr(stub.server.Session.xml(o));
             if (back == null || back.GetType() != t) continue;
             SameFields(o, back);
             codes.Add(o.dataType);
@@ -183,7 +173,7 @@ public class LibraryTests
         return f();
     }
 
-    static readonly string LoginReply = new brLogin { Result = true, Seq = "12", Name = "지점 하나", Time = "2024-01-01 10:00:00" }.ToString();
+    static readonly string LoginReply = stub.server.Session.xml(new brLogin { Result = true, Seq = "12", Name = "지점 하나", Time = "2024-01-01 10:00:00" });
 
     [Fact]
     public void BrClientAndSnClientExchangeFramedPackets()
@@ -201,12 +191,12 @@ public class LibraryTests
         Assert.Equal("지점 하나", login.Name);
         Assert.Contains("<mID>id1</mID>", srv.Got);
         srv.Done();
-        // the listener hung up: the server closed; then a close of the program's own
+        // the listener hung up: the server closed
         Assert.NotNull(Wait(() => closed.IsEmpty ? null : (object)closed));
         c.close();
-        Assert.Equal(new[] { cliCloseType.serverClosed, cliCloseType.INETIONAL_CLOSE }, closed.ToArray());
+        Assert.Equal(new[] { cliCloseType.serverClosed }, closed.ToArray());
 
-        srv = new Loopback(Xml(new srLogin()));
+        srv = new Loopback(stub.server.Session.xml(new srLogin()));
         srData sgot = null;
         snClient sc = new snClient(d => sgot = d);
         conn.Reset();
@@ -241,7 +231,7 @@ public class LibraryTests
         Assert.Contains("bnManInf", srv.Got);
         bx.close(); srv.Done();
 
-        srv = new Loopback(Xml(new srLogin()));
+        srv = new Loopback(stub.server.Session.xml(new srLogin()));
         srData sgot = null;
         conn.Reset();
         snClientxx sx = new snClientxx(d => sgot = d);

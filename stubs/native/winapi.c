@@ -112,7 +112,6 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
         }
     if (!done && key && value) {
         if (!seen) { strcat(out, "["); strcat(out, section); strcat(out, "]\n"); }
-        else if (in) { /* the section was the last one */ }
         if (!seen || in) { strcat(out, key); strcat(out, "="); strcat(out, value); strcat(out, "\n"); }
     }
     u = unix_path(path);
@@ -125,5 +124,3 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
 }
 
 intptr_t SendMessage(intptr_t hwnd, unsigned msg, uintptr_t wparam, uintptr_t lparam) { return 0; }
-intptr_t SendMessageA(intptr_t hwnd, unsigned msg, uintptr_t wparam, uintptr_t lparam) { return 0; }
-intptr_t SendMessageW(intptr_t hwnd, unsigned msg, uintptr_t wparam, uintptr_t lparam) { return 0; }

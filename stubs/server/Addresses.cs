@@ -19,10 +19,7 @@ namespace stub.server
             if (req is bnAddrList)
             {
                 bnAddrList r = (bnAddrList)req;
-                List<addrInf> all = o.Addrs.Where(a => matches(r.mSearch, a.mAddr)).OrderBy(a => a.mAddr).ToList();
-                Func<addrInf, object> key;
-                if (r.mColOrd != null && r.mColOrd.mCol != null && AddrCols.TryGetValue(r.mColOrd.mCol, out key))
-                    all = (r.mColOrd.dir() == "desc" ? all.OrderByDescending(key) : all.OrderBy(key)).ToList();
+                List<addrInf> all = sort(o.Addrs.Where(a => matches(r.mSearch, a.mAddr)).OrderBy(a => a.mAddr).ToList(), r.mColOrd, AddrCols);
                 int at;
                 List<addrInf> shown = page(all, r.mPage, r.mCpp, out at).ToList();
                 return new brAddrList(at, all.Count) { mAddr = shown };

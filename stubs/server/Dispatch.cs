@@ -1,5 +1,5 @@
 // Stand-in dispatch server: the TCP side. Each connection is one program; requests are decoded into the
-// library's bn* classes, answered with br* classes written by their own ToString, framed as nn.cli reads them.
+// library's bn* classes, answered with br* classes written as XML, framed as nn.cli reads them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using System.Xml.Serialization;
 using bn.srv;
 using nn.cli;
@@ -48,9 +49,20 @@ namespace stub.server
             mServer.closed(this);
         }
 
+        /// <summary>A packet as the library's bnData.ToString writes a request: no declaration, no namespaces.</summary>
+        public static string xml(object packet)
+        {
+            XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
+            xsn.Add("", "");
+            MemoryStream ms = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, Encoding = new UTF8Encoding(false) }))
+                new XmlSerializer(packet.GetType()).Serialize(w, packet, xsn);
+            return Encoding.UTF8.GetString(ms.ToArray());
+        }
+
         public void send(brData reply)
         {
-            byte[] body = new UTF8Encoding(false).GetBytes(reply.ToString());
+            byte[] body = new UTF8Encoding(false).GetBytes(xml(reply));
             byte[] len = BitConverter.GetBytes(body.Length);
             if (BitConverter.IsLittleEndian) Array.Reverse(len);
             lock (mSendLock)
@@ -83,18 +95,29 @@ namespace stub.server
 
         public void start()
         {
-            Listener.Start();
+            listen(Listener, accepted);
+        }
+
+        /// <summary>Starts the listener and hands each connection to serve on a thread of its own.</summary>
+        public static void listen(TcpListener l, Action<Socket> serve)
+        {
+            l.Start();
             new Thread(() =>
             {
                 while (true)
                 {
                     Socket s;
-                    try { s = Listener.AcceptSocket(); } catch (Exception) { return; }
-                    Session ss = new Session(s, this);
-                    lock (mSessions) mSessions.Add(ss);
-                    new Thread(ss.run) { IsBackground = true }.Start();
+                    try { s = l.AcceptSocket(); } catch (Exception) { return; }
+                    new Thread(() => serve(s)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
+        }
+
+        void accepted(Socket s)
+        {
+            Session ss = new Session(s, this);
+            lock (mSessions) mSessions.Add(ss);
+            ss.run();
         }
 
         public void stop()
@@ -241,6 +264,16 @@ namespace stub.server
             return q;
         }
 
+        /// <summary>The rows sorted by the clicked column when it is one of cols (ties keep their order); descending is ascending reversed.</summary>
+        static List<T> sort<T>(List<T> all, colOrder ord, Dictionary<string, Func<T, object>> cols)
+        {
+            Func<T, object> key;
+            if (ord == null || ord.mCol == null || !cols.TryGetValue(ord.mCol, out key)) return all;
+            List<T> sorted = all.OrderBy(key).ToList();
+            if (ord.dir() == "desc") sorted.Reverse();
+            return sorted;
+        }
+
         static readonly Dictionary<string, Func<ordInf, object>> OrderCols = new Dictionary<string, Func<ordInf, object>>
         {
             { "OD_REG", x => x.REG }, { "cr.CR_NAME", x => x.CRNAME }, { "OD_CNT", x => x.CNT },
@@ -249,14 +282,10 @@ namespace stub.server
 
         brOrdList orderList(Office o, bnOrdList req)
         {
-            List<ordInf> all = search(o, req.mSk).ToList();
-            Func<ordInf, object> key;
-            if (req.mColOrd != null && req.mColOrd.mCol != null && OrderCols.TryGetValue(req.mColOrd.mCol, out key))
-                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key).ThenByDescending(x => x.SEQ) : all.OrderBy(key).ThenBy(x => x.SEQ)).ToList();
-            int cpp = req.mCpp > 0 ? req.mCpp : Math.Max(1, all.Count);
-            // a page past the end (a new search keeps the page it was on) gives the last page
-            int page = Math.Max(1, Math.Min(req.mPage, (all.Count + cpp - 1) / cpp));
-            return new brOrdList(page, all.Count, req.mSk) { mOrd = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
+            List<ordInf> all = sort(search(o, req.mSk).OrderBy(x => x.SEQ).ToList(), req.mColOrd, OrderCols);
+            int at;
+            List<ordInf> shown = page(all, req.mPage, req.mCpp, out at).ToList();
+            return new brOrdList(at, all.Count, req.mSk) { mOrd = shown };
         }
 
         static readonly Dictionary<string, Func<storeInf, object>> StoreCols = new Dictionary<string, Func<storeInf, object>>
@@ -268,13 +297,10 @@ namespace stub.server
         /// <summary>The office's stores, sorted and paged; no rows per page means all of them.</summary>
         brStoreList storeList(Office o, bnStoreList req)
         {
-            List<storeInf> all = o.Stores.Where(s => !req.mPpay || s.mPrePay).ToList();
-            Func<storeInf, object> key;
-            if (req.mColOrd != null && req.mColOrd.mCol != null && StoreCols.TryGetValue(req.mColOrd.mCol, out key))
-                all = (req.mColOrd.dir() == "desc" ? all.OrderByDescending(key) : all.OrderBy(key)).ToList();
-            int cpp = req.mCpp > 0 ? req.mCpp : Math.Max(1, all.Count);
-            int page = Math.Max(1, Math.Min(req.mPage, (all.Count + cpp - 1) / cpp));
-            return new brStoreList(page, all.Count) { mStore = all.Skip((page - 1) * cpp).Take(cpp).ToList() };
+            List<storeInf> all = sort(o.Stores.Where(s => !req.mPpay || s.mPrePay).ToList(), req.mColOrd, StoreCols);
+            int at;
+            List<storeInf> shown = page(all, req.mPage, req.mCpp, out at).ToList();
+            return new brStoreList(at, all.Count) { mStore = shown };
         }
 
         /// <summary>The destinations of the stores asked for; destinations sent along are added to them first.</summary>

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Xml.Serialization;
 using nn.web;
 
@@ -29,16 +28,7 @@ namespace stub.server
 
         public void start()
         {
-            Listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient c;
-                    try { c = Listener.AcceptTcpClient(); } catch (Exception) { return; }
-                    new Thread(() => serve(c)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
+            Dispatch.listen(Listener, serve);
         }
 
         public string srvInfo()
@@ -54,13 +44,12 @@ namespace stub.server
             return w.ToString();
         }
 
-        void serve(TcpClient c)
+        void serve(Socket c)
         {
-            using (c)
+            using (NetworkStream s = new NetworkStream(c, true))
             {
                 try
                 {
-                    NetworkStream s = c.GetStream();
                     StreamReader r = new StreamReader(s, Encoding.ASCII);
                     string first = r.ReadLine() ?? "";
                     while (!string.IsNullOrEmpty(r.ReadLine())) { }

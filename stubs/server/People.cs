@@ -10,6 +10,8 @@ namespace stub.server
 {
     public partial class Dispatch
     {
+        /// <summary>One page of the rows; no rows per page means all of them, and a page past the end (a new search
+        /// keeps the page it was on) gives the last page.</summary>
         static IEnumerable<T> page<T>(List<T> all, int page, int cpp, out int at)
         {
             cpp = cpp > 0 ? cpp : Math.Max(1, all.Count);
@@ -20,6 +22,16 @@ namespace stub.server
         static bool matches(string search, params string[] values)
         {
             return string.IsNullOrEmpty(search) || values.Any(v => v != null && v.Contains(search));
+        }
+
+        /// <summary>Moves money from the office's balance to a branch's or driver's; the refusal, or null when done.</summary>
+        static string charge(Office o, string name, string kind, int money, ref int remain)
+        {
+            if (money > o.Balance) return "지사 잔액이 부족합니다.";
+            if (remain + money < 0) return kind + " 잔액이 부족합니다.";
+            remain += money;
+            o.book(-money, name + " " + kind + " 충전");
+            return null;
         }
 
         brData peopleRequest(Session ss, Office o, bnData req)
@@ -52,8 +64,7 @@ namespace stub.server
             {
                 bnAgentCharge r = (bnAgentCharge)req;
                 agentInf a = o.Agents.FirstOrDefault(x => x.mId == r.mId);
-                string no = a == null ? "지점을 찾을 수 없습니다." : r.mMoney > o.Balance ? "지사 잔액이 부족합니다." : a.mRemain + r.mMoney < 0 ? "지점 잔액이 부족합니다." : null;
-                if (no == null) { a.mRemain += r.mMoney; o.book(-r.mMoney, a.mName + " 지점 충전"); }
+                string no = a == null ? "지점을 찾을 수 없습니다." : charge(o, a.mName, "지점", r.mMoney, ref a.mRemain);
                 return new brAgentCharge(r.mId, r.mMoney, no == null, no ?? a.mName + " 지점에 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
             if (req is bnAgentDel)
@@ -78,8 +89,7 @@ namespace stub.server
             {
                 bnGsCharge r = (bnGsCharge)req;
                 gsInf g = o.Gs.FirstOrDefault(x => x.mId == r.mId);
-                string no = g == null ? "기사를 찾을 수 없습니다." : r.mMoney > o.Balance ? "지사 잔액이 부족합니다." : g.mRemain + r.mMoney < 0 ? "기사 잔액이 부족합니다." : null;
-                if (no == null) { g.mRemain += r.mMoney; o.book(-r.mMoney, g.mName + " 기사 충전"); }
+                string no = g == null ? "기사를 찾을 수 없습니다." : charge(o, g.mName, "기사", r.mMoney, ref g.mRemain);
                 return new brGsCharge(r.mId, r.mMoney, no == null, no ?? g.mName + " 기사에게 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
             if (req is bnGsDel)

@@ -19,30 +19,6 @@ namespace bn.srv
         public brData() { }
 
         /// <summary>
-        /// Writes the reply as bnData.ToString writes a request: no declaration, no namespaces,
-        /// dataType as an attribute on the root. Null when serialization fails.
-        /// </summary>
-        public override string ToString()
-        {
-            try {
-                XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
-                xsn.Add("", "");
-                XmlWriterSettings setting = new XmlWriterSettings();
-                setting.Indent = true;
-                setting.OmitXmlDeclaration = true;
-                setting.Encoding = new System.Text.UTF8Encoding(false);
-                MemoryStream ms = new MemoryStream();
-                using (XmlWriter wr = XmlWriter.Create(ms, setting))
-                    new XmlSerializer(GetType()).Serialize(wr, this, xsn);
-                return System.Text.Encoding.UTF8.GetString(ms.ToArray());
-            }
-            catch (Exception e) {
-                Debug.WriteLine(e.ToString());
-            }
-            return null;
-        }
-
-        /// <summary>
         /// Same scheme as srData.desr, but for the 1000-range codes. The attribute is read first
         /// and the full string is deserialized as the mapped class. Unknown codes and exceptions
         /// both give null.

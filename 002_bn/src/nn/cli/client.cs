@@ -96,7 +96,6 @@ namespace nn.cli
 			// fails sees it and stays quiet.
 			mStop.Set();
 			selfClose();
-			onClosed(cliCloseType.INETIONAL_CLOSE);
 		}
 
 		///<summary>연결 시도 결과 반환</summary>
