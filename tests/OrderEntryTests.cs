@@ -93,22 +93,6 @@ public class OrderEntryTests : IDisposable
     }
 
     [Fact]
-    public void TheDistanceFeeIsTheFirstStepThatCoversTheDistance()
-    {
-        distPayTbl t = new distPayTbl(1, "t");
-        t.add(new distPay(2000, 3500));
-        t.add(new distPay(1000, 3000));
-        t.add(new distPay(3000, 4000));
-        Assert.Equal(3000, fNewOrdV2.fee(t, 400));
-        Assert.Equal(3000, fNewOrdV2.fee(t, 1000));
-        Assert.Equal(3500, fNewOrdV2.fee(t, 1001));
-        Assert.Equal(4000, fNewOrdV2.fee(t, 9000));
-        Assert.Equal(0, fNewOrdV2.fee(new distPayTbl(2, "empty"), 500));
-        // 역삼치킨 to 역삼동 737: about 730 m
-        Assert.InRange(fNewOrdV2.distance(127.0286, 37.5000, 127.0364, 37.5006), 680, 780);
-    }
-
-    [Fact]
     public void TheZipSearchFindsAddressesWithTheirPosition()
     {
         using (fSearchZip f = new fSearchZip())

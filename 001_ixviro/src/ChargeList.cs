@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using bn.srv;
+using nn.com;
 
 namespace ixviro
 {
@@ -8,60 +9,139 @@ namespace ixviro
     /// An MDI list of people the office pays (branches, drivers): the rows, a pager, and a bar with the
     /// charge amount and 충전/삭제 for the selected row. Replies reach doHandle.
     /// </summary>
-    public abstract class ChargeList : Form
+    public abstract class ChargeList : ChildForm
     {
-        protected readonly ListView mList = new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, Dock = DockStyle.Fill, HideSelection = false };
-        protected readonly ucNavi pnPage = new ucNavi { Dock = DockStyle.Top, Height = 28 };
-        protected readonly NumericUpDown nmMoney = new NumericUpDown { Minimum = -10000000, Maximum = 10000000, Increment = 10000, ThousandsSeparator = true, Width = 110 };
-        protected readonly FlowLayoutPanel mBar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+        protected readonly ListView mList = DialogHelper.listView();
+        protected readonly ucNavi pnPage = new ucNavi();
+        protected readonly NumericUpDown nmMoney = DialogHelper.money();
+        protected readonly FlowLayoutPanel mBar = DialogHelper.bar();
+        private readonly string mChooseMsg;
+        private readonly string mDelAsk;
 
-        protected ChargeList(string title, formType type, string[] heads, int[] widths)
+        /// <summary>chooseMsg asks for a row and an amount; delAsk, with {0} for the row's name, asks before a deletion.</summary>
+        protected ChargeList(string title, formType type, string[] heads, int[] widths, string chooseMsg, string delAsk)
+            : base(title, type, Global.Data.CliData.NONE)
         {
-            Text = title;
-            for (int i = 0; i < heads.Length; i++) mList.Columns.Add(heads[i], widths[i]);
-            Button charge = new Button { Text = "충전", Width = 70 }, del = new Button { Text = "삭제", Width = 70 };
-            mBar.Controls.AddRange(new Control[] { new Label { Text = "충전금액", AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, nmMoney, charge, del });
-            charge.Click += btnCharge_Click;
-            del.Click += btnDel_Click;
+            mChooseMsg = chooseMsg;
+            mDelAsk = delAsk;
+            mList.MultiSelect = false;
+            for (int i = 0; i < heads.Length; i++)
+            {
+                mList.Columns.Add(heads[i], widths[i]);
+            }
+            pnPage.Dock = DockStyle.Top;
+            pnPage.Height = 28;
+            nmMoney.Width = 110;
+            mBar.Controls.Add(DialogHelper.barLabel("충전금액"));
+            mBar.Controls.Add(nmMoney);
+            mBar.Controls.Add(DialogHelper.button("충전", 70, btnCharge_Click));
+            mBar.Controls.Add(DialogHelper.button("삭제", 70, btnDel_Click));
             Controls.Add(mList);
             Controls.Add(pnPage);
             Controls.Add(mBar);
-            Load += (s, e) =>
-            {
-                DesignHelper.loadHeaderDesign(this, Text);
-                pnPage.setEvent(request);
-                toggleConfig();
-                request(1);
-            };
-            FormClosed += (s, e) => BrMain.INST.childClosed(type);
-            Activated += (s, e) => BrMain.INST.clearTbnHight(type);
         }
 
         protected abstract void request(int page);
-        protected abstract void handle(brData data);
-        protected abstract void btnCharge_Click(object sender, EventArgs e);
-        protected abstract void btnDel_Click(object sender, EventArgs e);
 
-        public void doRefresh() { request(pnPage.getPage()); }
-
-        public void toggleConfig() { mList.GridLines = config.User.Grid; }
-
-        public void doHandle(brData data)
+        protected override void begin()
         {
-            Invoke((MethodInvoker)delegate { handle(data); });
+            pnPage.setEvent(request);
+            toggleConfig();
+            request(1);
+        }
+
+        public void doRefresh()
+        {
+            request(pnPage.getPage());
+        }
+
+        public void toggleConfig()
+        {
+            mList.GridLines = config.User.Grid;
+        }
+
+        /// <summary>The charge of a branch (agentInf) or a driver (gsInf).</summary>
+        private static bnData chargeRequest(object item, int money)
+        {
+            if (item is agentInf)
+            {
+                return new bnAgentCharge(((agentInf)item).mId, money);
+            }
+            return new bnGsCharge(((gsInf)item).mId, money);
+        }
+
+        /// <summary>The deletion of a branch (agentInf) or a driver (gsInf).</summary>
+        private static bnData delRequest(object item)
+        {
+            if (item is agentInf)
+            {
+                return new bnAgentDel(((agentInf)item).mSeq);
+            }
+            return new bnGsDel(((gsInf)item).mSeq);
         }
 
         /// <summary>The selected row's item, or null.</summary>
-        protected T selected<T>() where T : class
+        private object selected()
         {
-            return mList.SelectedItems.Count > 0 ? (T)mList.SelectedItems[0].Tag : null;
+            if (mList.SelectedItems.Count > 0)
+            {
+                return mList.SelectedItems[0].Tag;
+            }
+            return null;
         }
 
-        /// <summary>A charge or deletion answered: its message, and on success the list again.</summary>
-        protected void answered(string msg, bool ok, Action then)
+        private void btnCharge_Click(object sender, EventArgs e)
+        {
+            object item = selected();
+            if (item == null)
+            {
+                fMsgBox.Show(mChooseMsg, config.Prog.Name);
+                mList.Focus();
+            }
+            else if (nmMoney.Value == 0)
+            {
+                fMsgBox.Show(mChooseMsg, config.Prog.Name);
+                nmMoney.Focus();
+            }
+            else
+            {
+                send(chargeRequest(item, (int)nmMoney.Value));
+            }
+        }
+
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            object item = selected();
+            if (item == null)
+            {
+                return;
+            }
+            // the name is the second column of both lists
+            if (MessageBox.Show(string.Format(mDelAsk, mList.SelectedItems[0].SubItems[1].Text), config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                send(delRequest(item));
+            }
+        }
+
+        /// <summary>A charge answered: its message, and on success the list again.</summary>
+        protected void charged(string msg, bool ok)
         {
             fMsgBox.Show(msg, config.Prog.Name);
-            if (ok) then();
+            if (ok)
+            {
+                doRefresh();
+            }
+        }
+
+        /// <summary>A row came or went: its message, and on success the list and the main window's lists follow.</summary>
+        protected void changed(string msg, bool ok)
+        {
+            fMsgBox.Show(msg, config.Prog.Name);
+            if (ok)
+            {
+                doRefresh();
+                send(new bnManInf(null));
+            }
         }
     }
 }

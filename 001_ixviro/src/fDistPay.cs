@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -13,84 +11,105 @@ namespace ixviro
     /// chosen one, saves a new or changed table (bnDistPay with mUpdate) and deletes one (bnDistPayTblDel).
     /// Replies reach the open window through the static doHandle.
     /// </summary>
-    public class fDistPay : Form
+    public class fDistPay : OpenDialog<fDistPay>
     {
-        static fDistPay INST = null;
+        private readonly ListBox lTables = new ListBox();
+        private readonly TextBox txtName = new TextBox();
+        private readonly ListView lSteps = new ListView();
+        private readonly NumericUpDown nmDist = new NumericUpDown();
+        private readonly NumericUpDown nmPay = new NumericUpDown();
+        private List<distPayTbl> mTables = new List<distPayTbl>();
+        private int mSeq = 0;
 
-        readonly ListBox lTables = new ListBox();
-        readonly TextBox txtName = new TextBox();
-        readonly ListView lSteps = new ListView { View = View.Details, FullRowSelect = true, GridLines = true };
-        readonly NumericUpDown nmDist = new NumericUpDown { Maximum = 100000, Increment = 100 };
-        readonly NumericUpDown nmPay = new NumericUpDown { Maximum = 1000000, Increment = 500, ThousandsSeparator = true };
-        List<distPayTbl> mTables = new List<distPayTbl>();
-        int mSeq = 0;
-
-        public fDistPay()
+        public fDistPay() : base("거리별요금", 560, 360)
         {
-            Text = "거리별요금";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(560, 360);
+            Button close = new Button();
+            lSteps.View = View.Details;
+            lSteps.FullRowSelect = true;
+            lSteps.GridLines = true;
+            nmDist.Maximum = 100000;
+            nmDist.Increment = 100;
+            nmPay.Maximum = 1000000;
+            nmPay.Increment = 500;
+            nmPay.ThousandsSeparator = true;
             lTables.SetBounds(12, 12, 180, 290);
-            Button add = new Button { Text = "새 요금표" }, del = new Button { Text = "요금표 삭제" };
-            add.SetBounds(12, 310, 86, 28);
-            del.SetBounds(106, 310, 86, 28);
-            Label l1 = new Label { Text = "이름" }, l2 = new Label { Text = "거리(m)" }, l3 = new Label { Text = "요금" };
-            l1.SetBounds(206, 16, 40, 20);
             txtName.SetBounds(250, 12, 298, 22);
             lSteps.SetBounds(206, 44, 342, 180);
             lSteps.Columns.Add("거리(m)", 150);
             lSteps.Columns.Add("요금", 150, HorizontalAlignment.Right);
-            l2.SetBounds(206, 236, 60, 20);
             nmDist.SetBounds(266, 234, 90, 22);
-            l3.SetBounds(366, 236, 36, 20);
             nmPay.SetBounds(402, 234, 90, 22);
-            Button addStep = new Button { Text = "추가" }, delStep = new Button { Text = "삭제" }, save = new Button { Text = "저장" }, close = new Button { Text = "닫기", DialogResult = DialogResult.Cancel };
-            addStep.SetBounds(498, 232, 50, 26);
-            delStep.SetBounds(206, 266, 70, 26);
-            save.SetBounds(390, 310, 76, 28);
+            close.Text = "닫기";
+            close.DialogResult = DialogResult.Cancel;
             close.SetBounds(472, 310, 76, 28);
-            add.Click += (s, e) => show(null);
-            del.Click += btnDel_Click;
-            addStep.Click += (s, e) => addStepRow((int)nmDist.Value, (long)nmPay.Value);
-            delStep.Click += (s, e) => { foreach (ListViewItem i in lSteps.SelectedItems) lSteps.Items.Remove(i); };
-            save.Click += btnSave_Click;
-            lTables.SelectedIndexChanged += (s, e) => { if (lTables.SelectedIndex >= 0) show(mTables[lTables.SelectedIndex]); };
-            Controls.AddRange(new Control[] { lTables, add, del, l1, txtName, lSteps, l2, nmDist, l3, nmPay, addStep, delStep, save, close });
+            lTables.SelectedIndexChanged += new EventHandler(lTables_SelectedIndexChanged);
+            Controls.Add(lTables);
+            Controls.Add(place(DialogHelper.button("새 요금표", 86, btnNew_Click), 12, 310, 28));
+            Controls.Add(place(DialogHelper.button("요금표 삭제", 86, btnDel_Click), 106, 310, 28));
+            Controls.Add(place(DialogHelper.barLabel("이름"), 206, 12, 20));
+            Controls.Add(txtName);
+            Controls.Add(lSteps);
+            Controls.Add(place(DialogHelper.barLabel("거리(m)"), 206, 230, 20));
+            Controls.Add(nmDist);
+            Controls.Add(place(DialogHelper.barLabel("요금"), 366, 230, 20));
+            Controls.Add(nmPay);
+            Controls.Add(place(DialogHelper.button("추가", 50, btnAddStep_Click), 498, 232, 26));
+            Controls.Add(place(DialogHelper.button("삭제", 70, btnDelStep_Click), 206, 266, 26));
+            Controls.Add(place(DialogHelper.button("저장", 76, btnSave_Click), 390, 310, 28));
+            Controls.Add(close);
             CancelButton = close;
-            Load += (s, e) => { INST = this; DesignHelper.loadHeaderDesign(this, Text); request(); };
-            FormClosed += (s, e) => { if (INST == this) INST = null; };
         }
 
-        void request()
+        /// <summary>The control at x, y with the given height.</summary>
+        private static Control place(Control c, int x, int y, int height)
         {
-            Global.Client.writeUTF8(new bnDistPayGroup { cliData = Global.Data.CliData.DISTPAYTBL }.ToString());
+            c.Location = new System.Drawing.Point(x, y);
+            c.Height = height;
+            return c;
         }
 
-        public static void doHandle(brData data)
+        protected override void begin()
         {
-            fDistPay f = INST;
-            if (f != null) f.Invoke((MethodInvoker)delegate { f.handle(data); });
+            request();
         }
 
-        void handle(brData data)
+        private void request()
+        {
+            bnDistPayGroup req = new bnDistPayGroup();
+            req.cliData = Global.Data.CliData.DISTPAYTBL;
+            Global.Client.writeUTF8(req.ToString());
+        }
+
+        protected override void handle(brData data)
         {
             if (data is brDistPayGroup)
             {
+                int at = -1;
                 mTables = ((brDistPayGroup)data).mList ?? new List<distPayTbl>();
                 lTables.Items.Clear();
-                foreach (distPayTbl t in mTables) lTables.Items.Add(t.mName);
-                int at = mTables.FindIndex(t => t.mSeq == mSeq);
+                for (int i = 0; i < mTables.Count; i++)
+                {
+                    lTables.Items.Add(mTables[i].mName);
+                    if (mTables[i].mSeq == mSeq)
+                    {
+                        at = i;
+                    }
+                }
                 if (at < 0 && mSeq == 0)
                 {
                     // a table saved as new: the reply names no number, so it is the last one of its name
                     for (int i = 0; i < mTables.Count; i++)
                     {
-                        if (mTables[i].mName == txtName.Text.Trim()) at = i;
+                        if (mTables[i].mName == txtName.Text.Trim())
+                        {
+                            at = i;
+                        }
                     }
                 }
-                if (at >= 0) lTables.SelectedIndex = at;
+                if (at >= 0)
+                {
+                    lTables.SelectedIndex = at;
+                }
             }
             else if (data is brDistPay)
             {
@@ -99,24 +118,66 @@ namespace ixviro
             }
         }
 
-        void show(distPayTbl t)
+        private void lTables_SelectedIndexChanged(object sender, EventArgs e)
         {
-            mSeq = t != null ? t.mSeq : 0;
-            txtName.Text = t != null ? t.mName : "";
-            lSteps.Items.Clear();
-            if (t != null && t.mPayList != null)
-                foreach (distPay p in t.mPayList) addStepRow(p.mDist, p.mPay);
-            if (t == null) lTables.ClearSelected();
+            if (lTables.SelectedIndex >= 0)
+            {
+                show(mTables[lTables.SelectedIndex]);
+            }
         }
 
-        void addStepRow(int dist, long pay)
+        private void btnNew_Click(object sender, EventArgs e)
         {
-            if (lSteps.Items.Cast<ListViewItem>().Any(i => ((distPay)i.Tag).mDist == dist))
+            show(null);
+        }
+
+        private void show(distPayTbl t)
+        {
+            lSteps.Items.Clear();
+            if (t == null)
             {
-                fMsgBox.Show("같은 거리가 이미 있습니다.", config.Prog.Name);
+                mSeq = 0;
+                txtName.Text = "";
+                lTables.ClearSelected();
                 return;
             }
-            ListViewItem li = new ListViewItem(new[] { dist.ToString(), futil.STR.toMoney(pay) }) { Tag = new distPay(dist, pay) };
+            mSeq = t.mSeq;
+            txtName.Text = t.mName;
+            if (t.mPayList != null)
+            {
+                foreach (distPay p in t.mPayList)
+                {
+                    addStepRow(p.mDist, p.mPay);
+                }
+            }
+        }
+
+        private void btnAddStep_Click(object sender, EventArgs e)
+        {
+            addStepRow((int)nmDist.Value, (long)nmPay.Value);
+        }
+
+        private void btnDelStep_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem li in lSteps.SelectedItems)
+            {
+                lSteps.Items.Remove(li);
+            }
+        }
+
+        private void addStepRow(int dist, long pay)
+        {
+            foreach (ListViewItem i in lSteps.Items)
+            {
+                if (((distPay)i.Tag).mDist == dist)
+                {
+                    fMsgBox.Show("같은 거리가 이미 있습니다.", config.Prog.Name);
+                    nmDist.Focus();
+                    return;
+                }
+            }
+            ListViewItem li = new ListViewItem(new string[] { dist.ToString(), futil.STR.toMoney(pay) });
+            li.Tag = new distPay(dist, pay);
             lSteps.Items.Add(li);
         }
 
@@ -125,23 +186,51 @@ namespace ixviro
             if (txtName.Text.Trim().Length == 0)
             {
                 fMsgBox.Show("요금표 이름을 입력해 주세요.", config.Prog.Name);
-                return;
+                txtName.Focus();
             }
-            if (lSteps.Items.Count == 0)
+            else if (lSteps.Items.Count == 0)
             {
                 fMsgBox.Show("거리별 요금을 추가해 주세요.", config.Prog.Name);
-                return;
+                nmDist.Focus();
             }
-            bnDistPay req = new bnDistPay(mSeq, txtName.Text.Trim()) { cliData = Global.Data.CliData.DISTPAYTBL, mUpdate = true };
-            foreach (distPay p in lSteps.Items.Cast<ListViewItem>().Select(i => (distPay)i.Tag).OrderBy(p => p.mDist)) req.add(p);
-            Global.Client.writeUTF8(req.ToString());
+            else
+            {
+                List<distPay> steps = new List<distPay>();
+                bnDistPay req = new bnDistPay(mSeq, txtName.Text.Trim());
+                req.cliData = Global.Data.CliData.DISTPAYTBL;
+                req.mUpdate = true;
+                foreach (ListViewItem li in lSteps.Items)
+                {
+                    steps.Add((distPay)li.Tag);
+                }
+                steps.Sort(distPay_Compare);
+                foreach (distPay p in steps)
+                {
+                    req.add(p);
+                }
+                Global.Client.writeUTF8(req.ToString());
+            }
+        }
+
+        /// <summary>Steps by distance, nearest first.</summary>
+        internal static int distPay_Compare(distPay a, distPay b)
+        {
+            return a.mDist.CompareTo(b.mDist);
         }
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (mSeq == 0) return;
-            if (MessageBox.Show(txtName.Text + " 요금표를 삭제하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            Global.Client.writeUTF8(new bnDistPayTblDel(mSeq) { cliData = Global.Data.CliData.DISTPAYTBL }.ToString());
+            if (mSeq == 0)
+            {
+                return;
+            }
+            if (MessageBox.Show(txtName.Text + " 요금표를 삭제하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            bnDistPayTblDel req = new bnDistPayTblDel(mSeq);
+            req.cliData = Global.Data.CliData.DISTPAYTBL;
+            Global.Client.writeUTF8(req.ToString());
             show(null);
             request();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -11,65 +10,80 @@ namespace ixviro
     /// 정보수정: for a period, the number of orders per store and per driver (bnIeSum), and for the chosen
     /// store or driver its orders (bnIe 1048 / 1047). Replies come with cliData 7.
     /// </summary>
-    public class fInfoEdit : Form
+    public class fInfoEdit : ChildForm
     {
-        readonly DateTimePicker dtStart = DialogHelper.day(), dtEnd = DialogHelper.day();
-        readonly ListView lStore = list("상점"), lGs = list("기사"), lCnt = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
+        private readonly DateTimePicker dtStart = DialogHelper.day();
+        private readonly DateTimePicker dtEnd = DialogHelper.day();
+        private readonly ListView lStore = countList("상점");
+        private readonly ListView lGs = countList("기사");
+        private readonly ListView lCnt = DialogHelper.listView();
 
-        static ListView list(string name)
+        private static ListView countList(string name)
         {
-            ListView l = new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, Dock = DockStyle.Fill, HideSelection = false };
+            ListView l = DialogHelper.listView();
+            l.MultiSelect = false;
             l.Columns.Add(name, 150);
             l.Columns.Add("건수", 60, HorizontalAlignment.Right);
             return l;
         }
 
-        public fInfoEdit()
+        public fInfoEdit() : base("정보수정", formType.infoEdit, Global.Data.CliData.INFOEDIT)
         {
-            Text = "정보수정";
-            foreach (string h in new[] { "상점", "기사", "주문내용", "접수시간" }) lCnt.Columns.Add(h, 150);
-            FlowLayoutPanel bar = DialogHelper.periodBar(dtStart, dtEnd, () => send(new bnIeSum(start(), end())));
-            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
-            t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
-            t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
-            t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-            t.Controls.Add(lStore, 0, 0);
-            t.Controls.Add(lGs, 1, 0);
-            t.Controls.Add(lCnt, 2, 0);
-            lStore.SelectedIndexChanged += (s, e) => { if (lStore.SelectedItems.Count > 0) send(new bnIe(bnType.IESTOREREQ, start(), end(), 0, ((ieStore)lStore.SelectedItems[0].Tag).Seq)); };
-            lGs.SelectedIndexChanged += (s, e) => { if (lGs.SelectedItems.Count > 0) send(new bnIe(bnType.IEGSREQ, start(), end(), ((ieGs)lGs.SelectedItems[0].Tag).Seq, null)); };
-            Controls.Add(t);
-            Controls.Add(bar);
-            Load += (s, e) =>
-            {
-                DesignHelper.loadHeaderDesign(this, Text);
-                toggleConfig();
-                send(new bnIeSum(start(), end()));
-            };
-            FormClosed += (s, e) => BrMain.INST.childClosed(formType.infoEdit);
-            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.infoEdit);
+            lCnt.Columns.Add("상점", 150);
+            lCnt.Columns.Add("기사", 150);
+            lCnt.Columns.Add("주문내용", 150);
+            lCnt.Columns.Add("접수시간", 150);
+            lStore.SelectedIndexChanged += new EventHandler(lStore_SelectedIndexChanged);
+            lGs.SelectedIndexChanged += new EventHandler(lGs_SelectedIndexChanged);
+            Controls.Add(DialogHelper.columns(new Control[] { lStore, lGs, lCnt }, new float[] { 25, 25, 50 }));
+            Controls.Add(DialogHelper.periodBar(dtStart, dtEnd, btnSearch_Click));
         }
 
-        string start() { return dtStart.Value.ToString("yyyy-MM-dd"); }
-        string end() { return dtEnd.Value.ToString("yyyy-MM-dd"); }
-
-        void send(bnData req)
+        protected override void begin()
         {
-            req.cliData = Global.Data.CliData.INFOEDIT;
-            Global.Client.writeUTF8(req.ToString());
+            toggleConfig();
+            send(new bnIeSum(start(), end()));
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            send(new bnIeSum(start(), end()));
+        }
+
+        private void lStore_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lStore.SelectedItems.Count > 0)
+            {
+                send(new bnIe(bnType.IESTOREREQ, start(), end(), 0, ((ieStore)lStore.SelectedItems[0].Tag).Seq));
+            }
+        }
+
+        private void lGs_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lGs.SelectedItems.Count > 0)
+            {
+                send(new bnIe(bnType.IEGSREQ, start(), end(), ((ieGs)lGs.SelectedItems[0].Tag).Seq, null));
+            }
+        }
+
+        private string start()
+        {
+            return dtStart.Value.ToString("yyyy-MM-dd");
+        }
+
+        private string end()
+        {
+            return dtEnd.Value.ToString("yyyy-MM-dd");
         }
 
         public void toggleConfig()
         {
-            lStore.GridLines = lGs.GridLines = lCnt.GridLines = config.User.Grid;
+            lStore.GridLines = config.User.Grid;
+            lGs.GridLines = config.User.Grid;
+            lCnt.GridLines = config.User.Grid;
         }
 
-        public void doHandle(brData data)
-        {
-            Invoke((MethodInvoker)delegate { handle(data); });
-        }
-
-        void handle(brData data)
+        protected override void handle(brData data)
         {
             if (data is brIeSum)
             {
@@ -81,14 +95,18 @@ namespace ixviro
                     string[] c = new string[Cols.Store.MAXCOLS];
                     c[Cols.Store.Name] = s.Name;
                     c[Cols.Store.Count] = s.Count.ToString();
-                    lStore.Items.Add(new ListViewItem(c) { Tag = s });
+                    ListViewItem li = new ListViewItem(c);
+                    li.Tag = s;
+                    lStore.Items.Add(li);
                 }
                 foreach (ieGs g in r.mGs)
                 {
                     string[] c = new string[Cols.Gs.MAXCOLS];
                     c[Cols.Gs.Name] = g.Name;
                     c[Cols.Gs.Count] = g.Count.ToString();
-                    lGs.Items.Add(new ListViewItem(c) { Tag = g });
+                    ListViewItem li = new ListViewItem(c);
+                    li.Tag = g;
+                    lGs.Items.Add(li);
                 }
                 lCnt.Items.Clear();
             }

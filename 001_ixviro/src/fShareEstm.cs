@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -13,36 +12,63 @@ namespace ixviro
     /// </summary>
     public class fShareEstm : Form
     {
-        readonly DateTimePicker dtStart = DialogHelper.day(), dtEnd = DialogHelper.day();
-        readonly ListView lOfc = view(new[] { "지사", "타사기사 완료", "배달료", "자사기사 완료", "배달료" });
-        readonly ListView lGs = view(new[] { "기사", "소속", "지사", "현금", "현금 배달료", "선결제", "선결제 배달료" });
-        readonly ListView lList = view(new[] { "일시", "지사", "상점", "목적지", "금액", "배달료" });
+        private readonly DateTimePicker dtStart = DialogHelper.day();
+        private readonly DateTimePicker dtEnd = DialogHelper.day();
+        private readonly ListView lOfc = view(new string[] { "지사", "타사기사 완료", "배달료", "자사기사 완료", "배달료" });
+        private readonly ListView lGs = view(new string[] { "기사", "소속", "지사", "현금", "현금 배달료", "선결제", "선결제 배달료" });
+        private readonly ListView lList = view(new string[] { "일시", "지사", "상점", "목적지", "금액", "배달료" });
 
-        static ListView view(string[] heads)
+        private static ListView view(string[] heads)
         {
-            ListView l = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
-            foreach (string h in heads) l.Columns.Add(h, 100);
+            ListView l = new ListView();
+            l.View = View.Details;
+            l.FullRowSelect = true;
+            l.Dock = DockStyle.Fill;
+            foreach (string h in heads)
+            {
+                l.Columns.Add(h, 100);
+            }
             return l;
         }
 
         public fShareEstm()
         {
+            TableLayoutPanel t = new TableLayoutPanel();
             Text = "콜공유 통계";
-            FlowLayoutPanel bar = DialogHelper.periodBar(dtStart, dtEnd, () => request());
-            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, RowCount = 3 };
-            for (int i = 0; i < 3; i++) t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
+            t.Dock = DockStyle.Fill;
+            t.RowCount = 3;
+            t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
+            t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
+            t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
             t.Controls.Add(lOfc, 0, 0);
             t.Controls.Add(lGs, 0, 1);
             t.Controls.Add(lList, 0, 2);
             Controls.Add(t);
-            Controls.Add(bar);
-            Load += (s, e) => { DesignHelper.loadHeaderDesign(this, Text); request(); };
-            FormClosed += (s, e) => BrMain.INST.childClosed(formType.shareEstm);
+            Controls.Add(DialogHelper.periodBar(dtStart, dtEnd, btnSearch_Click));
+            Load += new EventHandler(fShareEstm_Load);
+            FormClosed += new FormClosedEventHandler(fShareEstm_FormClosed);
         }
 
-        void request()
+        private void fShareEstm_Load(object sender, EventArgs e)
         {
-            string start = dtStart.Value.ToString("yyyy-MM-dd"), end = dtEnd.Value.ToString("yyyy-MM-dd");
+            DesignHelper.loadHeaderDesign(this, Text);
+            request();
+        }
+
+        private void fShareEstm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            BrMain.INST.childClosed(formType.shareEstm);
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            request();
+        }
+
+        private void request()
+        {
+            string start = dtStart.Value.ToString("yyyy-MM-dd");
+            string end = dtEnd.Value.ToString("yyyy-MM-dd");
             Global.Client.writeUTF8(new bnShEstm(start, end).ToString());
             Global.Client.writeUTF8(new bnShareList(start, end, 0, null).ToString());
         }
@@ -52,23 +78,43 @@ namespace ixviro
             Invoke((MethodInvoker)delegate { handle(data); });
         }
 
-        void handle(brData data)
+        private void handle(brData data)
         {
             if (data is brShEstm)
             {
                 brShEstm r = (brShEstm)data;
                 lOfc.Items.Clear();
-                foreach (sheEstm o in r.mOfcEstm ?? new List<sheEstm>())
-                    lOfc.Items.Add(new ListViewItem(new[] { o.mOfcName, o.mPtDone.ToString(), futil.STR.toMoney(o.mPtPaySum), o.mOurDone.ToString(), futil.STR.toMoney(o.mOurPaySum) }));
                 lGs.Items.Clear();
-                foreach (shgEstm g in r.mGsEstm ?? new List<shgEstm>())
-                    foreach (shgEstmOfc o in g.mOfcEstm ?? new List<shgEstmOfc>())
-                        lGs.Items.Add(new ListViewItem(new[] { g.mGsName, g.mGsOfcName, o.mOfcName, o.mCashCall.ToString(), futil.STR.toMoney(o.mCashPay), o.mPreCall.ToString(), futil.STR.toMoney(o.mPrePay) }));
+                if (r.mOfcEstm != null)
+                {
+                    foreach (sheEstm o in r.mOfcEstm)
+                    {
+                        lOfc.Items.Add(new ListViewItem(new string[] { o.mOfcName, o.mPtDone.ToString(), futil.STR.toMoney(o.mPtPaySum), o.mOurDone.ToString(), futil.STR.toMoney(o.mOurPaySum) }));
+                    }
+                }
+                if (r.mGsEstm != null)
+                {
+                    foreach (shgEstm g in r.mGsEstm)
+                    {
+                        if (g.mOfcEstm == null)
+                        {
+                            continue;
+                        }
+                        foreach (shgEstmOfc o in g.mOfcEstm)
+                        {
+                            lGs.Items.Add(new ListViewItem(new string[] { g.mGsName, g.mGsOfcName, o.mOfcName, o.mCashCall.ToString(), futil.STR.toMoney(o.mCashPay), o.mPreCall.ToString(), futil.STR.toMoney(o.mPrePay) }));
+                        }
+                    }
+                }
             }
             else if (data is brShareList)
             {
                 lList.Items.Clear();
-                foreach (ordInf o in ((brShareList)data).mList ?? new List<ordInf>())
+                if (((brShareList)data).mList == null)
+                {
+                    return;
+                }
+                foreach (ordInf o in ((brShareList)data).mList)
                 {
                     string[] c = new string[Cols.MAXCOLS];
                     c[Cols.DATE] = futil.DU.LongDate(o.REG);

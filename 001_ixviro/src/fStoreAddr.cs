@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -13,98 +12,105 @@ namespace ixviro
     /// side: checked destinations are added to the checked stores (bnStoreAddr), the store's destinations
     /// re-priced (bnStoreAddrPay) or deleted (bnStoreAddrDel). Replies come with cliData 2.
     /// </summary>
-    public class fStoreAddr : Form
+    public class fStoreAddr : ChildForm
     {
-        readonly ListView lStore = list(), lAddr = list(), lAddrStore = list();
-        readonly NumericUpDown nmPay = new NumericUpDown { Maximum = 1000000, Increment = 500, ThousandsSeparator = true, Width = 100 };
+        private readonly ListView lStore = checkList();
+        private readonly ListView lAddr = checkList();
+        private readonly ListView lAddrStore = checkList();
+        private readonly NumericUpDown nmPay = new NumericUpDown();
 
-        static ListView list()
+        private static ListView checkList()
         {
-            return new ListView { View = View.Details, FullRowSelect = true, CheckBoxes = true, Dock = DockStyle.Fill, HideSelection = false };
+            ListView l = DialogHelper.listView();
+            l.CheckBoxes = true;
+            return l;
         }
 
-        public fStoreAddr()
+        public fStoreAddr() : base("목적지관리", formType.storeAddr, Global.Data.CliData.STOREADDR)
         {
-            Text = "목적지관리";
+            FlowLayoutPanel bar = DialogHelper.bar();
+            Label lbPay = DialogHelper.barLabel("배달료");
+            lbPay.Padding = new Padding(6, 6, 0, 0);
+            nmPay.Maximum = 1000000;
+            nmPay.Increment = 500;
+            nmPay.ThousandsSeparator = true;
+            nmPay.Width = 100;
             lStore.Columns.Add("상점", 180);
             lAddr.Columns.Add("목적지", 200);
             lAddr.Columns.Add("배달료", 80, HorizontalAlignment.Right);
             lAddrStore.Columns.Add("상점 목적지", 200);
             lAddrStore.Columns.Add("구분", 60);
             lAddrStore.Columns.Add("배달료", 80, HorizontalAlignment.Right);
-            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
-            for (int i = 0; i < 3; i++) t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3f));
-            t.Controls.Add(lStore, 0, 0);
-            t.Controls.Add(lAddr, 1, 0);
-            t.Controls.Add(lAddrStore, 2, 0);
-            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            Button add = new Button { Text = "상점에 추가", Width = 90 }, pay = new Button { Text = "배달료 변경", Width = 90 }, del = new Button { Text = "삭제", Width = 70 };
-            bar.Controls.AddRange(new Control[] { add, new Label { Text = "배달료", AutoSize = true, Padding = new Padding(6, 6, 0, 0) }, nmPay, pay, del });
-            add.Click += btnAdd_Click;
-            pay.Click += btnPay_Click;
-            del.Click += btnDel_Click;
-            lStore.SelectedIndexChanged += (s, e) => requestStoreAddr();
-            Controls.Add(t);
+            bar.Controls.Add(DialogHelper.button("상점에 추가", 90, btnAdd_Click));
+            bar.Controls.Add(lbPay);
+            bar.Controls.Add(nmPay);
+            bar.Controls.Add(DialogHelper.button("배달료 변경", 90, btnPay_Click));
+            bar.Controls.Add(DialogHelper.button("삭제", 70, btnDel_Click));
+            lStore.SelectedIndexChanged += new EventHandler(lStore_SelectedIndexChanged);
+            Controls.Add(DialogHelper.columns(new Control[] { lStore, lAddr, lAddrStore }, new float[] { 33.3f, 33.3f, 33.3f }));
             Controls.Add(bar);
-            Load += (s, e) =>
-            {
-                DesignHelper.loadHeaderDesign(this, Text);
-                toggleConfig();
-                send(new bnStoreList(0, 0, false, null, null));
-                send(new bnAddrList(1, "", 0, null, null));
-            };
-            FormClosed += (s, e) => BrMain.INST.childClosed(formType.storeAddr);
-            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.storeAddr);
         }
 
-        void send(bnData req)
+        protected override void begin()
         {
-            req.cliData = Global.Data.CliData.STOREADDR;
-            Global.Client.writeUTF8(req.ToString());
+            toggleConfig();
+            send(new bnStoreList(0, 0, false, null, null));
+            send(new bnAddrList(1, "", 0, null, null));
         }
 
         public void toggleConfig()
         {
-            lStore.GridLines = lAddr.GridLines = lAddrStore.GridLines = config.User.Grid;
+            lStore.GridLines = config.User.Grid;
+            lAddr.GridLines = config.User.Grid;
+            lAddrStore.GridLines = config.User.Grid;
         }
 
-        List<string> stores(bool chosen)
+        private void lStore_SelectedIndexChanged(object sender, EventArgs e)
         {
-            IEnumerable<ListViewItem> rows = chosen ? lStore.CheckedItems.Cast<ListViewItem>() : lStore.SelectedItems.Cast<ListViewItem>();
-            return rows.Select(i => ((storeInf)i.Tag).mSeq).ToList();
+            requestStoreAddr();
         }
 
-        void requestStoreAddr()
+        /// <summary>The destinations of the selected stores.</summary>
+        private void requestStoreAddr()
         {
-            List<string> st = stores(false);
-            if (st.Count == 0) return;
             bnStoreAddr req = new bnStoreAddr();
-            st.ForEach(req.add);
-            send(req);
+            foreach (ListViewItem li in lStore.SelectedItems)
+            {
+                req.add(((storeInf)li.Tag).mSeq);
+            }
+            if (req.mStore.Count > 0)
+            {
+                send(req);
+            }
         }
 
-        public void doHandle(brData data)
-        {
-            Invoke((MethodInvoker)delegate { handle(data); });
-        }
-
-        void handle(brData data)
+        protected override void handle(brData data)
         {
             if (data is brStoreList)
             {
                 lStore.Items.Clear();
-                foreach (storeInf s in ((brStoreList)data).mStore ?? new List<storeInf>())
-                    lStore.Items.Add(new ListViewItem(new string[Cols.Store.MAXCOLS] { s.mName }) { Tag = s });
+                if (((brStoreList)data).mStore != null)
+                {
+                    foreach (storeInf s in ((brStoreList)data).mStore)
+                    {
+                        string[] c = new string[Cols.Store.MAXCOLS];
+                        c[0] = s.mName;
+                        add(lStore, c, s);
+                    }
+                }
             }
             else if (data is brAddrList)
             {
                 lAddr.Items.Clear();
-                foreach (addrInf a in ((brAddrList)data).mAddr ?? new List<addrInf>())
+                if (((brAddrList)data).mAddr != null)
                 {
-                    string[] c = new string[Cols.Addr.MAXCOLS];
-                    c[Cols.Addr.Name] = a.mAddr;
-                    c[Cols.Addr.Pay] = futil.STR.toMoney(a.mPay);
-                    lAddr.Items.Add(new ListViewItem(c) { Tag = a });
+                    foreach (addrInf a in ((brAddrList)data).mAddr)
+                    {
+                        string[] c = new string[Cols.Addr.MAXCOLS];
+                        c[Cols.Addr.Name] = a.mAddr;
+                        c[Cols.Addr.Pay] = futil.STR.toMoney(a.mPay);
+                        add(lAddr, c, a);
+                    }
                 }
             }
             else if (data is brStoreAddr)
@@ -116,39 +122,58 @@ namespace ixviro
                     c[Cols.AddrStore.Name] = a.mName;
                     c[Cols.AddrStore.Type] = a.mApart ? "아파트" : "번지";
                     c[Cols.AddrStore.Pay] = futil.STR.toMoney(a.mPay);
-                    lAddrStore.Items.Add(new ListViewItem(c) { Tag = a });
+                    add(lAddrStore, c, a);
                 }
             }
         }
 
-        private void btnAdd_Click(object sender, EventArgs e)
+        private static void add(ListView l, string[] cols, object tag)
         {
-            List<string> st = stores(true);
-            List<addrInf> addr = lAddr.CheckedItems.Cast<ListViewItem>().Select(i => (addrInf)i.Tag).ToList();
-            if (st.Count == 0 || addr.Count == 0)
-            {
-                fMsgBox.Show("상점과 목적지를 체크해 주세요.", config.Prog.Name);
-                return;
-            }
-            bnStoreAddr req = new bnStoreAddr();
-            st.ForEach(req.add);
-            addr.ForEach(a => req.add(new storeAddr(0, a.mSeq, a.mAddr, a.mApart, a.mPay)));
-            send(req);
+            ListViewItem li = new ListViewItem(cols);
+            li.Tag = tag;
+            l.Items.Add(li);
         }
 
-        List<storeAddr> chosenStoreAddr()
+        private void btnAdd_Click(object sender, EventArgs e)
         {
-            List<storeAddr> l = lAddrStore.CheckedItems.Cast<ListViewItem>().Select(i => (storeAddr)i.Tag).ToList();
-            if (l.Count == 0) fMsgBox.Show("상점 목적지를 체크해 주세요.", config.Prog.Name);
-            return l;
+            bnStoreAddr req = new bnStoreAddr();
+            foreach (ListViewItem li in lStore.CheckedItems)
+            {
+                req.add(((storeInf)li.Tag).mSeq);
+            }
+            foreach (ListViewItem li in lAddr.CheckedItems)
+            {
+                addrInf a = (addrInf)li.Tag;
+                req.add(new storeAddr(0, a.mSeq, a.mAddr, a.mApart, a.mPay));
+            }
+            if (req.mStore.Count == 0)
+            {
+                fMsgBox.Show("상점과 목적지를 체크해 주세요.", config.Prog.Name);
+                lStore.Focus();
+            }
+            else if (req.mAddr.Count == 0)
+            {
+                fMsgBox.Show("상점과 목적지를 체크해 주세요.", config.Prog.Name);
+                lAddr.Focus();
+            }
+            else
+            {
+                send(req);
+            }
         }
 
         private void btnPay_Click(object sender, EventArgs e)
         {
-            List<storeAddr> l = chosenStoreAddr();
-            if (l.Count == 0) return;
+            List<storeAddr> l = DialogHelper.checkedTags<storeAddr>(lAddrStore, "상점 목적지를 체크해 주세요.");
+            if (l.Count == 0)
+            {
+                return;
+            }
             bnStoreAddrPay req = new bnStoreAddrPay((int)nmPay.Value);
-            l.ForEach(a => req.add(a.mSeq.ToString()));
+            foreach (storeAddr a in l)
+            {
+                req.add(a.mSeq.ToString());
+            }
             send(req);
             // no reply is decoded: ask again
             requestStoreAddr();
@@ -156,11 +181,20 @@ namespace ixviro
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            List<storeAddr> l = chosenStoreAddr();
-            if (l.Count == 0) return;
-            if (MessageBox.Show("선택한 목적지를 삭제하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            List<storeAddr> l = DialogHelper.checkedTags<storeAddr>(lAddrStore, "상점 목적지를 체크해 주세요.");
+            if (l.Count == 0)
+            {
+                return;
+            }
+            if (MessageBox.Show("선택한 목적지를 삭제하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
             bnStoreAddrDel req = new bnStoreAddrDel(true);
-            l.ForEach(a => req.add(a.mSeq));
+            foreach (storeAddr a in l)
+            {
+                req.add(a.mSeq);
+            }
             send(req);
             requestStoreAddr();
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using bn.srv;
 using nn.com;
 
 namespace ixviro
@@ -10,12 +9,17 @@ namespace ixviro
     {
         public Int64 mMoney;
 
-        readonly Label lbStore = new Label();
-        readonly NumericUpDown nmMoney = new NumericUpDown { Minimum = -10000000, Maximum = 10000000, Increment = 10000, ThousandsSeparator = true };
+        private readonly Label lbStore = new Label();
+        private readonly NumericUpDown nmMoney = DialogHelper.money();
 
-        public fStoreCharge()
+        public fStoreCharge() : this("상점충전", 2)
         {
-            DialogHelper.init(this, "상점충전", 2);
+        }
+
+        /// <summary>The store and the amount on the first two of rows rows.</summary>
+        protected fStoreCharge(string title, int rows)
+        {
+            DialogHelper.init(this, title, rows);
             DialogHelper.row(this, 0, "상점", lbStore);
             DialogHelper.row(this, 1, "충전금액", nmMoney);
             DialogHelper.buttons(this, btnOk_Click);
@@ -31,10 +35,13 @@ namespace ixviro
             if (nmMoney.Value == 0)
             {
                 fMsgBox.Show("충전금액을 입력해 주세요.", config.Prog.Name);
-                return;
+                nmMoney.Focus();
             }
-            mMoney = (Int64)nmMoney.Value;
-            DialogResult = DialogResult.OK;
+            else
+            {
+                mMoney = (Int64)nmMoney.Value;
+                DialogResult = DialogResult.OK;
+            }
         }
     }
 }

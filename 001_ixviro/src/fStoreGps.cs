@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -11,79 +10,107 @@ namespace ixviro
     /// 상점운행지역: the areas a store serves (bnStoreArea, "+area" adds, "-area" removes), added from the
     /// zip search (bnZipSearch: the area of a formal address). Replies come with cliData 15.
     /// </summary>
-    public class fStoreGps : Form
+    public class fStoreGps : ChildForm
     {
-        readonly ListBox lStore = new ListBox { Dock = DockStyle.Fill };
-        readonly ListBox lArea = new ListBox { Dock = DockStyle.Fill };
-        readonly ListBox lFound = new ListBox { Dock = DockStyle.Fill };
-        readonly TextBox txtKwd = new TextBox { Width = 160 };
-        List<storeInf> mStores = new List<storeInf>();
+        private readonly ListBox lStore = new ListBox();
+        private readonly ListBox lArea = new ListBox();
+        private readonly ListBox lFound = new ListBox();
+        private readonly TextBox txtKwd = new TextBox();
+        private List<storeInf> mStores = new List<storeInf>();
 
-        public fStoreGps()
+        public fStoreGps() : base("상점운행지역", formType.storeGps, Global.Data.CliData.STOREGPS)
         {
-            Text = "상점운행지역";
-            TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
-            for (int i = 0; i < 3; i++) t.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3f));
-            t.Controls.Add(lStore, 0, 0);
-            t.Controls.Add(lArea, 1, 0);
-            t.Controls.Add(lFound, 2, 0);
-            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            Button del = new Button { Text = "지역 삭제", Width = 80 }, find = new Button { Text = "지역 검색", Width = 80 }, add = new Button { Text = "지역 추가", Width = 80 };
-            bar.Controls.AddRange(new Control[] { del, txtKwd, find, add });
-            lStore.SelectedIndexChanged += (s, e) => change(null, null);
-            find.Click += (s, e) => { if (txtKwd.Text.Trim().Length > 0) send(new bnZipSearch(txtKwd.Text.Trim())); };
-            add.Click += (s, e) => { if (lFound.SelectedItem != null) change("+", lFound.SelectedItem.ToString()); };
-            del.Click += (s, e) => { if (lArea.SelectedItem != null) change("-", lArea.SelectedItem.ToString()); };
-            Controls.Add(t);
+            FlowLayoutPanel bar = DialogHelper.bar();
+            lStore.Dock = DockStyle.Fill;
+            lArea.Dock = DockStyle.Fill;
+            lFound.Dock = DockStyle.Fill;
+            txtKwd.Width = 160;
+            bar.Controls.Add(DialogHelper.button("지역 삭제", 80, btnDel_Click));
+            bar.Controls.Add(txtKwd);
+            bar.Controls.Add(DialogHelper.button("지역 검색", 80, btnFind_Click));
+            bar.Controls.Add(DialogHelper.button("지역 추가", 80, btnAdd_Click));
+            lStore.SelectedIndexChanged += new EventHandler(lStore_SelectedIndexChanged);
+            Controls.Add(DialogHelper.columns(new Control[] { lStore, lArea, lFound }, new float[] { 33.3f, 33.3f, 33.3f }));
             Controls.Add(bar);
-            Load += (s, e) =>
-            {
-                DesignHelper.loadHeaderDesign(this, Text);
-                send(new bnStoreList(0, 0, false, null, null));
-            };
-            FormClosed += (s, e) => BrMain.INST.childClosed(formType.storeGps);
-            Activated += (s, e) => BrMain.INST.clearTbnHight(formType.storeGps);
         }
 
-        void send(bnData req)
+        protected override void begin()
         {
-            req.cliData = Global.Data.CliData.STOREGPS;
-            Global.Client.writeUTF8(req.ToString());
+            send(new bnStoreList(0, 0, false, null, null));
+        }
+
+        private void lStore_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            change(null, null);
+        }
+
+        private void btnFind_Click(object sender, EventArgs e)
+        {
+            if (txtKwd.Text.Trim().Length > 0)
+            {
+                send(new bnZipSearch(txtKwd.Text.Trim()));
+            }
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (lFound.SelectedItem != null)
+            {
+                change("+", lFound.SelectedItem.ToString());
+            }
+        }
+
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            if (lArea.SelectedItem != null)
+            {
+                change("-", lArea.SelectedItem.ToString());
+            }
         }
 
         /// <summary>Asks for the chosen store's areas, adding or removing one first.</summary>
-        void change(string how, string area)
+        private void change(string how, string area)
         {
-            if (lStore.SelectedIndex < 0) return;
+            if (lStore.SelectedIndex < 0)
+            {
+                return;
+            }
             bnStoreArea req = new bnStoreArea(mStores[lStore.SelectedIndex].mSeq);
-            if (how != null) req.add(how + area);
+            if (how != null)
+            {
+                req.add(how + area);
+            }
             send(req);
         }
 
-        public void doHandle(brData data)
+        protected override void handle(brData data)
         {
-            Invoke((MethodInvoker)delegate
+            if (data is brStoreList)
             {
-                if (data is brStoreList)
+                mStores = DialogHelper.stores((brStoreList)data, lStore.Items);
+            }
+            else if (data is brStoreArea)
+            {
+                lArea.Items.Clear();
+                foreach (gpsAddr a in ((brStoreArea)data).mItems)
                 {
-                    mStores = ((brStoreList)data).mStore ?? new List<storeInf>();
-                    lStore.Items.Clear();
-                    foreach (storeInf s in mStores) lStore.Items.Add(s.mName);
+                    lArea.Items.Add(a.ToString());
                 }
-                else if (data is brStoreArea)
+            }
+            else if (data is brZipSearch)
+            {
+                // the area of each address found: the first three words of its formal address
+                lFound.Items.Clear();
+                foreach (string item in ((brZipSearch)data).mItems)
                 {
-                    lArea.Items.Clear();
-                    foreach (gpsAddr a in ((brStoreArea)data).mItems) lArea.Items.Add(a.ToString());
+                    string[] words = item.Split(new string[] { bnData.SEP }, StringSplitOptions.None)[0].Split(' ');
+                    string area = string.Join(" ", words, 0, Math.Min(3, words.Length));
+                    if (!lFound.Items.Contains(area))
+                    {
+                        lFound.Items.Add(area);
+                    }
                 }
-                else if (data is brZipSearch)
-                {
-                    // the area of each address found: its first three words
-                    lFound.Items.Clear();
-                    foreach (string a in ((brZipSearch)data).mItems
-                        .Select(i => string.Join(" ", i.Split(new[] { bnData.SEP }, StringSplitOptions.None)[0].Split(' ').Take(3))).Distinct())
-                        lFound.Items.Add(a);
-                }
-            });
+            }
         }
     }
 }
