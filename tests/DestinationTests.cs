@@ -105,7 +105,7 @@ public class DestinationTests : IDisposable
             Assert.True(SessionTests.Pump(() => F<Label>(f, "lbArea").Text == "서울특별시 강남구 역삼동"));
 
             // a building: 개나리아파트 under ㄱ, at 역삼동 712
-            SessionTests.Answering(() => OrderBoardTests.Call(f, "findBuilding"), d =>
+            SessionTests.Answering(() => OrderBoardTests.Call(f, "btnFind_Click", null, EventArgs.Empty), d =>
             {
                 if (!(d is fSelBuilding)) return false;
                 ((Button)d.Controls.Find("btnSearch1", true)[0]).PerformClick();
@@ -118,7 +118,7 @@ public class DestinationTests : IDisposable
             Assert.Equal(37.5025, f.Loc.lat, 4);
 
             // no building: the area's geocoding results, one chosen
-            SessionTests.Answering(() => OrderBoardTests.Call(f, "findBuilding"), d =>
+            SessionTests.Answering(() => OrderBoardTests.Call(f, "btnFind_Click", null, EventArgs.Empty), d =>
             {
                 if (d is fSelBuilding) { d.DialogResult = DialogResult.Cancel; return true; }
                 if (!(d is fSelGoogleGeocord)) return false;

@@ -99,7 +99,7 @@ public class OrderEntryTests : IDisposable
         {
             f.Show();
             F<TextBox>(f, "txtKwd").Text = "GS타워";
-            OrderBoardTests.Call(f, "find");
+            OrderBoardTests.Call(f, "btnSearch_Click", null, EventArgs.Empty);
             ListBox found = F<ListBox>(f, "lAddr");
             Assert.True(SessionTests.Pump(() => found.Items.Count == 1));
             found.SelectedIndex = 0;

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using gps.google;
@@ -18,9 +16,11 @@ namespace ixviro
     /// </summary>
     public class fAddrPos : Form
     {
-        readonly ListBox lAddr = new ListBox();
-        readonly Label lbArea = new Label(), lbAddr = new Label(), lbLoc = new Label();
-        gpsAddr mArea;
+        private readonly ListBox lAddr = new ListBox();
+        private readonly Label lbArea = new Label();
+        private readonly Label lbAddr = new Label();
+        private readonly Label lbLoc = new Label();
+        private gpsAddr mArea;
         internal string Addr;
         internal gps.geoLonLat Loc;
 
@@ -32,26 +32,31 @@ namespace ixviro
             DialogHelper.row(this, 6, "지역", lbArea);
             DialogHelper.row(this, 7, "건물 주소", lbAddr);
             DialogHelper.row(this, 8, "좌표", lbLoc);
-            DialogHelper.buttons(this, (s, e) => findBuilding(), "건물 찾기");
-            lAddr.SelectedIndexChanged += (s, e) => askArea();
-            Load += (s, e) => send(new bnAddrList(1, "", 0, null, null));
+            DialogHelper.buttons(this, btnFind_Click, "건물 찾기");
+            lAddr.SelectedIndexChanged += new EventHandler(lAddr_SelectedIndexChanged);
+            Load += new EventHandler(fAddrPos_Load);
         }
 
-        void send(bnData req)
+        private void fAddrPos_Load(object sender, EventArgs e)
+        {
+            send(new bnAddrList(1, "", 0, null, null));
+        }
+
+        private void send(bnData req)
         {
             req.cliData = Global.Data.CliData.ADDRPOS;
             Global.Client.writeUTF8(req.ToString());
         }
 
-        addrInf chosen() { return (lAddr.SelectedItem as Shown)?.Addr; }
-
         /// <summary>The area (sido, gugun, dong) of the chosen destination: the zip search of its first word.</summary>
-        void askArea()
+        private void lAddr_SelectedIndexChanged(object sender, EventArgs e)
         {
             mArea = null;
             lbArea.Text = "";
-            addrInf a = chosen();
-            if (a != null) send(new bnZipSearch2(a.mAddr.Split(' ')[0]));
+            if (lAddr.SelectedItem != null)
+            {
+                send(new bnZipSearch2(((Shown)lAddr.SelectedItem).Addr.mAddr.Split(' ')[0]));
+            }
         }
 
         public void doHandle(brData data)
@@ -61,7 +66,13 @@ namespace ixviro
                 if (data is brAddrList)
                 {
                     lAddr.Items.Clear();
-                    foreach (addrInf a in ((brAddrList)data).mAddr ?? new List<addrInf>()) lAddr.Items.Add(new Shown(a));
+                    if (((brAddrList)data).mAddr != null)
+                    {
+                        foreach (addrInf a in ((brAddrList)data).mAddr)
+                        {
+                            lAddr.Items.Add(new Shown(a));
+                        }
+                    }
                 }
                 else if (data is brZipSearch2 && ((brZipSearch2)data).mItems.Count > 0)
                 {
@@ -72,17 +83,25 @@ namespace ixviro
             });
         }
 
-        void findBuilding()
+        private void btnFind_Click(object sender, EventArgs e)
         {
             if (mArea == null)
             {
                 fMsgBox.Show("목적지를 선택해 주세요.", config.Prog.Name);
+                lAddr.Focus();
                 return;
             }
-            using (fSelBuilding f = new fSelBuilding { Dong = mArea })
+            using (fSelBuilding f = new fSelBuilding())
             {
-                aiItem b = f.ShowDialog() == DialogResult.OK ? f.Selected : null;
-                located(b != null ? b.mAddr : lbArea.Text + " " + chosen().mAddr, b != null);
+                f.Dong = mArea;
+                if (f.ShowDialog() == DialogResult.OK && f.Selected != null)
+                {
+                    located(f.Selected.mAddr, true);
+                }
+                else
+                {
+                    located(lbArea.Text + " " + ((Shown)lAddr.SelectedItem).Addr.mAddr, false);
+                }
             }
         }
 
@@ -90,11 +109,26 @@ namespace ixviro
         internal void located(string address, bool building)
         {
             GeocodeResponse r = Geocoder.geocode(address);
-            if (r.results.Count == 0 && !building) r = Geocoder.geocode(lbArea.Text);
-            GeocodeResult g = r.results.Count == 1 ? r.results[0] : null;
-            if (g == null && r.results.Count > 1)
-                using (fSelGoogleGeocord f = new fSelGoogleGeocord { Addrs = r })
-                    if (f.ShowDialog() == DialogResult.OK) g = f.SelectResult;
+            GeocodeResult g = null;
+            if (r.results.Count == 0 && !building)
+            {
+                r = Geocoder.geocode(lbArea.Text);
+            }
+            if (r.results.Count == 1)
+            {
+                g = r.results[0];
+            }
+            else if (r.results.Count > 1)
+            {
+                using (fSelGoogleGeocord f = new fSelGoogleGeocord())
+                {
+                    f.Addrs = r;
+                    if (f.ShowDialog() == DialogResult.OK)
+                    {
+                        g = f.SelectResult;
+                    }
+                }
+            }
             if (g == null)
             {
                 fMsgBox.Show("위치를 찾지 못했습니다: " + address, config.Prog.Name);
@@ -106,11 +140,20 @@ namespace ixviro
             lbLoc.Text = Loc.lat.ToString("0.0000") + ", " + Loc.lon.ToString("0.0000");
         }
 
-        class Shown
+        /// <summary>A destination as the list shows it.</summary>
+        private class Shown
         {
             public readonly addrInf Addr;
-            public Shown(addrInf a) { Addr = a; }
-            public override string ToString() { return Addr.mAddr; }
+
+            public Shown(addrInf a)
+            {
+                Addr = a;
+            }
+
+            public override string ToString()
+            {
+                return Addr.mAddr;
+            }
         }
     }
 }

@@ -10,24 +10,40 @@ namespace ixviro
     {
         public brAskShare mData;
 
-        readonly Label lbAsk = new Label();
+        private readonly Label lbAsk = new Label();
 
         public fAskShare()
         {
             DialogHelper.init(this, "콜공유 요청", 2, 360);
             lbAsk.SetBounds(12, 16, 336, 44);
             Controls.Add(lbAsk);
-            DialogHelper.buttons(this, (s, e) => answer(true), "수락");
+            DialogHelper.buttons(this, btnAllow_Click, "수락");
             Button refuse = (Button)CancelButton;
             refuse.Text = "거부";
-            refuse.Click += (s, e) => answer(false);
-            Load += (s, e) => lbAsk.Text = mData.mFromName + "이 콜공유를 요청했습니다. 수락하시겠습니까?";
+            refuse.Click += new EventHandler(btnRefuse_Click);
+            Load += new EventHandler(fAskShare_Load);
         }
 
-        void answer(bool allow)
+        private void fAskShare_Load(object sender, EventArgs e)
+        {
+            lbAsk.Text = mData.mFromName + "이 콜공유를 요청했습니다. 수락하시겠습니까?";
+        }
+
+        private void btnAllow_Click(object sender, EventArgs e)
+        {
+            answer(true);
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnRefuse_Click(object sender, EventArgs e)
+        {
+            answer(false);
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void answer(bool allow)
         {
             Global.Client.writeUTF8(new bnAllowShare(mData.mType, mData.mFrom, mData.mFromName, mData.mTo, mData.mToName, allow).ToString());
-            DialogResult = allow ? DialogResult.OK : DialogResult.Cancel;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -15,58 +14,95 @@ namespace ixviro
     /// </summary>
     public class fGpsOv : Form
     {
-        readonly ListView lGs = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Left, Width = 330 };
-        readonly Panel pnMap = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
-        readonly Dictionary<int, brCrLoc> mLoc = new Dictionary<int, brCrLoc>();
+        private readonly ListView lGs = new ListView();
+        private readonly Panel pnMap = new Panel();
+        private readonly Dictionary<int, brCrLoc> mLoc = new Dictionary<int, brCrLoc>();
 
         public fGpsOv()
         {
             Text = "지도관제";
             ClientSize = new Size(900, 560);
+            lGs.View = View.Details;
+            lGs.FullRowSelect = true;
+            lGs.Dock = DockStyle.Left;
+            lGs.Width = 330;
+            pnMap.Dock = DockStyle.Fill;
+            pnMap.BackColor = Color.White;
             lGs.Columns.Add("기사", 90);
             lGs.Columns.Add("경도", 80);
             lGs.Columns.Add("위도", 80);
             lGs.Columns.Add("상태", 60);
-            pnMap.Paint += (s, e) => draw(e.Graphics);
-            pnMap.Resize += (s, e) => pnMap.Invalidate();
+            lGs.Sorting = SortOrder.Ascending;
+            pnMap.Paint += new PaintEventHandler(pnMap_Paint);
+            pnMap.Resize += new EventHandler(pnMap_Resize);
             Controls.Add(pnMap);
             Controls.Add(lGs);
-            Load += (s, e) =>
-            {
-                DesignHelper.loadHeaderDesign(this, Text);
-                Global.Client.writeUTF8(new bnCrLocReq().ToString());
-            };
-            FormClosed += (s, e) => BrMain.INST.childClosed(formType.gpsOv);
+            Load += new EventHandler(fGpsOv_Load);
+            FormClosed += new FormClosedEventHandler(fGpsOv_FormClosed);
+        }
+
+        private void fGpsOv_Load(object sender, EventArgs e)
+        {
+            DesignHelper.loadHeaderDesign(this, Text);
+            Global.Client.writeUTF8(new bnCrLocReq().ToString());
+        }
+
+        private void fGpsOv_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            BrMain.INST.childClosed(formType.gpsOv);
+        }
+
+        private void pnMap_Resize(object sender, EventArgs e)
+        {
+            pnMap.Invalidate();
         }
 
         /// <summary>Sees every packet; keeps the drivers' positions.</summary>
         public void doHandle(brData data)
         {
             brCrLoc loc = data as brCrLoc;
-            if (loc == null) return;
+            if (loc == null)
+            {
+                return;
+            }
             Invoke((MethodInvoker)delegate
             {
                 mLoc[loc.mSeq] = loc;
                 lGs.Items.Clear();
-                foreach (brCrLoc l in mLoc.Values.OrderBy(l => l.mName))
-                    lGs.Items.Add(new ListViewItem(new[] { l.mName, l.mLon.ToString("0.0000"), l.mLat.ToString("0.0000"), l.mOnOff ? "운행" : "중지" }) { Tag = l });
+                foreach (brCrLoc l in mLoc.Values)
+                {
+                    ListViewItem li = new ListViewItem(new string[] { l.mName, l.mLon.ToString("0.0000"), l.mLat.ToString("0.0000"), l.mOnOff ? "운행" : "중지" });
+                    li.Tag = l;
+                    lGs.Items.Add(li);
+                }
                 pnMap.Invalidate();
             });
         }
 
         /// <summary>The drivers on a plane that spans their positions, north up.</summary>
-        void draw(Graphics g)
+        private void pnMap_Paint(object sender, PaintEventArgs e)
         {
-            if (mLoc.Count == 0) return;
-            double minX = mLoc.Values.Min(l => l.mLon), maxX = mLoc.Values.Max(l => l.mLon);
-            double minY = mLoc.Values.Min(l => l.mLat), maxY = mLoc.Values.Max(l => l.mLat);
-            double spanX = Math.Max(maxX - minX, 0.01), spanY = Math.Max(maxY - minY, 0.01);
-            int w = pnMap.Width - 80, h = pnMap.Height - 60;
+            double minX = double.MaxValue;
+            double maxX = double.MinValue;
+            double minY = double.MaxValue;
+            double maxY = double.MinValue;
             foreach (brCrLoc l in mLoc.Values)
             {
-                float x = 40 + (float)((l.mLon - minX) / spanX * w), y = 30 + (float)((maxY - l.mLat) / spanY * h);
-                g.FillEllipse(l.mOnOff ? Brushes.SeaGreen : Brushes.Gray, x - 6, y - 6, 12, 12);
-                g.DrawString(l.mName, Font, Brushes.Black, x + 8, y - 7);
+                minX = Math.Min(minX, l.mLon);
+                maxX = Math.Max(maxX, l.mLon);
+                minY = Math.Min(minY, l.mLat);
+                maxY = Math.Max(maxY, l.mLat);
+            }
+            double spanX = Math.Max(maxX - minX, 0.01);
+            double spanY = Math.Max(maxY - minY, 0.01);
+            int w = pnMap.Width - 80;
+            int h = pnMap.Height - 60;
+            foreach (brCrLoc l in mLoc.Values)
+            {
+                float x = 40 + (float)((l.mLon - minX) / spanX * w);
+                float y = 30 + (float)((maxY - l.mLat) / spanY * h);
+                e.Graphics.FillEllipse(l.mOnOff ? Brushes.SeaGreen : Brushes.Gray, x - 6, y - 6, 12, 12);
+                e.Graphics.DrawString(l.mName, Font, Brushes.Black, x + 8, y - 7);
             }
         }
     }

@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -16,29 +14,49 @@ namespace ixviro
         public static fStoreCarrier INST = null;
         public storeInf Store;
 
-        readonly CheckedListBox lGs = new CheckedListBox { CheckOnClick = true };
+        private readonly CheckedListBox lGs = new CheckedListBox();
 
         public fStoreCarrier()
         {
+            Button clear = new Button();
             DialogHelper.init(this, "기사거부", 7, 320);
+            lGs.CheckOnClick = true;
             lGs.SetBounds(12, 12, 296, 210);
             Controls.Add(lGs);
-            Button clear = new Button { Text = "전체해제" };
+            clear.Text = "전체해제";
             clear.SetBounds(12, ClientSize.Height - 38, 76, 28);
-            clear.Click += (s, e) => send(new bnStoreCarrier(Store.mSeq, true, false));
+            clear.Click += new EventHandler(btnClear_Click);
             Controls.Add(clear);
             DialogHelper.buttons(this, btnOk_Click, "저장");
-            Load += (s, e) =>
-            {
-                INST = this;
-                Text = Store.mName + " " + Text;
-                foreach (gsInf g in Global.Data.ManInf.mGs.Values) lGs.Items.Add(new GsItem(g));
-                send(new bnStoreCarrier(Store.mSeq, false, true));
-            };
-            FormClosed += (s, e) => { if (INST == this) INST = null; };
+            Load += new EventHandler(fStoreCarrier_Load);
+            FormClosed += new FormClosedEventHandler(fStoreCarrier_FormClosed);
         }
 
-        void send(bnStoreCarrier req)
+        private void fStoreCarrier_Load(object sender, EventArgs e)
+        {
+            INST = this;
+            Text = Store.mName + " " + Text;
+            foreach (gsInf g in Global.Data.ManInf.mGs.Values)
+            {
+                lGs.Items.Add(new GsItem(g));
+            }
+            send(new bnStoreCarrier(Store.mSeq, false, true));
+        }
+
+        private void fStoreCarrier_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (INST == this)
+            {
+                INST = null;
+            }
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            send(new bnStoreCarrier(Store.mSeq, true, false));
+        }
+
+        private void send(bnStoreCarrier req)
         {
             req.cliData = Global.Data.CliData.STORECARRIER;
             Global.Client.writeUTF8(req.ToString());
@@ -47,27 +65,55 @@ namespace ixviro
         public void handleRequest(brData data)
         {
             brStoreCarrier r = data as brStoreCarrier;
-            if (r == null) return;
+            if (r == null)
+            {
+                return;
+            }
             Invoke((MethodInvoker)delegate
             {
                 for (int i = 0; i < lGs.Items.Count; i++)
-                    lGs.SetItemChecked(i, r.Carrier.Any(g => g.mSeq == ((GsItem)lGs.Items[i]).Gs.mSeq));
-                if (!r.ReqList || !r.Result) fMsgBox.Show(r.Msg ?? "", config.Prog.Name);
+                {
+                    bool refused = false;
+                    foreach (gsInf g in r.Carrier)
+                    {
+                        if (g.mSeq == ((GsItem)lGs.Items[i]).Gs.mSeq)
+                        {
+                            refused = true;
+                        }
+                    }
+                    lGs.SetItemChecked(i, refused);
+                }
+                if (!r.ReqList || !r.Result)
+                {
+                    fMsgBox.Show(r.Msg ?? "", config.Prog.Name);
+                }
             });
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
             bnStoreCarrier req = new bnStoreCarrier(Store.mSeq, false, false);
-            foreach (GsItem g in lGs.CheckedItems) req.add(g.Gs.mSeq);
+            foreach (GsItem g in lGs.CheckedItems)
+            {
+                req.add(g.Gs.mSeq);
+            }
             send(req);
         }
 
-        class GsItem
+        /// <summary>A driver as the list shows it: name and id.</summary>
+        private class GsItem
         {
             public readonly gsInf Gs;
-            public GsItem(gsInf g) { Gs = g; }
-            public override string ToString() { return Gs.mName + " (" + Gs.mId + ")"; }
+
+            public GsItem(gsInf g)
+            {
+                Gs = g;
+            }
+
+            public override string ToString()
+            {
+                return Gs.mName + " (" + Gs.mId + ")";
+            }
         }
     }
 }

@@ -12,39 +12,76 @@ namespace ixviro
     {
         public delegate void onPageReq(int page);
 
-        onPageReq mReq = null;
-        int mPage = 1;
-        int mPages = 1;
-        int mTotal = 0;
-        readonly Label mInfo = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleRight, Dock = DockStyle.Fill };
+        private onPageReq mReq = null;
+        private int mPage = 1;
+        private int mPages = 1;
+        private int mTotal = 0;
+        private readonly Label mInfo = new Label();
 
         public string UnitName { get; set; }
 
         public ucNavi()
         {
+            FlowLayoutPanel p = new FlowLayoutPanel();
             UnitName = "건";
-            FlowLayoutPanel p = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false };
-            p.Controls.Add(button("◀◀", () => 1));
-            p.Controls.Add(button("◀", () => mPage - 1));
-            p.Controls.Add(button("▶", () => mPage + 1));
-            p.Controls.Add(button("▶▶", () => mPages));
+            mInfo.AutoSize = false;
+            mInfo.TextAlign = ContentAlignment.MiddleRight;
+            mInfo.Dock = DockStyle.Fill;
+            p.Dock = DockStyle.Right;
+            p.AutoSize = true;
+            p.WrapContents = false;
+            p.Controls.Add(button("◀◀", 36, btnFirst_Click));
+            p.Controls.Add(button("◀", 36, btnPrev_Click));
+            p.Controls.Add(button("▶", 36, btnNext_Click));
+            p.Controls.Add(button("▶▶", 36, btnLast_Click));
             Controls.Add(mInfo);
             Controls.Add(p);
             show();
         }
 
-        Button button(string text, Func<int> page)
+        /// <summary>A small pager button.</summary>
+        internal static Button button(string text, int width, EventHandler click)
         {
-            Button b = new Button { Text = text, Width = 36, Height = 22, Margin = new Padding(1) };
-            b.Click += (s, e) =>
-            {
-                int to = Math.Max(1, Math.Min(mPages, page()));
-                if (to != mPage && mReq != null) mReq(to);
-            };
+            Button b = DialogHelper.button(text, width, click);
+            b.Height = 22;
+            b.Margin = new Padding(1);
             return b;
         }
 
-        public void setEvent(onPageReq req) { mReq = req; }
+        private void btnFirst_Click(object sender, EventArgs e)
+        {
+            go(1);
+        }
+
+        private void btnPrev_Click(object sender, EventArgs e)
+        {
+            go(mPage - 1);
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            go(mPage + 1);
+        }
+
+        private void btnLast_Click(object sender, EventArgs e)
+        {
+            go(mPages);
+        }
+
+        /// <summary>Asks for the page, kept within the pages, unless it is the one shown.</summary>
+        private void go(int page)
+        {
+            int to = Math.Max(1, Math.Min(mPages, page));
+            if (to != mPage && mReq != null)
+            {
+                mReq(to);
+            }
+        }
+
+        public void setEvent(onPageReq req)
+        {
+            mReq = req;
+        }
 
         public void setPage(int page, int total)
         {
@@ -55,9 +92,12 @@ namespace ixviro
             show();
         }
 
-        public int getPage() { return mPage; }
+        public int getPage()
+        {
+            return mPage;
+        }
 
-        void show()
+        private void show()
         {
             mInfo.Text = "총 " + mTotal + UnitName + "  " + mPage + " / " + mPages + " 페이지";
         }
@@ -68,29 +108,62 @@ namespace ixviro
     {
         public ucNavi.onPageReq OnPage { get; set; }
 
-        int mPage = 1;
-        int mTotal = 1;
-        readonly Label mInfo = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Dock = DockStyle.Fill };
+        private int mPage = 1;
+        private int mTotal = 1;
+        private readonly Label mInfo = new Label();
 
         public ucSimpleNavi()
         {
-            Button prev = new Button { Text = "◀", Width = 32, Dock = DockStyle.Left };
-            Button next = new Button { Text = "▶", Width = 32, Dock = DockStyle.Right };
-            prev.Click += (s, e) => go(mPage - 1);
-            next.Click += (s, e) => go(mPage + 1);
+            Button prev = ucNavi.button("◀", 32, btnPrev_Click);
+            Button next = ucNavi.button("▶", 32, btnNext_Click);
+            mInfo.AutoSize = false;
+            mInfo.TextAlign = ContentAlignment.MiddleCenter;
+            mInfo.Dock = DockStyle.Fill;
+            prev.Dock = DockStyle.Left;
+            next.Dock = DockStyle.Right;
             Controls.Add(mInfo);
             Controls.Add(prev);
             Controls.Add(next);
             show();
         }
 
-        void go(int page)
+        private void btnPrev_Click(object sender, EventArgs e)
         {
-            if (page >= 1 && page <= mTotal && page != mPage && OnPage != null) OnPage(page);
+            go(mPage - 1);
         }
 
-        public int Page { get { return mPage; } set { mPage = value; show(); } }
-        public int Total { get { return mTotal; } set { mTotal = value; show(); } }
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            go(mPage + 1);
+        }
+
+        private void go(int page)
+        {
+            if (page >= 1 && page <= mTotal && page != mPage && OnPage != null)
+            {
+                OnPage(page);
+            }
+        }
+
+        public int Page
+        {
+            get { return mPage; }
+            set
+            {
+                mPage = value;
+                show();
+            }
+        }
+
+        public int Total
+        {
+            get { return mTotal; }
+            set
+            {
+                mTotal = value;
+                show();
+            }
+        }
 
         public void setPage(int page, int pageCount)
         {
@@ -99,6 +172,9 @@ namespace ixviro
             show();
         }
 
-        void show() { mInfo.Text = mPage + " / " + mTotal; }
+        private void show()
+        {
+            mInfo.Text = mPage + " / " + mTotal;
+        }
     }
 }

@@ -12,29 +12,50 @@ namespace ixviro.message
     {
         public static bool Confirm { get; set; }
 
-        static fLatetAssignMsg mInst = null;
-        readonly Label mMsg = new Label();
+        private static fLatetAssignMsg mInst = null;
+        private readonly Label mMsg = new Label();
 
         public fLatetAssignMsg()
         {
+            Button ok = new Button();
             Text = config.Prog.Name;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
             ClientSize = new Size(360, 110);
             mMsg.SetBounds(12, 12, 336, 50);
-            Button ok = new Button { Text = "확인", DialogResult = DialogResult.OK };
+            ok.Text = "확인";
+            ok.DialogResult = DialogResult.OK;
             ok.SetBounds(142, 70, 76, 28);
-            ok.Click += (s, e) => { Confirm = true; Hide(); };
+            ok.Click += new EventHandler(btnOk_Click);
             Controls.Add(mMsg);
             Controls.Add(ok);
             AcceptButton = ok;
-            FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
+            FormClosing += new FormClosingEventHandler(fLatetAssignMsg_FormClosing);
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Confirm = true;
+            Hide();
+        }
+
+        /// <summary>The window is kept for the next message: closing it hides it.</summary>
+        private void fLatetAssignMsg_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         public static void Show(string msg)
         {
-            if (mInst == null) mInst = new fLatetAssignMsg();
+            if (mInst == null)
+            {
+                mInst = new fLatetAssignMsg();
+            }
             mInst.mMsg.Text = msg;
             mInst.Show();
             mInst.BringToFront();
