@@ -11,8 +11,8 @@ namespace nn.util
     /// </summary>
     public class ListViewExcel
     {
-        string mFileName;
-        ListView mList;
+        private string mFileName;
+        private ListView mList;
 
         public ListViewExcel(string fileName, ListView list)
         {
@@ -22,8 +22,10 @@ namespace nn.util
 
         public void save()
         {
-            XmlWriterSettings set = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) };
+            XmlWriterSettings set = new XmlWriterSettings();
             const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            set.Indent = true;
+            set.Encoding = new UTF8Encoding(false);
             using (XmlWriter w = XmlWriter.Create(mFileName, set))
             {
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
@@ -33,20 +35,25 @@ namespace nn.util
                 w.WriteAttributeString("Name", ss, "Sheet1");
                 w.WriteStartElement("Table", ss);
                 w.WriteStartElement("Row", ss);
-                foreach (ColumnHeader c in mList.Columns) cell(w, ss, c.Text);
+                foreach (ColumnHeader c in mList.Columns)
+                {
+                    cell(w, ss, c.Text);
+                }
                 w.WriteEndElement();
                 foreach (ListViewItem i in mList.Items)
                 {
                     w.WriteStartElement("Row", ss);
                     for (int c = 0; c < mList.Columns.Count; c++)
+                    {
                         cell(w, ss, c < i.SubItems.Count ? i.SubItems[c].Text : "");
+                    }
                     w.WriteEndElement();
                 }
                 w.WriteEndDocument();
             }
         }
 
-        static void cell(XmlWriter w, string ss, string text)
+        private static void cell(XmlWriter w, string ss, string text)
         {
             w.WriteStartElement("Cell", ss);
             w.WriteStartElement("Data", ss);

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 
 namespace ixviro
 {
-    static class Program
+    internal static class Program
     {
         [STAThread]
-        static void Main()
+        private static void Main()
         {
             Application.EnableVisualStyles();
             // text keeps the compatible rendering: Mono's other one clips auto-sized bordered labels (BrMain's status boxes)

@@ -18,27 +18,38 @@ namespace ixviro
     public static class config
     {
         public static setType PkgType = setType.AUTO;
-        static nnConfig mIni = null;
+        private static nnConfig mIni = null;
 
-        static nnConfig ini()
+        private static nnConfig ini()
         {
-            if (mIni == null) mIni = new nnConfig(Global.ConfPath);
+            if (mIni == null)
+            {
+                mIni = new nnConfig(Global.ConfPath);
+            }
             return mIni;
         }
 
-        static string get(string section, string key, string def)
+        private static string get(string section, string key, string def)
         {
             string v = ini().get(section, key, def);
-            return v == null || v.Length == 0 ? def : v;
+            if (v == null || v.Length == 0)
+            {
+                return def;
+            }
+            return v;
         }
 
-        static int getInt(string section, string key, int def)
+        private static int getInt(string section, string key, int def)
         {
             int v;
-            return int.TryParse(get(section, key, ""), out v) ? v : def;
+            if (int.TryParse(get(section, key, ""), out v))
+            {
+                return v;
+            }
+            return def;
         }
 
-        static void set(string section, string key, string value)
+        private static void set(string section, string key, string value)
         {
             ini().set(section, key, value);
         }
@@ -122,43 +133,84 @@ namespace ixviro
             /// <summary>Background colours of the order rows by state, kept in config.ini's [Color] section.</summary>
             public static class Color
             {
-                static readonly Dictionary<string, System.Drawing.Color> mColors = new Dictionary<string, System.Drawing.Color>();
+                private static readonly Dictionary<string, System.Drawing.Color> mColors = new Dictionary<string, System.Drawing.Color>();
 
                 internal static void load()
                 {
                     mColors.Clear();
                 }
 
-                static System.Drawing.Color read(string key, System.Drawing.Color def)
+                private static System.Drawing.Color read(string key, System.Drawing.Color def)
                 {
                     System.Drawing.Color c;
-                    if (mColors.TryGetValue(key, out c)) return c;
                     int argb;
+                    if (mColors.TryGetValue(key, out c))
+                    {
+                        return c;
+                    }
                     if (!int.TryParse(get("Color", key, ""), out argb))
+                    {
                         c = def;
+                    }
                     else if (argb == 0)
+                    {
                         // a cleared colour is written as Color.Empty's 0; the colour dialog gives only opaque colours
                         c = System.Drawing.Color.Empty;
+                    }
                     else
+                    {
                         c = System.Drawing.Color.FromArgb(argb);
+                    }
                     mColors[key] = c;
                     return c;
                 }
 
-                static void write(string key, System.Drawing.Color c)
+                private static void write(string key, System.Drawing.Color c)
                 {
                     mColors[key] = c;
                     set("Color", key, c.ToArgb().ToString());
                 }
 
-                public static System.Drawing.Color Default { get { return read("Default", System.Drawing.Color.White); } set { write("Default", value); } }
-                public static System.Drawing.Color Delivery { get { return read("Delivery", System.Drawing.Color.LightYellow); } set { write("Delivery", value); } }
-                public static System.Drawing.Color Complete { get { return read("Complete", System.Drawing.Color.Gainsboro); } set { write("Complete", value); } }
-                public static System.Drawing.Color Card { get { return read("Card", System.Drawing.Color.Lavender); } set { write("Card", value); } }
-                public static System.Drawing.Color AssignCancel { get { return read("AssignCancel", System.Drawing.Color.PeachPuff); } set { write("AssignCancel", value); } }
-                public static System.Drawing.Color Cancel { get { return read("Cancel", System.Drawing.Color.MistyRose); } set { write("Cancel", value); } }
-                public static System.Drawing.Color GsAssign { get { return read("GsAssign", System.Drawing.Color.PaleGreen); } set { write("GsAssign", value); } }
-                public static System.Drawing.Color Pack { get { return read("Pack", System.Drawing.Color.LightSkyBlue); } set { write("Pack", value); } }
+                public static System.Drawing.Color Default
+                {
+                    get { return read("Default", System.Drawing.Color.White); }
+                    set { write("Default", value); }
+                }
+                public static System.Drawing.Color Delivery
+                {
+                    get { return read("Delivery", System.Drawing.Color.LightYellow); }
+                    set { write("Delivery", value); }
+                }
+                public static System.Drawing.Color Complete
+                {
+                    get { return read("Complete", System.Drawing.Color.Gainsboro); }
+                    set { write("Complete", value); }
+                }
+                public static System.Drawing.Color Card
+                {
+                    get { return read("Card", System.Drawing.Color.Lavender); }
+                    set { write("Card", value); }
+                }
+                public static System.Drawing.Color AssignCancel
+                {
+                    get { return read("AssignCancel", System.Drawing.Color.PeachPuff); }
+                    set { write("AssignCancel", value); }
+                }
+                public static System.Drawing.Color Cancel
+                {
+                    get { return read("Cancel", System.Drawing.Color.MistyRose); }
+                    set { write("Cancel", value); }
+                }
+                public static System.Drawing.Color GsAssign
+                {
+                    get { return read("GsAssign", System.Drawing.Color.PaleGreen); }
+                    set { write("GsAssign", value); }
+                }
+                public static System.Drawing.Color Pack
+                {
+                    get { return read("Pack", System.Drawing.Color.LightSkyBlue); }
+                    set { write("Pack", value); }
+                }
             }
 
             /// <summary>Column widths and order of each list, kept in config.ini's [List] section by list id.</summary>
@@ -170,7 +222,8 @@ namespace ixviro
                     for (int i = 0; i < cols.Length && i < list.Columns.Count; i++)
                     {
                         string[] p = cols[i].Split(':');
-                        int width, order;
+                        int width;
+                        int order;
                         if (p.Length == 2 && int.TryParse(p[0], out width) && int.TryParse(p[1], out order) && order < list.Columns.Count)
                         {
                             list.Columns[i].Width = width;
@@ -182,7 +235,10 @@ namespace ixviro
                 public static void save(int id, ListView list)
                 {
                     List<string> cols = new List<string>();
-                    foreach (ColumnHeader c in list.Columns) cols.Add(c.Width + ":" + c.DisplayIndex);
+                    foreach (ColumnHeader c in list.Columns)
+                    {
+                        cols.Add(c.Width + ":" + c.DisplayIndex);
+                    }
                     set("List", "L" + id, string.Join(",", cols));
                 }
             }

@@ -11,17 +11,27 @@ namespace ixviro
     /// </summary>
     public class fAddrReg : Form
     {
-        readonly TextBox txtAddr = new TextBox();
-        readonly RadioButton rdApart = new RadioButton { Text = "아파트", AutoSize = true }, rdNormal = new RadioButton { Text = "번지", AutoSize = true };
-        readonly NumericUpDown nmPay = new NumericUpDown { Maximum = 1000000, Increment = 500, ThousandsSeparator = true };
-        int mSeq = 0;
+        private readonly TextBox txtAddr = new TextBox();
+        private readonly RadioButton rdApart = new RadioButton();
+        private readonly RadioButton rdNormal = new RadioButton();
+        private readonly NumericUpDown nmPay = new NumericUpDown();
+        private int mSeq = 0;
 
         public fAddrReg()
         {
+            FlowLayoutPanel type = new FlowLayoutPanel();
+            rdApart.Text = "아파트";
+            rdApart.AutoSize = true;
+            rdNormal.Text = "번지";
+            rdNormal.AutoSize = true;
+            nmPay.Maximum = 1000000;
+            nmPay.Increment = 500;
+            nmPay.ThousandsSeparator = true;
+            type.Controls.Add(rdApart);
+            type.Controls.Add(rdNormal);
             DialogHelper.init(this, "목적지등록", 3);
             DialogHelper.row(this, 0, "목적지", txtAddr);
-            FlowLayoutPanel type = DialogHelper.row(this, 1, "구분", new FlowLayoutPanel());
-            type.Controls.AddRange(new Control[] { rdApart, rdNormal });
+            DialogHelper.row(this, 1, "구분", type);
             DialogHelper.row(this, 2, "배달료", nmPay);
             DialogHelper.buttons(this, btnOk_Click);
         }
@@ -39,24 +49,36 @@ namespace ixviro
         public void doHandle(brData data)
         {
             brAddrReg r = data as brAddrReg;
-            if (r == null) return;
+            if (r == null)
+            {
+                return;
+            }
             Invoke((MethodInvoker)delegate
             {
                 fMsgBox.Show(r.mMsg, config.Prog.Name);
-                if (r.mResult) DialogResult = DialogResult.OK;
+                if (r.mResult)
+                {
+                    DialogResult = DialogResult.OK;
+                }
             });
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            string no = txtAddr.Text.Trim().Length == 0 ? "목적지를 입력하지 않았습니다."
-                : !rdApart.Checked && !rdNormal.Checked ? "아파트인지 번지인지 선택해 주세요." : null;
-            if (no != null)
+            if (txtAddr.Text.Trim().Length == 0)
             {
-                fMsgBox.Show(no, config.Prog.Name);
-                return;
+                fMsgBox.Show("목적지를 입력하지 않았습니다.", config.Prog.Name);
+                txtAddr.Focus();
             }
-            Global.Client.writeUTF8(new bnAddrReg(txtAddr.Text.Trim(), rdApart.Checked, (int)nmPay.Value, mSeq > 0, mSeq, null).ToString());
+            else if (!rdApart.Checked && !rdNormal.Checked)
+            {
+                fMsgBox.Show("아파트인지 번지인지 선택해 주세요.", config.Prog.Name);
+                rdApart.Focus();
+            }
+            else
+            {
+                Global.Client.writeUTF8(new bnAddrReg(txtAddr.Text.Trim(), rdApart.Checked, (int)nmPay.Value, mSeq > 0, mSeq, null).ToString());
+            }
         }
     }
 }

@@ -6,12 +6,15 @@ namespace ixviro
     /// <summary>Asks for the charge password; OK only when it equals the office's (Global.Login.ChrPw, from the policy).</summary>
     public class fAskChrPw : Form
     {
-        readonly TextBox txtPw = new TextBox { PasswordChar = '*' };
+        private readonly TextBox txtPw = new TextBox();
 
         public fAskChrPw(string prompt)
         {
+            Label lbPrompt = new Label();
+            lbPrompt.Text = prompt;
+            txtPw.PasswordChar = '*';
             DialogHelper.init(this, "충전 비밀번호", 2);
-            DialogHelper.row(this, 0, "", new Label { Text = prompt });
+            DialogHelper.row(this, 0, "", lbPrompt);
             DialogHelper.row(this, 1, "비밀번호", txtPw);
             DialogHelper.buttons(this, btnOk_Click);
         }
@@ -22,15 +25,20 @@ namespace ixviro
             {
                 fMsgBox.Show("충전용 비밀번호가 맞지 않습니다.", config.Prog.Name);
                 txtPw.SelectAll();
-                return;
+                txtPw.Focus();
             }
-            DialogResult = DialogResult.OK;
+            else
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
 
         public static DialogResult Ask(string prompt)
         {
             using (fAskChrPw f = new fAskChrPw(prompt))
+            {
                 return f.ShowDialog();
+            }
         }
     }
 }

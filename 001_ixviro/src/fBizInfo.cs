@@ -10,22 +10,38 @@ namespace ixviro
     {
         public storeInf mStore;
 
-        readonly TextBox txtBizId = new TextBox();
+        private readonly TextBox txtBizId = new TextBox();
 
         public fBizInfo()
         {
             DialogHelper.init(this, "사업자등록정보", 1);
             DialogHelper.row(this, 0, "사업자번호", txtBizId);
             DialogHelper.buttons(this, btnOk_Click, "저장");
-            Load += (s, e) => { Text = mStore.mName + " " + Text; txtBizId.Text = mStore.mBizId; };
+            Load += new EventHandler(fBizInfo_Load);
+        }
+
+        private void fBizInfo_Load(object sender, EventArgs e)
+        {
+            Text = mStore.mName + " " + Text;
+            txtBizId.Text = mStore.mBizId;
         }
 
         public void handleRequest(brData data)
         {
             brSetBizInfo r = data as brSetBizInfo;
-            if (r == null) return;
-            fMsgBox.Show(r.mResult ? "사업자등록정보 설정을 성공했습니다." : "사업자등록정보 설정을 실패했습니다.", config.Prog.Name);
-            if (r.mResult) DialogResult = DialogResult.OK;
+            if (r == null)
+            {
+                return;
+            }
+            if (r.mResult)
+            {
+                fMsgBox.Show("사업자등록정보 설정을 성공했습니다.", config.Prog.Name);
+                DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                fMsgBox.Show("사업자등록정보 설정을 실패했습니다.", config.Prog.Name);
+            }
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -34,9 +50,14 @@ namespace ixviro
             if (biz.Replace("-", "").Length != 10)
             {
                 fMsgBox.Show("사업자번호 10자리를 입력해 주세요.", config.Prog.Name);
-                return;
+                txtBizId.Focus();
             }
-            Global.Client.writeUTF8(new bnSetBizInfo(mStore.mId, biz) { cliData = Global.Data.CliData.SETBIZ }.ToString());
+            else
+            {
+                bnSetBizInfo req = new bnSetBizInfo(mStore.mId, biz);
+                req.cliData = Global.Data.CliData.SETBIZ;
+                Global.Client.writeUTF8(req.ToString());
+            }
         }
     }
 }

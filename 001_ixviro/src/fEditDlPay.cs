@@ -14,30 +14,25 @@ namespace ixviro
     {
         public ordInf Ord;
 
-        readonly NumericUpDown nmPay = new NumericUpDown { Maximum = 1000000, Increment = 500, ThousandsSeparator = true };
+        private readonly NumericUpDown nmPay = new NumericUpDown();
 
         public fEditDlPay()
         {
-            Text = "배달료수정";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(300, 110);
-            Label lb = new Label { Text = "배달료" };
-            lb.SetBounds(20, 22, 70, 20);
-            nmPay.SetBounds(100, 20, 170, 22);
-            Button ok = new Button { Text = "확인" }, cancel = new Button { Text = "취소", DialogResult = DialogResult.Cancel };
-            ok.SetBounds(110, 66, 76, 28);
-            cancel.SetBounds(194, 66, 76, 28);
-            ok.Click += btnOk_Click;
-            Controls.AddRange(new Control[] { lb, nmPay, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
-            Load += (s, e) =>
+            DialogHelper.init(this, "배달료수정", 1, 300);
+            nmPay.Maximum = 1000000;
+            nmPay.Increment = 500;
+            nmPay.ThousandsSeparator = true;
+            DialogHelper.row(this, 0, "배달료", nmPay);
+            DialogHelper.buttons(this, btnOk_Click);
+            Load += new EventHandler(fEditDlPay_Load);
+        }
+
+        private void fEditDlPay_Load(object sender, EventArgs e)
+        {
+            if (Ord != null)
             {
-                DesignHelper.loadHeaderDesign(this, Text);
-                if (Ord != null) nmPay.Value = Math.Min(nmPay.Maximum, Math.Max(0, Ord.PAY));
-            };
+                nmPay.Value = Math.Min(nmPay.Maximum, Math.Max(0, Ord.PAY));
+            }
         }
 
         private void btnOk_Click(object sender, EventArgs e)

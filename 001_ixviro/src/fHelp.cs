@@ -16,24 +16,42 @@ namespace ixviro
         public int FormHeight = 500;
         public string Url;
 
-        readonly TextBox txtPage = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, BackColor = Color.White };
+        private readonly TextBox txtPage = new TextBox();
 
         public fHelp()
         {
             Text = "도움말";
             StartPosition = FormStartPosition.CenterScreen;
+            txtPage.Multiline = true;
+            txtPage.ReadOnly = true;
+            txtPage.ScrollBars = ScrollBars.Vertical;
+            txtPage.Dock = DockStyle.Fill;
+            txtPage.BackColor = Color.White;
             Controls.Add(txtPage);
-            Load += (s, e) =>
+            Load += new EventHandler(fHelp_Load);
+        }
+
+        private void fHelp_Load(object sender, EventArgs e)
+        {
+            string page = null;
+            ClientSize = new Size(FormWidth, FormHeight);
+            DesignHelper.loadHeaderDesign(this, Text);
+            if (!string.IsNullOrEmpty(Url))
             {
-                ClientSize = new Size(FormWidth, FormHeight);
-                DesignHelper.loadHeaderDesign(this, Text);
-                string page = string.IsNullOrEmpty(Url) ? null : webUtil.httpRequest(Url, config.Prog.HttpWait);
-                txtPage.Text = page == null ? "페이지를 열 수 없습니다. " + Url : text(page);
-            };
+                page = webUtil.httpRequest(Url, config.Prog.HttpWait);
+            }
+            if (page == null)
+            {
+                txtPage.Text = "페이지를 열 수 없습니다. " + Url;
+            }
+            else
+            {
+                txtPage.Text = text(page);
+            }
         }
 
         /// <summary>The page's text: tags dropped, block ends as new lines.</summary>
-        static string text(string html)
+        private static string text(string html)
         {
             string t = Regex.Replace(html, @"<(br|/p|/h\d|/li|/tr|/div)[^>]*>", "\r\n", RegexOptions.IgnoreCase);
             t = Regex.Replace(t, "<[^>]+>", "");
@@ -42,7 +60,9 @@ namespace ixviro
 
         public static void show(string key)
         {
-            new fHelp { Url = config.Prog.HelpUrl + key }.Show();
+            fHelp f = new fHelp();
+            f.Url = config.Prog.HelpUrl + key;
+            f.Show();
         }
     }
 }

@@ -13,20 +13,29 @@ namespace ixviro
     /// </summary>
     public class fLogin : Form
     {
-        readonly TextBox txtId = new TextBox();
-        readonly TextBox txtPw = new TextBox { PasswordChar = '*' };
-        readonly Button btnOk = new Button { Text = "확인" };
-        readonly Button btnCancel = new Button { Text = "취소", DialogResult = DialogResult.Cancel };
-        string mId, mPw;
+        private readonly TextBox txtId = new TextBox();
+        private readonly TextBox txtPw = new TextBox();
+        private readonly Button btnOk = new Button();
+        private readonly Button btnCancel = new Button();
+        private string mId;
+        private string mPw;
 
         public fLogin()
         {
+            Label lId = new Label();
+            Label lPw = new Label();
             Text = config.Prog.Name + " 로그인";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = MinimizeBox = false;
+            MaximizeBox = false;
+            MinimizeBox = false;
             ClientSize = new Size(300, 130);
-            Label lId = new Label { Text = "아이디" }, lPw = new Label { Text = "비밀번호" };
+            lId.Text = "아이디";
+            lPw.Text = "비밀번호";
+            txtPw.PasswordChar = '*';
+            btnOk.Text = "확인";
+            btnCancel.Text = "취소";
+            btnCancel.DialogResult = DialogResult.Cancel;
             lId.SetBounds(20, 22, 70, 20);
             lPw.SetBounds(20, 54, 70, 20);
             txtId.SetBounds(100, 20, 180, 22);
@@ -36,7 +45,7 @@ namespace ixviro
             Controls.AddRange(new Control[] { lId, txtId, lPw, txtPw, btnOk, btnCancel });
             AcceptButton = btnOk;
             CancelButton = btnCancel;
-            btnOk.Click += btnOk_Click;
+            btnOk.Click += new EventHandler(btnOk_Click);
             // BrMain sets its handlers on the client after this dialog, whatever its result.
             Global.Client = new brClient(null);
         }
@@ -49,37 +58,58 @@ namespace ixviro
             {
                 fMsgBox.Show("아이디를 입력해 주세요.", config.Prog.Name);
                 txtId.Focus();
-                return;
             }
-            if (mPw.Length == 0)
+            else if (mPw.Length == 0)
             {
                 fMsgBox.Show("비밀번호를 입력해 주세요.", config.Prog.Name);
                 txtPw.Focus();
-                return;
             }
+            else
+            {
+                login();
+            }
+        }
 
-            srvInfOffice info = srvInfOffice.fromString(webUtil.httpRequest(Global.ServerList + "?id=" + Uri.EscapeDataString(mId), config.Prog.HttpWait) ?? "");
+        /// <summary>The gateway's server info, the update check, then the connection; onConn sends bnLogin.</summary>
+        private void login()
+        {
+            string reply = webUtil.httpRequest(Global.ServerList + "?id=" + Uri.EscapeDataString(mId), config.Prog.HttpWait);
+            srvInfOffice info = srvInfOffice.fromString(reply ?? "");
             if (info == null || !info.mSuc || info.mSrvInf == null)
             {
-                fMsgBox.Show(info != null && !string.IsNullOrEmpty(info.mMsg) ? info.mMsg : "서버 정보를 가져오지 못했습니다.", config.Prog.Name);
+                string msg = "서버 정보를 가져오지 못했습니다.";
+                if (info != null && !string.IsNullOrEmpty(info.mMsg))
+                {
+                    msg = info.mMsg;
+                }
+                fMsgBox.Show(msg, config.Prog.Name);
                 return;
             }
             Global.SrvInfo = new CliSrvInfo(info.mSrvInf);
             Global.Updater.chkUpdate(mId);
-            if (IsDisposed || !Visible) return;
+            if (IsDisposed || !Visible)
+            {
+                return;
+            }
 
             btnOk.Enabled = false;
             Global.Client.setEvent(onConn, onRecv, null, null, onError);
             if (!Global.Client.connect(Global.SrvInfo.mAddr, Global.SrvInfo.Port))
+            {
                 failed("서버에 접속하지 못 했습니다.");
+            }
         }
 
         private void onConn(bool suc)
         {
             if (suc)
+            {
                 Global.Client.writeUTF8(new bnLogin(mId, mPw, Global.CliKey).ToString());
+            }
             else
+            {
                 failed("서버에 접속하지 못 했습니다.");
+            }
         }
 
         private void onError(cliFailType reason, Exception e)
@@ -90,7 +120,10 @@ namespace ixviro
         private void onRecv(brData data)
         {
             brLogin res = data as brLogin;
-            if (res == null) return;
+            if (res == null)
+            {
+                return;
+            }
             BeginInvoke((MethodInvoker)delegate
             {
                 if (res.Result)
@@ -101,7 +134,14 @@ namespace ixviro
                 else
                 {
                     Global.Client.close();
-                    failed(string.IsNullOrEmpty(res.Name) ? "아이디와 비밀번호를 확인해 주세요." : res.Name);
+                    if (string.IsNullOrEmpty(res.Name))
+                    {
+                        failed("아이디와 비밀번호를 확인해 주세요.");
+                    }
+                    else
+                    {
+                        failed(res.Name);
+                    }
                 }
             });
         }

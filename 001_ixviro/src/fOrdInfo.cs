@@ -11,27 +11,40 @@ namespace ixviro
     {
         public ordInf Order;
 
-        readonly ListView lInfo = new ListView { View = View.Details, FullRowSelect = true, GridLines = true, Dock = DockStyle.Fill, HeaderStyle = ColumnHeaderStyle.None };
+        private readonly ListView lInfo = new ListView();
 
         public fOrdInfo()
         {
+            Button close = new Button();
             Text = "오더 정보";
             StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
+            MinimizeBox = false;
+            MaximizeBox = false;
             ClientSize = new Size(420, 440);
+            lInfo.View = View.Details;
+            lInfo.FullRowSelect = true;
+            lInfo.GridLines = true;
+            lInfo.Dock = DockStyle.Fill;
+            lInfo.HeaderStyle = ColumnHeaderStyle.None;
             lInfo.Columns.Add("", 110);
             lInfo.Columns.Add("", 290);
-            Button close = new Button { Text = "닫기", Dock = DockStyle.Bottom, Height = 30, DialogResult = DialogResult.Cancel };
+            close.Text = "닫기";
+            close.Dock = DockStyle.Bottom;
+            close.Height = 30;
+            close.DialogResult = DialogResult.Cancel;
             Controls.Add(lInfo);
             Controls.Add(close);
             CancelButton = close;
-            Load += (s, e) => show();
+            Load += new EventHandler(fOrdInfo_Load);
         }
 
-        void show()
+        private void fOrdInfo_Load(object sender, EventArgs e)
         {
             DesignHelper.loadHeaderDesign(this, Text);
-            if (Order == null) return;
+            if (Order == null)
+            {
+                return;
+            }
             ordInf o = Order;
             object[] rows =
             {
@@ -42,7 +55,9 @@ namespace ixviro
                 "구분", ordRegTypeHelper.desc(o.REGTYPE), "특이사항", o.MSG,
             };
             for (int i = 0; i < rows.Length; i += 2)
-                lInfo.Items.Add(new ListViewItem(new[] { (string)rows[i], rows[i + 1] == null ? "" : rows[i + 1].ToString() }));
+            {
+                lInfo.Items.Add(new ListViewItem(new string[] { (string)rows[i], Convert.ToString(rows[i + 1]) }));
+            }
         }
     }
 }

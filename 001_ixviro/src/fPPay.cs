@@ -13,7 +13,10 @@ namespace ixviro
     {
         public storeInf mStore;
 
-        readonly TextBox txtPapId = new TextBox(), txtBizId = new TextBox(), txtKey = new TextBox(), txtValue = new TextBox();
+        private readonly TextBox txtPapId = new TextBox();
+        private readonly TextBox txtBizId = new TextBox();
+        private readonly TextBox txtKey = new TextBox();
+        private readonly TextBox txtValue = new TextBox();
 
         public fPPay()
         {
@@ -23,11 +26,15 @@ namespace ixviro
             DialogHelper.row(this, 2, "연동 키", txtKey);
             DialogHelper.row(this, 3, "연동 값", txtValue);
             DialogHelper.buttons(this, btnOk_Click, "저장");
-            Load += (s, e) =>
-            {
-                Text = mStore.mName + " " + Text;
-                Global.Client.writeUTF8(new bnGetPpay(mStore.mId) { cliData = Global.Data.CliData.PPGET }.ToString());
-            };
+            Load += new EventHandler(fPPay_Load);
+        }
+
+        private void fPPay_Load(object sender, EventArgs e)
+        {
+            bnGetPpay req = new bnGetPpay(mStore.mId);
+            Text = mStore.mName + " " + Text;
+            req.cliData = Global.Data.CliData.PPGET;
+            Global.Client.writeUTF8(req.ToString());
         }
 
         public void handleRequest(brData data)
@@ -40,11 +47,14 @@ namespace ixviro
                 txtKey.Text = r.mKey;
                 txtValue.Text = r.mValue;
             }
+            else if (data is brSetPpay && ((brSetPpay)data).mResult)
+            {
+                fMsgBox.Show("모바일결재 연동을 저장했습니다.", config.Prog.Name);
+                DialogResult = DialogResult.OK;
+            }
             else if (data is brSetPpay)
             {
-                bool ok = ((brSetPpay)data).mResult;
-                fMsgBox.Show(ok ? "모바일결재 연동을 저장했습니다." : "모바일결재 연동을 저장하지 못 했습니다.", config.Prog.Name);
-                if (ok) DialogResult = DialogResult.OK;
+                fMsgBox.Show("모바일결재 연동을 저장하지 못 했습니다.", config.Prog.Name);
             }
         }
 
@@ -53,11 +63,14 @@ namespace ixviro
             if (txtPapId.Text.Trim().Length == 0)
             {
                 fMsgBox.Show("제휴사 아이디를 입력해 주세요.", config.Prog.Name);
-                return;
+                txtPapId.Focus();
             }
-            bnSetPpay req = new bnSetPpay(mStore.mId, txtBizId.Text.Trim(), txtPapId.Text.Trim(), txtKey.Text.Trim(), txtValue.Text.Trim());
-            req.cliData = Global.Data.CliData.PPSET;
-            Global.Client.writeUTF8(req.ToString());
+            else
+            {
+                bnSetPpay req = new bnSetPpay(mStore.mId, txtBizId.Text.Trim(), txtPapId.Text.Trim(), txtKey.Text.Trim(), txtValue.Text.Trim());
+                req.cliData = Global.Data.CliData.PPSET;
+                Global.Client.writeUTF8(req.ToString());
+            }
         }
     }
 }

@@ -7,10 +7,12 @@ namespace ixviro
     /// <summary>The small please-wait window; it shows the text given to setMsg.</summary>
     public class fWait : Form
     {
-        readonly Label lbMsg = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+        private readonly Label lbMsg = new Label();
 
         public fWait()
         {
+            lbMsg.Dock = DockStyle.Fill;
+            lbMsg.TextAlign = ContentAlignment.MiddleCenter;
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
@@ -19,6 +21,9 @@ namespace ixviro
             Controls.Add(lbMsg);
         }
 
-        public void setMsg(string msg) { lbMsg.Text = msg; }
+        public void setMsg(string msg)
+        {
+            lbMsg.Text = msg;
+        }
     }
 }

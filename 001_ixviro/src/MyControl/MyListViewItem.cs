@@ -8,14 +8,18 @@ namespace ixviro.MyControl
     /// </summary>
     public class MyListViewItem : ListViewItem
     {
-        bool mVisible = true;
+        private bool mVisible = true;
 
         public MyListView List { get; set; }
 
         public bool Visible
         {
             get { return mVisible; }
-            set { mVisible = value; show(); }
+            set
+            {
+                mVisible = value;
+                show();
+            }
         }
 
         public void show(bool visible)
@@ -26,18 +30,33 @@ namespace ixviro.MyControl
         /// <summary>Puts the row into the ListView, or takes it out, as Visible says.</summary>
         public void show()
         {
-            if (List == null) return;
-            if (!mVisible)
+            int at = 0;
+            if (List == null)
             {
-                if (ListView != null) Remove();
                 return;
             }
-            if (ListView != null) return;
-            int at = 0;
+            if (!mVisible)
+            {
+                if (ListView != null)
+                {
+                    Remove();
+                }
+                return;
+            }
+            if (ListView != null)
+            {
+                return;
+            }
             foreach (MyListViewItem i in List.vItems)
             {
-                if (i == this) break;
-                if (i.ListView != null) at++;
+                if (i == this)
+                {
+                    break;
+                }
+                if (i.ListView != null)
+                {
+                    at++;
+                }
             }
             List.Items.Insert(at, this);
         }

@@ -3,6 +3,13 @@ namespace ixviro.Popup
     /// <summary>전체 배정제한: the office config item cmd_aslmit.</summary>
     public class fAllAsLimit : fCfgNumber
     {
-        public fAllAsLimit() : base("전체 배정제한", "cmd_aslmit", () => Global.OfcCfg.AllAsLimit) { }
+        public fAllAsLimit() : base("전체 배정제한", "cmd_aslmit")
+        {
+        }
+
+        protected override int current()
+        {
+            return Global.OfcCfg.AllAsLimit;
+        }
     }
 }

@@ -3,6 +3,13 @@ namespace ixviro.Popup
     /// <summary>전체 동시콜 제한: the office config item cmd_callshow.</summary>
     public class fCallShow : fCfgNumber
     {
-        public fCallShow() : base("전체 동시콜 제한", "cmd_callshow", () => Global.OfcCfg.CallShow) { }
+        public fCallShow() : base("전체 동시콜 제한", "cmd_callshow")
+        {
+        }
+
+        protected override int current()
+        {
+            return Global.OfcCfg.CallShow;
+        }
     }
 }

@@ -6,25 +6,43 @@ using nn.com;
 namespace ixviro.Popup
 {
     /// <summary>Edits one numeric office config item (0 for none), sent through bnCfg.</summary>
-    public class fCfgNumber : Form
+    public abstract class fCfgNumber : Form
     {
-        readonly NumericUpDown nmValue = new NumericUpDown { Maximum = 100 };
-        readonly string mKey;
+        private readonly NumericUpDown nmValue = new NumericUpDown();
+        private readonly string mKey;
 
-        protected fCfgNumber(string title, string key, Func<int> current)
+        protected fCfgNumber(string title, string key)
         {
             mKey = key;
+            nmValue.Maximum = 100;
             DialogHelper.init(this, title, 1, 300);
             DialogHelper.row(this, 0, "개수", nmValue);
             DialogHelper.buttons(this, btnOk_Click);
-            Load += (s, e) => nmValue.Value = Math.Min(nmValue.Maximum, Math.Max(0, current()));
+            Load += new EventHandler(fCfgNumber_Load);
+        }
+
+        /// <summary>The item's value now.</summary>
+        protected abstract int current();
+
+        private void fCfgNumber_Load(object sender, EventArgs e)
+        {
+            nmValue.Value = Math.Min(nmValue.Maximum, Math.Max(0, current()));
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            if (send(mKey, ((int)nmValue.Value).ToString()))
+            {
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>Sends one office config item; true when it is sent.</summary>
+        internal static bool send(string key, string value)
+        {
             bnCfg cfg = new bnCfg();
-            cfg.Add(new cfgItem(mKey, ((int)nmValue.Value).ToString()));
-            if (Global.Client.writeUTF8(cfg.ToString())) DialogResult = DialogResult.OK;
+            cfg.Add(new cfgItem(key, value));
+            return Global.Client.writeUTF8(cfg.ToString());
         }
     }
 }
