@@ -38,24 +38,4 @@ public class AppTests
             Assert.NotNull(Global.CliKey);
         }
     }
-
-    [Fact]
-    public void SettingsAreWrittenBackToTheIniFile()
-    {
-        Global.ConfPath = TempIni("[Color]\n; kept\n[List]\nL1=10:0\n");
-        config.load();
-        config.User.Color.Cancel = System.Drawing.Color.FromArgb(255, 1, 2, 3);
-        ListView lv = new ListView();
-        lv.Columns.Add("a", 50); lv.Columns.Add("b", 70);
-        config.User.List.save(3, lv);
-        config.load();
-        Assert.Equal(System.Drawing.Color.FromArgb(255, 1, 2, 3).ToArgb(), config.User.Color.Cancel.ToArgb());
-        ListView back = new ListView();
-        back.Columns.Add("a", 1); back.Columns.Add("b", 1);
-        config.User.List.applyList(3, back);
-        Assert.Equal(70, back.Columns[1].Width);
-        string ini = File.ReadAllText(Global.ConfPath.Replace('\\', '/'));
-        Assert.Contains("L1=10:0", ini);
-        Assert.Contains("; kept", ini);
-    }
 }

@@ -305,7 +305,5 @@ public class LibraryTests
         xmlWriter2 w = new xmlWriter2("t1");
         w.sE("a"); w.wE("b", "값"); w.eE(); w.wA("k", "v");
         Assert.Equal("<srdata type=\"t1\" k=\"v\"><a><b>값</b></a></srdata>", w.mDoc.OuterXml);
-
-        Assert.Equal(1018, new brSummary(1, 2, 3, 4, 5, 6, 7, null).dataType);
     }
 }

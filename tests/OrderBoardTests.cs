@@ -39,10 +39,13 @@ public class OrderBoardTests : IDisposable
     internal MyListView Rows { get { return F<MyListView>(mBoard, "lOrdList"); } }
     internal BrMain Main { get { return mMain; } }
 
-    public OrderBoardTests()
+    public OrderBoardTests() : this("branch1") { }
+
+    /// <summary>The board of the office with this id (its password 1234).</summary>
+    internal OrderBoardTests(string id)
     {
-        mOffice = Server.Data.Offices.First(o => o.Id == "branch1");
-        Assert.Equal(DialogResult.OK, SessionTests.Login("branch1", "1234").DialogResult);
+        mOffice = Server.Data.Offices.First(o => o.Id == id);
+        Assert.Equal(DialogResult.OK, SessionTests.Login(id, "1234").DialogResult);
         mMain.Show();   // its Shown handler leaves an existing login alone
         SessionTests.Listen(mMain);
         Global.Client.writeUTF8(new bnManInf(null).ToString());

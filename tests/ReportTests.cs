@@ -38,8 +38,22 @@ public class ReportTests : IDisposable
     [Fact]
     public void StatisticsComeFromTheWebServicesFigures()
     {
+        string stats = config.Prog.StatsUrl;
         mBoard.Main.openChild(formType.estm);
         fEstm f = F<fEstm>(mBoard.Main, "mEstm");
+        Assert.True(SessionTests.Pump(() => F<ListView>(f, "lGsEstm").Items.Count == 3));
+        // closed and opened again, the window keeps its column widths in config.ini
+        SettingsTests.WithIniCopy(() =>
+        {
+            config.Prog.StatsUrl = stats;
+            F<ListView>(f, "lGsEstm").Columns[1].Width = 77;
+            f.Close();
+            mBoard.Main.openChild(formType.estm);
+            f = F<fEstm>(mBoard.Main, "mEstm");
+            Assert.Equal(77, F<ListView>(f, "lGsEstm").Columns[1].Width);
+            Assert.Contains("; htong, BOX", System.IO.File.ReadAllText(Global.ConfPath));
+        });
+        config.Prog.StatsUrl = stats;
         ListView gs = F<ListView>(f, "lGsEstm"), stores = F<ListView>(f, "lStoreEstm");
         Assert.True(SessionTests.Pump(() => gs.Items.Count == 3 && stores.Items.Count == 3));
         Assert.Equal("3,000", Row(gs, "김기사").SubItems[4].Text);       // the fee of its finished order

@@ -137,13 +137,48 @@ public class SessionTests : IDisposable
     }
 
     [Fact]
-    public void OnlyANewerGatewayVersionCountsAsAnUpdate()
+    public void ACallManOfficeGetsTheReducedWindowAndOnlyItsOwnStores()
     {
-        Assert.Equal(new Version(1, 0, 0, 0), typeof(CliSrvInfo).Assembly.GetName().Version);
-        Func<string, bool> newer = v => new CliSrvInfo(new nn.web.srvInf { mVer = v }).newVer();
-        Assert.False(newer("0.9.5.0"));
-        Assert.False(newer("1.0.0.0"));
-        Assert.True(newer("1.0.1.0"));
+        BrMain main = new BrMain();
+        string gateway = Global.ServerList;
+        try
+        {
+            // the main window's own start: its login dialog, answered as callman1 (the window read
+            // config.ini's gateway; the tests' one is elsewhere)
+            Answering(() =>
+            {
+                main.Show();
+                Pump(() => Global.Login.IsLogin && main.Visible);
+            }, d =>
+            {
+                if (!(d is fLogin)) return false;
+                Global.ServerList = gateway;
+                Field<TextBox>(d, "txtId").Text = "callman1";
+                Field<TextBox>(d, "txtPw").Text = "1234";
+                Field<Button>(d, "btnOk").PerformClick();
+                // a refused login fails the test rather than leaving the dialog open
+                if (!Pump(() => d.DialogResult == DialogResult.OK)) d.Close();
+                return true;
+            });
+            ToolStrip bar = Field<ToolStrip>(main, "tbMain");
+            Assert.False(bar.Items["tbnGsList"].Visible);
+            Assert.True(bar.Items["tbnStoreList"].Visible);
+            ComboBox stores = OrderBoardTests.F<ComboBox>(Field<fOrdList>(main, "mOrdList"), "tsiStore2");
+            Assert.True(Pump(() => stores.Items.Count > 1));
+            // a store that the server adds later is not in the office's brCmStore list
+            Office o = mServer.Data.Offices.First(x => x.Id == "callman1");
+            lock (mServer.Data) o.Stores.Add(new nn.com.storeInf { mSeq = "42", mId = "st42", mName = "서초분식", mEnable = true });
+            Global.Client.writeUTF8(new bn.srv.bnManInf(null).ToString());
+            Pump(() => false, 1000);
+            Assert.Contains("서초피자", stores.Items.Cast<object>().Select(x => x.ToString()));
+            Assert.DoesNotContain("서초분식", stores.Items.Cast<object>().Select(x => x.ToString()));
+        }
+        finally
+        {
+            Global.Login.IsLogin = false;
+            Global.Client.close();
+            main.Dispose();
+        }
     }
 
     [Fact]

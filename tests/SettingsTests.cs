@@ -29,16 +29,27 @@ public class SettingsTests : IDisposable
 
     public void Dispose() { mBoard.Dispose(); }
 
-    [Fact]
-    public void TheAccountColoursAndANewPasswordAreSavedAndTheNextLoginUsesIt()
+    /// <summary>Runs f with the program's settings in a copy of config.ini, read anew before and after.</summary>
+    internal static void WithIniCopy(Action f)
     {
-        // the colours are written to a copy of config.ini
         string ini = Global.ConfPath;
         Global.ConfPath = System.IO.Path.GetTempFileName();
         System.IO.File.Copy(ini.Replace('\\', '/'), Global.ConfPath, true);
         config.load();
+        try { f(); }
+        finally
+        {
+            Global.ConfPath = ini;
+            config.load();
+        }
+    }
+
+    [Fact]
+    public void TheAccountColoursAndANewPasswordAreSavedAndTheNextLoginUsesIt()
+    {
         bool editable = false;
-        try
+        // the colours are written to a copy of config.ini
+        WithIniCopy(() =>
         {
             string said = SessionTests.Answering(() => Call(mBoard.Main, "mniOption_Click"), d =>
             {
@@ -70,12 +81,7 @@ public class SettingsTests : IDisposable
             config.load();
             Assert.Equal(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb(), config.User.Color.Default.ToArgb());
             Assert.Equal(System.Drawing.Color.Empty, config.User.Color.Pack);
-        }
-        finally
-        {
-            Global.ConfPath = ini;
-            config.load();
-        }
+        });
         Assert.Equal("신한 110-222-333333", mOffice.Config.Single(c => c.Key == "bank_account").Val);
         Assert.Equal("5678", mOffice.Pw);
         Assert.True(SessionTests.Pump(() => Global.OfcCfg.BankAccount == "신한 110-222-333333"));
@@ -103,6 +109,18 @@ public class SettingsTests : IDisposable
         SessionTests.Answering(() => Call(mBoard.Main, "mniForceMode_Click"));
         Assert.True(SessionTests.Pump(() => F<Label>(mBoard.Main, "lbAssignMode").Text == "강제배차"));
         Assert.Equal("Y", mOffice.Config.Single(c => c.Key == "cmd_ofc_force_ans").Val);
+
+        // 기사 GPS 설정 from its menu
+        Global.OfcCfg.ForceGps = false;
+        SessionTests.Answering(() => Call(mBoard.Main, "nmiCrGpsMode_Click"), d =>
+        {
+            if (!(d is ixviro.Popup.fCrGps)) return false;
+            F<CheckBox>(d, "chkForce").Checked = true;
+            Call(d, "btnOk_Click");
+            return true;
+        });
+        Assert.True(SessionTests.Pump(() => Global.OfcCfg.ForceGps));
+        Assert.Equal("Y", mOffice.Config.Single(c => c.Key == "gps_force").Val);
     }
 
     [Fact]

@@ -55,6 +55,27 @@ public class StoreTests : IDisposable
     }
 
     [Fact]
+    public void LoginStartsTheStoreProgramAsTheStore()
+    {
+        // the store program beside the program's folder: a script that records its arguments
+        string script = SessionTests.Script("echo \"$@\" > \"$0.args\"");
+        string root = System.IO.Path.GetDirectoryName(script);
+        string exec = Global.ExecDir;
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, "store"));
+        System.IO.File.Move(script, System.IO.Path.Combine(root, "store", "ixviro.exe"));
+        Global.ExecDir = System.IO.Path.Combine(root, "bin");
+        try
+        {
+            Pick("st11");
+            Call(mList, "cmiLogin_Click", null, EventArgs.Empty);
+        }
+        finally { Global.ExecDir = exec; }
+        string args = System.IO.Path.Combine(root, "store", "ixviro.exe.args");
+        Assert.True(SessionTests.Pump(() => System.IO.File.Exists(args), 3000));
+        Assert.Equal("-id st11 -pw " + mOffice.store("11").mPw, System.IO.File.ReadAllText(args).Trim());
+    }
+
+    [Fact]
     public void ListIsSortedByTheClickedColumn()
     {
         Assert.Equal("st12", Rows.Items[0].SubItems[2].Text);   // by name: 삼성분식 before 역삼치킨
@@ -119,13 +140,8 @@ public class StoreTests : IDisposable
     [Fact]
     public void ArrivalStateAndAutoDispatchShowInTheList()
     {
-        using (fSetPickup f = new fSetPickup { StoreSeq = "12", StoreName = "삼성분식" })
-        {
-            f.Show();
-            OrderBoardTests.F<NumericUpDown>(f, "nmDelay").Value = 20;
-            Call(f, "btnOk_Click", null, EventArgs.Empty);
-        }
-        SessionTests.Pump(() => mOffice.store("12").mDelay == 20);
+        // as 기사도착 sets it (OrderBoardTests.TheFeeAndArrivalDialogsReachTheServer)
+        lock (Server.Data) mOffice.store("12").mDelay = 20;
         mList.doRefresh();
         Assert.True(SessionTests.Pump(() => Row("st12").SubItems[3].Text.Contains("20분")));
         lock (Server.Data) Server.autoDispatch("11", true);
