@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using bn.srv;
 using nn.com;
@@ -123,23 +124,79 @@ namespace ixviro
             }
         }
 
-        /// <summary>A charge answered: its message, and on success the list again.</summary>
-        protected void charged(string msg, bool ok)
+        /// <summary>The rows of a list reply's page, each from its item by row.</summary>
+        protected void fill(IEnumerable items, int page, int total)
+        {
+            mList.Items.Clear();
+            if (items != null)
+            {
+                foreach (object item in items)
+                {
+                    ListViewItem li = new ListViewItem(row(item));
+                    li.Tag = item;
+                    mList.Items.Add(li);
+                }
+            }
+            pnPage.setPage(page, total);
+        }
+
+        /// <summary>The columns of an item's row.</summary>
+        protected abstract string[] row(object item);
+
+        /// <summary>The window's other packets.</summary>
+        protected virtual void show(brData data)
+        {
+        }
+
+        /// <summary>
+        /// A list reply fills the rows. A charge answered shows its message and on success the list again; a
+        /// registration or a deletion also has the main window's lists follow. Other packets go to show.
+        /// </summary>
+        protected override void handle(brData data)
+        {
+            if (data is brAgentList)
+            {
+                fill(((brAgentList)data).mAgent, ((brAgentList)data).mPage, ((brAgentList)data).mTotal);
+            }
+            else if (data is brGsList)
+            {
+                fill(((brGsList)data).mGs, ((brGsList)data).mPage, ((brGsList)data).mTotal);
+            }
+            else if (data is brAgentCharge)
+            {
+                answered(((brAgentCharge)data).mMsg, ((brAgentCharge)data).mResult, false);
+            }
+            else if (data is brGsCharge)
+            {
+                answered(((brGsCharge)data).mMsg, ((brGsCharge)data).mResult, false);
+            }
+            else if (data is brAgentReg)
+            {
+                answered(((brAgentReg)data).mMsg, ((brAgentReg)data).mResult, true);
+            }
+            else if (data is brAgentDel)
+            {
+                answered(((brAgentDel)data).mMsg, ((brAgentDel)data).mSuc, true);
+            }
+            else if (data is brGsDel)
+            {
+                answered(((brGsDel)data).mMsg, ((brGsDel)data).mSuc, true);
+            }
+            else
+            {
+                show(data);
+            }
+        }
+
+        private void answered(string msg, bool ok, bool manInf)
         {
             fMsgBox.Show(msg, config.Prog.Name);
             if (ok)
             {
                 doRefresh();
             }
-        }
-
-        /// <summary>A row came or went: its message, and on success the list and the main window's lists follow.</summary>
-        protected void changed(string msg, bool ok)
-        {
-            fMsgBox.Show(msg, config.Prog.Name);
-            if (ok)
+            if (ok && manInf)
             {
-                doRefresh();
                 send(new bnManInf(null));
             }
         }

@@ -44,6 +44,15 @@ namespace ixviro
             BrMain.INST.clearTbnHight(mType);
         }
 
+        /// <summary>The lists side by side, each with its percent of the width, under a bar of the given controls.</summary>
+        protected void layout(Control[] lists, float[] percents, Control[] bar)
+        {
+            FlowLayoutPanel b = DialogHelper.bar();
+            b.Controls.AddRange(bar);
+            Controls.Add(DialogHelper.columns(lists, percents));
+            Controls.Add(b);
+        }
+
         protected void send(bnData req)
         {
             req.cliData = mCliData;

@@ -34,48 +34,21 @@ namespace ixviro
             send(new bnAgentList(page, null, null, config.User.CPP, null, null));
         }
 
-        protected override void handle(brData data)
+        protected override string[] row(object item)
         {
-            switch (data.dataType)
-            {
-                case bnType.AGENTLIST:
-                    brAgentList l = (brAgentList)data;
-                    mList.Items.Clear();
-                    if (l.mAgent != null)
-                    {
-                        foreach (agentInf a in l.mAgent)
-                        {
-                            string[] c = new string[Cols.MAXCOLS];
-                            c[Cols.LOGINSTATE] = "";
-                            c[Cols.NAME] = a.mName;
-                            c[Cols.ID] = a.mId;
-                            c[Cols.EXP] = futil.STR.toMoney(a.mCallExp);
-                            c[Cols.TEL] = a.mTel;
-                            c[Cols.HP] = a.mHp;
-                            c[Cols.REMAIN] = futil.STR.toMoney(a.mRemain);
-                            c[Cols.MANAGER] = a.mManager;
-                            c[Cols.ADDR] = a.mAddr;
-                            c[Cols.REG] = futil.DU.ShortDate(a.mReg);
-                            ListViewItem li = new ListViewItem(c);
-                            li.Tag = a;
-                            mList.Items.Add(li);
-                        }
-                    }
-                    pnPage.setPage(l.mPage, l.mTotal);
-                    break;
-                case bnType.AGENTREG:
-                    brAgentReg r = (brAgentReg)data;
-                    changed(r.mMsg, r.mResult);
-                    break;
-                case bnType.AGENTCHARGE:
-                    brAgentCharge ch = (brAgentCharge)data;
-                    charged(ch.mMsg, ch.mResult);
-                    break;
-                case bnType.AGENTDEL:
-                    brAgentDel d = (brAgentDel)data;
-                    changed(d.mMsg, d.mSuc);
-                    break;
-            }
+            agentInf a = (agentInf)item;
+            string[] c = new string[Cols.MAXCOLS];
+            c[Cols.LOGINSTATE] = "";
+            c[Cols.NAME] = a.mName;
+            c[Cols.ID] = a.mId;
+            c[Cols.EXP] = futil.STR.toMoney(a.mCallExp);
+            c[Cols.TEL] = a.mTel;
+            c[Cols.HP] = a.mHp;
+            c[Cols.REMAIN] = futil.STR.toMoney(a.mRemain);
+            c[Cols.MANAGER] = a.mManager;
+            c[Cols.ADDR] = a.mAddr;
+            c[Cols.REG] = futil.DU.ShortDate(a.mReg);
+            return c;
         }
     }
 }

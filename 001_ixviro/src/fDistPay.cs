@@ -13,13 +13,15 @@ namespace ixviro
     /// </summary>
     public class fDistPay : OpenDialog<fDistPay>
     {
+        /// <summary>The office's tables as the last list gave them.</summary>
+        private List<distPayTbl> mTables = new List<distPayTbl>();
+        /// <summary>The number of the table shown; 0 for a new one.</summary>
+        private int mSeq = 0;
         private readonly ListBox lTables = new ListBox();
         private readonly TextBox txtName = new TextBox();
         private readonly ListView lSteps = new ListView();
         private readonly NumericUpDown nmDist = new NumericUpDown();
         private readonly NumericUpDown nmPay = new NumericUpDown();
-        private List<distPayTbl> mTables = new List<distPayTbl>();
-        private int mSeq = 0;
 
         public fDistPay() : base("거리별요금", 560, 360)
         {

@@ -70,69 +70,52 @@ namespace ixviro
             return "";
         }
 
-        protected override void handle(brData data)
+        protected override string[] row(object item)
         {
-            switch (data.dataType)
+            gsInf g = (gsInf)item;
+            string[] c = new string[Cols.MAXCOLS];
+            c[Cols.LOGINSTATE] = loginText(g.mSeq);
+            c[Cols.NAME] = g.mName;
+            c[Cols.ID] = g.mId;
+            c[Cols.STATE] = state(g);
+            c[Cols.EXP] = futil.STR.toMoney(g.mCallExp);
+            c[Cols.EXPPS] = g.mCallExpPs.ToString();
+            c[Cols.DAYEXP] = futil.STR.toMoney(g.mDayExp);
+            c[Cols.DAYEXPPS] = g.mDayExpPs.ToString();
+            c[Cols.REMAIN] = futil.STR.toMoney(g.mRemain);
+            c[Cols.HP] = g.mHp;
+            c[Cols.REG] = futil.DU.ShortDate(g.mReg);
+            return c;
+        }
+
+        /// <summary>brGsState: who of the drivers is logged in.</summary>
+        protected override void show(brData data)
+        {
+            if (data is brGsState)
             {
-                case bnType.GSLIST:
-                    brGsList l = (brGsList)data;
-                    mList.Items.Clear();
-                    if (l.mGs != null)
+                brGsState st = (brGsState)data;
+                if (st.mAll)
+                {
+                    mLogin.Clear();
+                }
+                if (st.mGsState != null)
+                {
+                    foreach (gsState s in st.mGsState)
                     {
-                        foreach (gsInf g in l.mGs)
+                        if (s.mState == gsStateType.login)
                         {
-                            string[] c = new string[Cols.MAXCOLS];
-                            c[Cols.LOGINSTATE] = loginText(g.mSeq);
-                            c[Cols.NAME] = g.mName;
-                            c[Cols.ID] = g.mId;
-                            c[Cols.STATE] = state(g);
-                            c[Cols.EXP] = futil.STR.toMoney(g.mCallExp);
-                            c[Cols.EXPPS] = g.mCallExpPs.ToString();
-                            c[Cols.DAYEXP] = futil.STR.toMoney(g.mDayExp);
-                            c[Cols.DAYEXPPS] = g.mDayExpPs.ToString();
-                            c[Cols.REMAIN] = futil.STR.toMoney(g.mRemain);
-                            c[Cols.HP] = g.mHp;
-                            c[Cols.REG] = futil.DU.ShortDate(g.mReg);
-                            ListViewItem li = new ListViewItem(c);
-                            li.Tag = g;
-                            mList.Items.Add(li);
+                            mLogin.Add(s.mGs);
+                        }
+                        else
+                        {
+                            mLogin.Remove(s.mGs);
                         }
                     }
-                    pnPage.setPage(l.mPage, l.mTotal);
-                    break;
-                case bnType.GSSTATE:
-                    brGsState st = (brGsState)data;
-                    if (st.mAll)
-                    {
-                        mLogin.Clear();
-                    }
-                    if (st.mGsState != null)
-                    {
-                        foreach (gsState s in st.mGsState)
-                        {
-                            if (s.mState == gsStateType.login)
-                            {
-                                mLogin.Add(s.mGs);
-                            }
-                            else
-                            {
-                                mLogin.Remove(s.mGs);
-                            }
-                        }
-                    }
-                    foreach (ListViewItem li in mList.Items)
-                    {
-                        li.SubItems[Cols.LOGINSTATE].Text = loginText(((gsInf)li.Tag).mSeq);
-                    }
-                    break;
-                case bnType.GSCHARGE:
-                    brGsCharge ch = (brGsCharge)data;
-                    charged(ch.mMsg, ch.mResult);
-                    break;
-                case bnType.GSDEL:
-                    brGsDel d = (brGsDel)data;
-                    changed(d.mMsg, d.mSuc);
-                    break;
+                }
+                foreach (ListViewItem li in mList.Items)
+                {
+                    li.SubItems[Cols.LOGINSTATE].Text = loginText(((gsInf)li.Tag).mSeq);
+                }
             }
         }
     }

@@ -28,7 +28,6 @@ namespace ixviro
 
         public fStoreAddr() : base("목적지관리", formType.storeAddr, Global.Data.CliData.STOREADDR)
         {
-            FlowLayoutPanel bar = DialogHelper.bar();
             Label lbPay = DialogHelper.barLabel("배달료");
             lbPay.Padding = new Padding(6, 6, 0, 0);
             nmPay.Maximum = 1000000;
@@ -41,14 +40,13 @@ namespace ixviro
             lAddrStore.Columns.Add("상점 목적지", 200);
             lAddrStore.Columns.Add("구분", 60);
             lAddrStore.Columns.Add("배달료", 80, HorizontalAlignment.Right);
-            bar.Controls.Add(DialogHelper.button("상점에 추가", 90, btnAdd_Click));
-            bar.Controls.Add(lbPay);
-            bar.Controls.Add(nmPay);
-            bar.Controls.Add(DialogHelper.button("배달료 변경", 90, btnPay_Click));
-            bar.Controls.Add(DialogHelper.button("삭제", 70, btnDel_Click));
             lStore.SelectedIndexChanged += new EventHandler(lStore_SelectedIndexChanged);
-            Controls.Add(DialogHelper.columns(new Control[] { lStore, lAddr, lAddrStore }, new float[] { 33.3f, 33.3f, 33.3f }));
-            Controls.Add(bar);
+            layout(new Control[] { lStore, lAddr, lAddrStore }, new float[] { 33.3f, 33.3f, 33.3f }, new Control[] {
+                DialogHelper.button("상점에 추가", 90, btnAdd_Click),
+                lbPay,
+                nmPay,
+                DialogHelper.button("배달료 변경", 90, btnPay_Click),
+                DialogHelper.button("삭제", 70, btnDel_Click) });
         }
 
         protected override void begin()

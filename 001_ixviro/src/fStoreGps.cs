@@ -20,18 +20,16 @@ namespace ixviro
 
         public fStoreGps() : base("상점운행지역", formType.storeGps, Global.Data.CliData.STOREGPS)
         {
-            FlowLayoutPanel bar = DialogHelper.bar();
             lStore.Dock = DockStyle.Fill;
             lArea.Dock = DockStyle.Fill;
             lFound.Dock = DockStyle.Fill;
             txtKwd.Width = 160;
-            bar.Controls.Add(DialogHelper.button("지역 삭제", 80, btnDel_Click));
-            bar.Controls.Add(txtKwd);
-            bar.Controls.Add(DialogHelper.button("지역 검색", 80, btnFind_Click));
-            bar.Controls.Add(DialogHelper.button("지역 추가", 80, btnAdd_Click));
             lStore.SelectedIndexChanged += new EventHandler(lStore_SelectedIndexChanged);
-            Controls.Add(DialogHelper.columns(new Control[] { lStore, lArea, lFound }, new float[] { 33.3f, 33.3f, 33.3f }));
-            Controls.Add(bar);
+            layout(new Control[] { lStore, lArea, lFound }, new float[] { 33.3f, 33.3f, 33.3f }, new Control[] {
+                DialogHelper.button("지역 삭제", 80, btnDel_Click),
+                txtKwd,
+                DialogHelper.button("지역 검색", 80, btnFind_Click),
+                DialogHelper.button("지역 추가", 80, btnAdd_Click) });
         }
 
         protected override void begin()

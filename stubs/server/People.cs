@@ -24,14 +24,26 @@ namespace stub.server
             return string.IsNullOrEmpty(search) || values.Any(v => v != null && v.Contains(search));
         }
 
-        /// <summary>Moves money from the office's balance to a branch's or driver's; the refusal, or null when done.</summary>
-        static string charge(Office o, string name, string kind, int money, ref int remain)
+        /// <summary>Charges a branch (bnAgentCharge) or a driver (bnGsCharge) from the office's balance.</summary>
+        static brData charge(Office o, bnData req)
         {
-            if (money > o.Balance) return "지사 잔액이 부족합니다.";
-            if (remain + money < 0) return kind + " 잔액이 부족합니다.";
-            remain += money;
-            o.book(-money, name + " " + kind + " 충전");
-            return null;
+            bool agent = req is bnAgentCharge;
+            string id = agent ? ((bnAgentCharge)req).mId : ((bnGsCharge)req).mId;
+            int money = agent ? ((bnAgentCharge)req).mMoney : ((bnGsCharge)req).mMoney;
+            agentInf a = o.Agents.FirstOrDefault(x => agent && x.mId == id);
+            gsInf g = o.Gs.FirstOrDefault(x => !agent && x.mId == id);
+            string name = a != null ? a.mName : g != null ? g.mName : null;
+            string no = name == null ? (agent ? "지점을" : "기사를") + " 찾을 수 없습니다."
+                : money > o.Balance ? "지사 잔액이 부족합니다."
+                : (a != null ? a.mRemain : g.mRemain) + money < 0 ? (agent ? "지점" : "기사") + " 잔액이 부족합니다." : null;
+            if (no == null)
+            {
+                if (a != null) a.mRemain += money; else g.mRemain += money;
+                o.book(-money, name + (agent ? " 지점 충전" : " 기사 충전"));
+            }
+            string msg = no ?? name + (agent ? " 지점에 " : " 기사에게 ") + money.ToString("#,0") + "원을 충전했습니다.";
+            if (agent) return new brAgentCharge(id, money, no == null, msg);
+            return new brGsCharge(id, money, no == null, msg);
         }
 
         brData peopleRequest(Session ss, Office o, bnData req)
@@ -60,13 +72,7 @@ namespace stub.server
                 a.mCallExp = r.mCallExp; a.mEnable = r.mEnable || !r.mModify;
                 return new brAgentReg(true, r.mId, r.mName, r.mRegNo, r.mName + (r.mModify ? " 지점을 수정했습니다." : " 지점을 등록했습니다."), r.mModify);
             }
-            if (req is bnAgentCharge)
-            {
-                bnAgentCharge r = (bnAgentCharge)req;
-                agentInf a = o.Agents.FirstOrDefault(x => x.mId == r.mId);
-                string no = a == null ? "지점을 찾을 수 없습니다." : charge(o, a.mName, "지점", r.mMoney, ref a.mRemain);
-                return new brAgentCharge(r.mId, r.mMoney, no == null, no ?? a.mName + " 지점에 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
-            }
+            if (req is bnAgentCharge || req is bnGsCharge) return charge(o, req);
             if (req is bnAgentDel)
             {
                 bnAgentDel r = (bnAgentDel)req;
@@ -84,13 +90,6 @@ namespace stub.server
                 // the driver window's list, then who of them is logged in
                 ss.send(reply);
                 return new brGsState(o.Gs.Select(g => new gsState(g.mSeq, o.LoggedIn.Contains(g.mSeq) ? gsStateType.login : gsStateType.logout)).ToList(), true);
-            }
-            if (req is bnGsCharge)
-            {
-                bnGsCharge r = (bnGsCharge)req;
-                gsInf g = o.Gs.FirstOrDefault(x => x.mId == r.mId);
-                string no = g == null ? "기사를 찾을 수 없습니다." : charge(o, g.mName, "기사", r.mMoney, ref g.mRemain);
-                return new brGsCharge(r.mId, r.mMoney, no == null, no ?? g.mName + " 기사에게 " + r.mMoney.ToString("#,0") + "원을 충전했습니다.");
             }
             if (req is bnGsDel)
             {
