@@ -11,6 +11,8 @@ namespace ixviro
         public fAgentReg() : base("지점등록", "지점명", 7)
         {
             DialogHelper.row(this, 5, "담당자", txtManager);
+            // tabbed to after 휴대폰, as it stands
+            txtManager.TabIndex = txtHp.TabIndex;
         }
 
         protected override bool isNew()
