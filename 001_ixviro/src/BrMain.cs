@@ -304,7 +304,9 @@ namespace ixviro {
         /// </summary>
         private void IxviroMain_Shown(object sender, EventArgs e) {
             // Mono raises Shown again when the window is made visible below.
-            if (Global.Login.IsLogin) return;
+            if (Global.Login.IsLogin) {
+                return;
+            }
             Visible = false;
             fLogin fLogin = new fLogin();
             if (fLogin.ShowDialog() != DialogResult.OK) {

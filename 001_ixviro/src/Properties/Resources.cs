@@ -5,9 +5,19 @@ namespace ixviro.Properties
     /// <summary>The program's images; blank placeholders.</summary>
     internal static class Resources
     {
-        static Bitmap blank(int w, int h) { return new Bitmap(w, h); }
+        private static Bitmap blank(int w, int h)
+        {
+            return new Bitmap(w, h);
+        }
 
-        internal static Bitmap remainicon { get { return blank(16, 16); } }
-        internal static Bitmap updown { get { return blank(16, 16); } }
+        internal static Bitmap remainicon
+        {
+            get { return blank(16, 16); }
+        }
+
+        internal static Bitmap updown
+        {
+            get { return blank(16, 16); }
+        }
     }
 }
