@@ -132,9 +132,7 @@ namespace ixviro
             {
                 foreach (object item in items)
                 {
-                    ListViewItem li = new ListViewItem(row(item));
-                    li.Tag = item;
-                    mList.Items.Add(li);
+                    DialogHelper.addRow(mList, row(item), item);
                 }
             }
             pnPage.setPage(page, total);

@@ -118,6 +118,14 @@ namespace ixviro
             return l;
         }
 
+        /// <summary>Adds a row of the given columns to the list, carrying its item in Tag.</summary>
+        public static void addRow(ListView l, string[] cols, object tag)
+        {
+            ListViewItem li = new ListViewItem(cols);
+            li.Tag = tag;
+            l.Items.Add(li);
+        }
+
         /// <summary>The controls side by side, each with its percent of the width.</summary>
         public static TableLayoutPanel columns(Control[] controls, float[] percents)
         {

@@ -178,9 +178,7 @@ namespace ixviro
                     return;
                 }
             }
-            ListViewItem li = new ListViewItem(new string[] { dist.ToString(), futil.STR.toMoney(pay) });
-            li.Tag = new distPay(dist, pay);
-            lSteps.Items.Add(li);
+            DialogHelper.addRow(lSteps, new string[] { dist.ToString(), futil.STR.toMoney(pay) }, new distPay(dist, pay));
         }
 
         private void btnSave_Click(object sender, EventArgs e)

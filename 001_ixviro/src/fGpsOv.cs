@@ -71,9 +71,7 @@ namespace ixviro
                 lGs.Items.Clear();
                 foreach (brCrLoc l in mLoc.Values)
                 {
-                    ListViewItem li = new ListViewItem(new string[] { l.mName, l.mLon.ToString("0.0000"), l.mLat.ToString("0.0000"), l.mOnOff ? "운행" : "중지" });
-                    li.Tag = l;
-                    lGs.Items.Add(li);
+                    DialogHelper.addRow(lGs, new string[] { l.mName, l.mLon.ToString("0.0000"), l.mLat.ToString("0.0000"), l.mOnOff ? "운행" : "중지" }, l);
                 }
                 pnMap.Invalidate();
             });

@@ -95,18 +95,14 @@ namespace ixviro
                     string[] c = new string[Cols.Store.MAXCOLS];
                     c[Cols.Store.Name] = s.Name;
                     c[Cols.Store.Count] = s.Count.ToString();
-                    ListViewItem li = new ListViewItem(c);
-                    li.Tag = s;
-                    lStore.Items.Add(li);
+                    DialogHelper.addRow(lStore, c, s);
                 }
                 foreach (ieGs g in r.mGs)
                 {
                     string[] c = new string[Cols.Gs.MAXCOLS];
                     c[Cols.Gs.Name] = g.Name;
                     c[Cols.Gs.Count] = g.Count.ToString();
-                    ListViewItem li = new ListViewItem(c);
-                    li.Tag = g;
-                    lGs.Items.Add(li);
+                    DialogHelper.addRow(lGs, c, g);
                 }
                 lCnt.Items.Clear();
             }

@@ -52,9 +52,7 @@ namespace ixviro
                 lOfc.Items.Clear();
                 foreach (agentInf o in r.mOfc)
                 {
-                    ListViewItem li = new ListViewItem(new string[] { o.mName, o.mEnable ? "공유중" : "" });
-                    li.Tag = o;
-                    lOfc.Items.Add(li);
+                    DialogHelper.addRow(lOfc, new string[] { o.mName, o.mEnable ? "공유중" : "" }, o);
                 }
             });
         }

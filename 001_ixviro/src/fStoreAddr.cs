@@ -93,7 +93,7 @@ namespace ixviro
                     {
                         string[] c = new string[Cols.Store.MAXCOLS];
                         c[0] = s.mName;
-                        add(lStore, c, s);
+                        DialogHelper.addRow(lStore, c, s);
                     }
                 }
             }
@@ -107,7 +107,7 @@ namespace ixviro
                         string[] c = new string[Cols.Addr.MAXCOLS];
                         c[Cols.Addr.Name] = a.mAddr;
                         c[Cols.Addr.Pay] = futil.STR.toMoney(a.mPay);
-                        add(lAddr, c, a);
+                        DialogHelper.addRow(lAddr, c, a);
                     }
                 }
             }
@@ -120,16 +120,9 @@ namespace ixviro
                     c[Cols.AddrStore.Name] = a.mName;
                     c[Cols.AddrStore.Type] = a.mApart ? "아파트" : "번지";
                     c[Cols.AddrStore.Pay] = futil.STR.toMoney(a.mPay);
-                    add(lAddrStore, c, a);
+                    DialogHelper.addRow(lAddrStore, c, a);
                 }
             }
-        }
-
-        private static void add(ListView l, string[] cols, object tag)
-        {
-            ListViewItem li = new ListViewItem(cols);
-            li.Tag = tag;
-            l.Items.Add(li);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
