@@ -156,6 +156,8 @@ public class OrderBoardTests : IDisposable
         Assert.StartsWith("이기사<김기사", Row(a.SEQ).SubItems[5].Text);   // until the driver answers
         Menu("cmiCancelAssign_Click", null, () => ((ordInf)Row(a.SEQ).Tag).STATE == ordState.assignCancel);
         Assert.Equal(0, a.ASSEQ);
+        Assert.Null(a.CHCRNAME);   // no pending change outlives the assignment, on the board or the server
+        Assert.Equal("", Row(a.SEQ).SubItems[5].Text);
 
         lock (Server.Data) Server.accept(b.SEQ, 32);
         Assert.True(Shows(b.SEQ, 5, "이기사"));
@@ -163,9 +165,14 @@ public class OrderBoardTests : IDisposable
         Menu("cmiDone_Click", null, () => Row(b.SEQ).SubItems[10].Text.Length > 0);
         Assert.Equal(ordState.complete, b.STATE);
 
+        lock (Server.Data) Server.accept(a.SEQ, 31);
+        Assert.True(Shows(a.SEQ, 5, "김기사"));
         Select(a.SEQ);
+        Menu("cimGsChange_GsClick", lee, () => Row(a.SEQ).SubItems[5].Text.StartsWith("이기사<"));
         Menu("cmiCancel_Click", null, () => ((ordInf)Row(a.SEQ).Tag).DEL);
         Assert.Equal(config.User.Color.Cancel, Row(a.SEQ).SubItems[0].BackColor);
+        Assert.Null(a.CHCRNAME);
+        Assert.DoesNotContain("<", Row(a.SEQ).SubItems[5].Text);
     }
 
     [Fact]

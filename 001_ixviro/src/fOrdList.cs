@@ -1191,6 +1191,7 @@ namespace ixviro {
                                     ordInf o = (ordInf)liAssignCancel.Tag;
                                     o.CRNO = 0;
                                     o.CRHP = null;
+                                    o.CHCRNAME = null;
                                     o.ASSEQ = 0;
                                     o.STATE = ordState.assignCancel;
                                     o.ASTIME = stateReq.mTime;
@@ -1215,6 +1216,7 @@ namespace ixviro {
                                     o.DEL = true;
                                     o.ASTIME = stateReq.mTime;
                                     o.CRHP = null;
+                                    o.CHCRNAME = null;
                                     o.ASSEQ = 0;
                                     o.STATE = changeStateHelper.toCancelOrdState(stateReq.mState);
                                     o.ASTIME = stateReq.mTime;
