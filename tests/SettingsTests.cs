@@ -95,10 +95,11 @@ public class SettingsTests : IDisposable
     [Fact]
     public void ConfigItemsAreEditedAndShown()
     {
+        Global.OfcCfg.AllAsLimit = 0;
         using (ixviro.Popup.fAllAsLimit f = new ixviro.Popup.fAllAsLimit())
         {
             f.Show();
-            F<NumericUpDown>(f, "nmValue").Value = 7;
+            F<NumericUpDown>(f, "nmValue").Text = "7";   // typed: under Mono the box's Value may miss it
             Call(f, "btnOk_Click");
         }
         Label limit = F<Label>(mBoard.Main, "lbAllAsLimit");

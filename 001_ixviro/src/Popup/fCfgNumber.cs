@@ -31,7 +31,14 @@ namespace ixviro.Popup
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (send(mKey, ((int)nmValue.Value).ToString()))
+            // Under Mono the box's Value can miss a typed digit, so the number sent is the one it shows.
+            decimal shown;
+            if (!decimal.TryParse(nmValue.Text, out shown))
+            {
+                shown = nmValue.Value;
+            }
+            shown = Math.Min(nmValue.Maximum, Math.Max(nmValue.Minimum, shown));
+            if (send(mKey, ((int)shown).ToString()))
             {
                 DialogResult = DialogResult.OK;
             }
