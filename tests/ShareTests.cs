@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ixviro;
@@ -66,6 +67,7 @@ public class ShareTests : IDisposable
         Assert.Equal(mOther.Seq, o.mCrOfcSeq);
         mBoard.Main.openChild(formType.shareEstm);
         fShareEstm est = F<fShareEstm>(mBoard.Main, "mShareEstm");
+        Assert.True(SessionTests.Pump(() => F<ToolStripButton>(mBoard.Main, "tbnShareEstm").BackColor == Color.FromArgb(254, 204, 10)));   // its toolbar button lit
         ListView ofcs = F<ListView>(est, "lOfc"), gs = F<ListView>(est, "lGs"), list = F<ListView>(est, "lList");
         Assert.True(SessionTests.Pump(() => ofcs.Items.Count == 1 && gs.Items.Count == 1 && list.Items.Count == 1));
         Assert.Equal(new[] { "서초콜센터", "1", "3,500", "0", "0" }, ofcs.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));

@@ -10,7 +10,7 @@ namespace ixviro
     /// 콜공유 통계: for a period, the shared calls per partner office and per driver (bnShEstm), and the
     /// shared orders (bnShareList) in the SHARELIST columns.
     /// </summary>
-    public class fShareEstm : Form
+    public class fShareEstm : ChildForm
     {
         private readonly DateTimePicker dtStart = DialogHelper.day();
         private readonly DateTimePicker dtEnd = DialogHelper.day();
@@ -31,10 +31,9 @@ namespace ixviro
             return l;
         }
 
-        public fShareEstm()
+        public fShareEstm() : base("콜공유 통계", formType.shareEstm, 0)
         {
             TableLayoutPanel t = new TableLayoutPanel();
-            Text = "콜공유 통계";
             t.Dock = DockStyle.Fill;
             t.RowCount = 3;
             t.RowStyles.Add(new RowStyle(SizeType.Percent, 33.3f));
@@ -45,27 +44,14 @@ namespace ixviro
             t.Controls.Add(lList, 0, 2);
             Controls.Add(t);
             Controls.Add(DialogHelper.periodBar(dtStart, dtEnd, btnSearch_Click));
-            Load += new EventHandler(fShareEstm_Load);
-            FormClosed += new FormClosedEventHandler(fShareEstm_FormClosed);
-        }
-
-        private void fShareEstm_Load(object sender, EventArgs e)
-        {
-            DesignHelper.loadHeaderDesign(this, Text);
-            request();
-        }
-
-        private void fShareEstm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            BrMain.INST.childClosed(formType.shareEstm);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            request();
+            begin();
         }
 
-        private void request()
+        protected override void begin()
         {
             string start = dtStart.Value.ToString("yyyy-MM-dd");
             string end = dtEnd.Value.ToString("yyyy-MM-dd");
@@ -73,12 +59,7 @@ namespace ixviro
             Global.Client.writeUTF8(new bnShareList(start, end, 0, null).ToString());
         }
 
-        public void doHandle(brData data)
-        {
-            Invoke((MethodInvoker)delegate { handle(data); });
-        }
-
-        private void handle(brData data)
+        protected override void handle(brData data)
         {
             if (data is brShEstm)
             {
