@@ -104,6 +104,9 @@ public class ReportTests : IDisposable
         Assert.True(SessionTests.Pump(() => sent.Items.Count == 1));
         Assert.Equal("내일은 휴무입니다.", mOffice.Notices.Single().Item.getCnt());
         Assert.Equal(entType.store, mOffice.Notices.Single().To);
+        // branch1 is no head office: it has no 지점 tab, and 프로그램사 공지 does not open that page
+        F<TabControl>(f, "tabTo").SelectedTab = F<TabPage>(f, "tabProgNotice");
+        Assert.Equal("상점 공지", F<Label>(f, "lbNotice").Text);
 
         // a notice from head office opens the notice list
         string shown = null;

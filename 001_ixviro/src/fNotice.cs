@@ -1009,14 +1009,14 @@ namespace ixviro
         //대상 공지 선택
         private void tabTo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            changeTo(tabTo.SelectedIndex);
+            changeTo(tabTo.SelectedTab);
         }
         //대상 변경
-        private void changeTo(int i)
+        private void changeTo(TabPage page)
         {
-            if(i == 0) changeTo(toType.store);
-            if(i == 1) changeTo(toType.gs);
-            if(i == 2) changeTo(toType.agent);
+            if(page == tabPage1) changeTo(toType.store);
+            if(page == tabPage2) changeTo(toType.gs);
+            if(page == tabPage3) changeTo(toType.agent);
         }       
         private void changeTo(toType type)
         {
@@ -1166,9 +1166,8 @@ namespace ixviro
         private enum toType
         {
             /// <summary>
-            /// Values 1 to 3 match the tab index order in changeTo(int) plus one: tab 0 is store, 1
-            /// is gs, 2 is agent. none is the start value, and isAll and getTo give no recipients
-            /// for it or for progNotice.
+            /// store, gs and agent are the tabs 상점, 기사 and 지점 in changeTo(TabPage). none is the
+            /// start value, and isAll and getTo give no recipients for it or for progNotice.
             /// </summary>
             none=0, store, gs, agent, progNotice
         }
