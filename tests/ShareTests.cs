@@ -46,7 +46,19 @@ public class ShareTests : IDisposable
             }));
         }
 
-        // the other office asks, this one allows in fAskShare
+        // the other office asks; closing fAskShare with its ✕ refuses
+        string heard = "";
+        mBoard.Server.Log = s => heard += s;
+        SessionTests.Answering(() => { Command("askshare"); SessionTests.Pump(() => heard.Contains("bnAllowShare")); }, d =>
+        {
+            if (!(d is fAskShare)) return false;
+            d.Close();
+            return true;
+        });
+        Assert.Contains("bnAllowShare", heard);
+        Assert.Empty(mOffice.SharesWith);
+
+        // it asks again, this one allows
         SessionTests.Answering(() => { Command("askshare"); SessionTests.Pump(() => mOffice.SharesWith.Count == 1); }, d =>
         {
             if (!(d is fAskShare)) return false;

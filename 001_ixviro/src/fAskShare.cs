@@ -5,7 +5,7 @@ using nn.com;
 
 namespace ixviro
 {
-    /// <summary>Another office asks to share calls (brAskShare in mData): 수락 or 거부 goes back as bnAllowShare.</summary>
+    /// <summary>Another office asks to share calls (brAskShare in mData): 수락, or 거부 when closed otherwise, goes back as bnAllowShare.</summary>
     public class fAskShare : Form
     {
         public brAskShare mData;
@@ -18,10 +18,9 @@ namespace ixviro
             lbAsk.SetBounds(12, 16, 336, 44);
             Controls.Add(lbAsk);
             DialogHelper.buttons(this, btnAllow_Click, "수락");
-            Button refuse = (Button)CancelButton;
-            refuse.Text = "거부";
-            refuse.Click += new EventHandler(btnRefuse_Click);
+            ((Button)CancelButton).Text = "거부";
             Load += new EventHandler(fAskShare_Load);
+            FormClosed += new FormClosedEventHandler(fAskShare_FormClosed);
         }
 
         private void fAskShare_Load(object sender, EventArgs e)
@@ -35,10 +34,13 @@ namespace ixviro
             DialogResult = DialogResult.OK;
         }
 
-        private void btnRefuse_Click(object sender, EventArgs e)
+        // 거부, Escape and the window's close button all refuse.
+        private void fAskShare_FormClosed(object sender, FormClosedEventArgs e)
         {
-            answer(false);
-            DialogResult = DialogResult.Cancel;
+            if (DialogResult != DialogResult.OK)
+            {
+                answer(false);
+            }
         }
 
         private void answer(bool allow)
