@@ -129,6 +129,11 @@ public class DestinationTests : IDisposable
             });
             Assert.Equal("서울특별시 강남구 역삼동 754", f.Addr);
             Assert.Equal(127.0410, f.Loc.lon, 4);
+
+            // another destination: the last one's position goes
+            addrs.SelectedIndex = addrs.Items.Cast<object>().ToList().FindIndex(x => x.ToString() != "역삼동 GS타워");
+            Assert.Equal("", F<Label>(f, "lbAddr").Text);
+            Assert.Equal("", F<Label>(f, "lbLoc").Text);
         }
     }
 }

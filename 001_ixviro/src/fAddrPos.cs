@@ -48,11 +48,15 @@ namespace ixviro
             Global.Client.writeUTF8(req.ToString());
         }
 
-        /// <summary>The area (sido, gugun, dong) of the chosen destination: the zip search of its first word.</summary>
+        /// <summary>The area (sido, gugun, dong) of the chosen destination: the zip search of its first word. The last one's position goes.</summary>
         private void lAddr_SelectedIndexChanged(object sender, EventArgs e)
         {
             mArea = null;
             lbArea.Text = "";
+            Addr = null;
+            Loc = null;
+            lbAddr.Text = "";
+            lbLoc.Text = "";
             if (lAddr.SelectedItem != null)
             {
                 send(new bnZipSearch2(((Shown)lAddr.SelectedItem).Addr.mAddr.Split(' ')[0]));
