@@ -46,7 +46,8 @@ public class OrderEntryTests : IDisposable
         Assert.True(SessionTests.Pump(() => to.Items.Count == 2));
         to.SelectedIndex = 1;      // 역삼동 GS타워, 3,500원
         F<TextBox>(mNew, "txtPrice").Text = "21000";
-        F<CheckBox>(mNew, "chkHurry").Checked = F<CheckBox>(mNew, "chkCnt3").Checked = true;
+        F<CheckBox>(mNew, "chkHurry").Checked = F<CheckBox>(mNew, "chkCnt3").Checked = F<CheckBox>(mNew, "chkOnPay").Checked = true;
+        F<TextBox>(mNew, "txtToTel").Text = "010-1234-5678";
         Assert.Contains("오더를 등록했습니다", Ok());
         Assert.Equal(DialogResult.OK, mNew.DialogResult);
 
@@ -58,6 +59,8 @@ public class OrderEntryTests : IDisposable
         Assert.Equal(21000, made.PRICE);
         Assert.True(SessionTests.Pump(() => mBoard.Row(made.SEQ) != null));
         Assert.Equal("3,500", mBoard.Row(made.SEQ).SubItems[12].Text);
+        Assert.EndsWith("(선결제)", mBoard.Row(made.SEQ).SubItems[4].Text);   // as pushed, before any 조회
+        Assert.Equal("010-1234-5678", ((ordInf)mBoard.Row(made.SEQ).Tag).TOTEL);
     }
 
     [Fact]

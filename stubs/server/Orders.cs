@@ -21,8 +21,8 @@ namespace stub.server
             return null;
         }
 
-        /// <summary>A new order of a store, kept by the store's office and pushed to it as brNew.</summary>
-        public ordInf register(Office o, storeInf s, string to, string cnt, int price, int pay, bool card, ordRegType type)
+        /// <summary>A new order of a store, kept by the store's office and pushed to it as brNew; an office's registration (r) adds its contact, note, 선결제 and 묶음.</summary>
+        public ordInf register(Office o, storeInf s, string to, string cnt, int price, int pay, bool card, ordRegType type, bnRegOrder r = null)
         {
             int seq = Data.Offices.SelectMany(x => x.Orders).Select(x => x.SEQ).DefaultIfEmpty(1000).Max() + 1;
             ordInf x2 = new ordInf
@@ -31,6 +31,7 @@ namespace stub.server
                 REG = Now(), STATE = ordState.register, REGTYPE = type, PRICE = price, PAY = pay, CARD = card,
                 mOfcSeq = o.Seq, mOfcName = o.Name, mOfcId = o.Id
             };
+            if (r != null) { x2.TOTEL = r.mTel; x2.MSG = r.mMsg; x2.mOnPay = r.mOnPay; x2.PACK = r.mPack; x2.ADDRSEQ = r.mAddrSeq; }
             o.Orders.Add(x2);
             push(o, new brNew(x2));
             return x2;
@@ -161,8 +162,7 @@ namespace stub.server
                 // the fee: the one the program computed, else the store's fee to that destination, else the office's
                 StoreDest dest = o.StoreAddrs.FirstOrDefault(d => d.Store == s.mSeq && d.Addr.mSeq == r.mAddrSeq && r.mAddrSeq > 0);
                 int pay = r.mDlPay > 0 ? (int)r.mDlPay : dest != null ? dest.Addr.mPay : o.Policy.mDefDlPay;
-                ordInf x = register(o, s, r.mNewAddr ?? r.mAddr, r.mCnt, r.mPrice, pay, r.mCard, ordRegType.normal);
-                x.TOTEL = r.mTel; x.MSG = r.mMsg; x.mOnPay = r.mOnPay; x.PACK = r.mPack; x.ADDRSEQ = r.mAddrSeq;
+                ordInf x = register(o, s, r.mNewAddr ?? r.mAddr, r.mCnt, r.mPrice, pay, r.mCard, ordRegType.normal, r);
                 return new brRegOrder(true, x.SEQ, r.mAddrSeq, x.TO, x.CNT, x.REG, "오더를 등록했습니다");
             }
             return null;
