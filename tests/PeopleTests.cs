@@ -79,11 +79,15 @@ public class PeopleTests : IDisposable
         Select(rows, "gs32");
         Assert.Contains("배달중인 오더", Do(list, "btnDel_Click", () => false));
         lock (mBoard.Server.Data) mBoard.Server.done(o.SEQ, false);
+
+        // the office's cmd_gs_force_ans, as BrMain hands it on, marks the driver; the next list keeps the mark
+        cfgItem force = new cfgItem("cmd_gs_force_ans", "31,Y");
+        lock (mBoard.Server.Data) mOffice.Config.Add(force);
+        list.applyCfg(force);
+        Assert.Equal("강제배차", rows.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "gs31").SubItems[3].Text);
         Select(rows, "gs32");
         Assert.Contains("삭제했습니다", Do(list, "btnDel_Click", () => Global.Data.ManInf.mGs.Count == 1));
         Assert.True(SessionTests.Pump(() => rows.Items.Count == 1));
-
-        list.applyCfg(new cfgItem("cmd_gs_force_ans", "31,Y"));
         Assert.Equal("강제배차", rows.Items[0].SubItems[3].Text);
     }
 }

@@ -84,6 +84,10 @@ namespace stub.server
             if (req is bnGsList)
             {
                 bnGsList r = (bnGsList)req;
+                // 강제배차 as the office's cmd_gs_force_ans ("driver seq,Y|N") says
+                cfgItem force = o.Config.FirstOrDefault(c => c.Key == "cmd_gs_force_ans");
+                foreach (gsInf g in o.Gs.Where(g => force != null && (force.Val ?? "").StartsWith(g.mSeq + ",")))
+                    g.mForce = force.Val.EndsWith(",Y");
                 List<gsInf> all = o.Gs.Where(g => matches(r.mSearch, g.mName, g.mId)).OrderBy(g => g.mName).ToList();
                 brGsList reply = new brGsList(0, all.Count) { mGs = page(all, r.mPage, r.mCpp, out at).ToList(), mPage = at };
                 if (r.cliData != 0) return reply;
