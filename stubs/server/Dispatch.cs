@@ -235,7 +235,8 @@ namespace stub.server
             s.send(cfg);
         }
 
-        static DateTime? day(string s)
+        /// <summary>The day of a date and time, or null where there is none.</summary>
+        internal static DateTime? day(string s)
         {
             DateTime d;
             return !string.IsNullOrEmpty(s) && DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d.Date : (DateTime?)null;

@@ -2,7 +2,6 @@
 // gateway: the sums are computed from the stand-in server's orders, charges and balances for the period asked.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -36,15 +35,15 @@ namespace stub.server
 
         static DateTime day(Dictionary<string, string> q, string key)
         {
-            DateTime d;
             string v;
-            return q.TryGetValue(key, out v) && DateTime.TryParse(v, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d.Date : DateTime.Today;
+            q.TryGetValue(key, out v);
+            return Dispatch.day(v) ?? DateTime.Today;
         }
 
         static bool within(string time, DateTime from, DateTime to)
         {
-            DateTime d;
-            return time != null && DateTime.TryParse(time, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && d.Date >= from && d.Date <= to;
+            DateTime? d = Dispatch.day(time);
+            return d >= from && d <= to;
         }
 
         static bool done(ordInf x) { return !x.DEL && !string.IsNullOrEmpty(x.DONETIME); }
@@ -129,13 +128,11 @@ namespace stub.server
 {
     public partial class Dispatch
     {
+        /// <summary>Whether the day of reg lies in the period; a start or end that is not a date leaves that side open.</summary>
         static bool inPeriod(string reg, string start, string end)
         {
-            DateTime d, a, b;
-            if (!DateTime.TryParse(reg, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return false;
-            bool from = !DateTime.TryParse(start, CultureInfo.InvariantCulture, DateTimeStyles.None, out a) || d.Date >= a.Date;
-            bool to = !DateTime.TryParse(end, CultureInfo.InvariantCulture, DateTimeStyles.None, out b) || d.Date <= b.Date;
-            return from && to;
+            DateTime? d = day(reg), from = day(start), to = day(end);
+            return d != null && (from == null || d >= from) && (to == null || d <= to);
         }
 
         /// <summary>The count summary: orders per store and per driver in the period, and one's orders.</summary>
