@@ -20,10 +20,7 @@ namespace ixviro
 
         private static ListView view(string[] heads)
         {
-            ListView l = new ListView();
-            l.View = View.Details;
-            l.FullRowSelect = true;
-            l.Dock = DockStyle.Fill;
+            ListView l = DialogHelper.listView();
             foreach (string h in heads)
             {
                 l.Columns.Add(h, 100);
