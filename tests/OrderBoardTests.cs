@@ -139,8 +139,8 @@ public class OrderBoardTests : IDisposable
     [Fact]
     public void MenuActionsAssignChangeCancelAndComplete()
     {
-        ordInf a = Register("11", "역삼동 1호"), b = Register("11", "역삼동 2호");
-        Assert.True(Shows(b.SEQ, 3, "2호"));
+        ordInf a = Register("11", "역삼동 1호"), b = Register("11", "역삼동 2호"), c = Register("11", "역삼동 4호");
+        Assert.True(Shows(c.SEQ, 3, "4호"));
         gsInf kim = mOffice.gs(31), lee = mOffice.gs(32);
 
         Select(a.SEQ);
@@ -173,6 +173,12 @@ public class OrderBoardTests : IDisposable
         Assert.Equal(config.User.Color.Cancel, Row(a.SEQ).SubItems[0].BackColor);
         Assert.Null(a.CHCRNAME);
         Assert.DoesNotContain("<", Row(a.SEQ).SubItems[5].Text);
+
+        Select(c.SEQ);
+        Menu("cimAssign_GsClick", kim, () => Row(c.SEQ).SubItems[5].Text == "김기사");
+        Menu("cmiCancel_Click", null, () => ((ordInf)Row(c.SEQ).Tag).DEL);
+        Assert.Equal("", Row(c.SEQ).SubItems[5].Text);   // nor a pending request the cancel
+        lock (Server.Data) Assert.EndsWith("has no request", Server.refuse(c.SEQ));
     }
 
     [Fact]

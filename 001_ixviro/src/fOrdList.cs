@@ -1217,6 +1217,7 @@ namespace ixviro {
                                     o.ASTIME = stateReq.mTime;
                                     o.CRHP = null;
                                     o.CHCRNAME = null;
+                                    o.AQCRNAME = null;
                                     o.ASSEQ = 0;
                                     o.STATE = changeStateHelper.toCancelOrdState(stateReq.mState);
                                     o.ASTIME = stateReq.mTime;

@@ -180,7 +180,7 @@ namespace stub.server
                     if (no == null) { x.CRNO = 0; x.CRNAME = null; x.CHCRNAME = null; x.CRHP = null; x.ASSEQ = 0; x.STATE = ordState.assignCancel; x.ASTIME = Now(); }
                     return new brOrdState(no == null, r.mOrder, r.mAssign, r.mState, false, Now(), no ?? "배정을 취소했습니다.");
                 case changeState.cancel:
-                    if (no == null) { x.DEL = true; x.STATE = ordState.cancel; x.CHCRNAME = null; x.CRHP = null; x.ASSEQ = 0; x.ASTIME = Now(); }
+                    if (no == null) { x.DEL = true; x.STATE = ordState.cancel; x.CHCRNAME = null; x.AQCRNAME = null; x.CRHP = null; x.ASSEQ = 0; x.ASTIME = Now(); }
                     return new brOrdState(no == null, r.mOrder, r.mAssign, r.mState, false, Now(), no ?? "오더를 취소했습니다.");
                 case changeState.normalDone:
                 case changeState.cardDone:
