@@ -57,7 +57,7 @@ public class OrderBoardTests : IDisposable
     public void Dispose()
     {
         Global.Login.IsLogin = false;
-        Global.Client.close();
+        SessionTests.Close();
         mMain.Dispose();
         mSession.Dispose();
     }

@@ -112,6 +112,13 @@ public class SessionTests : IDisposable
             (brClient.onError)Delegate.CreateDelegate(typeof(brClient.onError), main, "onCliError"));
     }
 
+    /// <summary>Closes the client after taking its events from the window, which is disposed next: a send still under way then fails unheard.</summary>
+    internal static void Close()
+    {
+        Global.Client.setEvent(null, null, null, null, null);
+        Global.Client.close();
+    }
+
     [Fact]
     public void LoginThroughTheDialogFillsGlobalLogin()
     {
@@ -122,7 +129,7 @@ public class SessionTests : IDisposable
         Assert.Equal(nn.com.entType.GENERAL, Global.Login.OfficeType);
         Assert.Equal("강남지사", Global.Login.Name);
         Assert.Equal(mServer.Port, Global.SrvInfo.Port);
-        Global.Client.close();
+        Close();
     }
 
     [Fact]
@@ -176,7 +183,7 @@ public class SessionTests : IDisposable
         finally
         {
             Global.Login.IsLogin = false;
-            Global.Client.close();
+            Close();
             main.Dispose();
         }
     }
@@ -248,7 +255,7 @@ public class SessionTests : IDisposable
             mServer.drop();
             Assert.True(Pump(() => logins == 2, 10000));
             Global.Login.IsLogin = false;
-            Global.Client.close();
+            Close();
         }
     }
 }

@@ -85,7 +85,7 @@ public class SettingsTests : IDisposable
         Assert.Equal("신한 110-222-333333", mOffice.Config.Single(c => c.Key == "bank_account").Val);
         Assert.Equal("5678", mOffice.Pw);
         Assert.True(SessionTests.Pump(() => Global.OfcCfg.BankAccount == "신한 110-222-333333"));
-        Global.Client.close();
+        SessionTests.Close();
         Global.Login.IsLogin = false;
         // the main window read config.ini's gateway; the tests' one is elsewhere
         Global.ServerList = "http://127.0.0.1:" + F<Gateway>(F<SessionTests>(mBoard, "mSession"), "mGateway").Port + "/";
