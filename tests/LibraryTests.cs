@@ -79,6 +79,38 @@ public class LibraryTests
     }
 
     [Fact]
+    public void RepliesBuiltHereAreFilledAndWritten()
+    {
+        brAgentList agents = new brAgentList(1, 1);
+        agents.add(new agentInf());
+        Assert.NotNull(agents.next());
+        brManInf man = new brManInf("b1", null);
+        man.add(new agentInf());
+        man.add(new storeInf());
+        man.add(new gsInf());
+        Assert.NotNull(man.nextGs());
+        srAddr addr = new srAddr("역삼");
+        addr.add(new addrInf());
+        Assert.NotNull(addr.next());
+        bnLogin login = new bnLogin("id1", "pw1", "key");
+        Assert.StartsWith("<bnLogin", login.genXmlDec(typeof(bnLogin)));
+        Assert.EndsWith("</bnLogin>", login.genMmXml(typeof(bnLogin)));
+        // every packet class is marked Serializable, as the others are
+        Type[] roots = { typeof(brData), typeof(bnData), typeof(srData), typeof(snData) };
+        Assert.Empty(Bn.GetTypes().Where(t => roots.Any(r => r.IsAssignableFrom(t)) && !t.IsSerializable));
+    }
+
+    [Fact]
+    public void WriteFileLeavesNoOldTail()
+    {
+        string path = Path.GetTempFileName();
+        IoHelper.writeFile(path, "a longer text", Encoding.UTF8);
+        IoHelper.writeFile(path, "short", new UTF8Encoding(false));
+        Assert.Equal("short", File.ReadAllText(path));
+        File.Delete(path);
+    }
+
+    [Fact]
     public void StoreRepliesSurviveDecoding()
     {
         HashSet<int> codes = new HashSet<int>();
@@ -195,6 +227,18 @@ public class LibraryTests
         Assert.NotNull(Wait(() => closed.IsEmpty ? null : (object)closed));
         c.close();
         Assert.Equal(new[] { cliCloseType.serverClosed }, closed.ToArray());
+        // a frame cut off by a hang-up does not lead the next connection's frames
+        conn.Reset();
+        Assert.True(c.connect("127.0.0.1", SendsAndHangsUp(Frame(LoginReply).Take(10).ToArray())));
+        Assert.NotNull(Wait(() => closed.Count < 2 ? null : (object)closed));
+        srv = new Loopback(LoginReply);
+        got = null;
+        conn.Reset();
+        Assert.True(c.connect("127.0.0.1", srv.Port));
+        Assert.True(conn.WaitOne(5000));
+        Assert.True(c.writeUTF8(new bnLogin("id1", "pw1", "key").ToString()));
+        Assert.IsType<brLogin>(Wait(() => got));
+        c.close(); srv.Done();
 
         srv = new Loopback(stub.server.Session.xml(new srLogin()));
         srData sgot = null;
@@ -209,46 +253,87 @@ public class LibraryTests
         sc.close(); srv.Done();
     }
 
+    /// <summary>Accepts one connection, writes the bytes and hangs up.</summary>
+    static int SendsAndHangsUp(byte[] bytes)
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        new Thread(() =>
+        {
+            using (TcpClient c = l.AcceptTcpClient()) c.GetStream().Write(bytes, 0, bytes.Length);
+            l.Stop();
+        }) { IsBackground = true }.Start();
+        return ((IPEndPoint)l.LocalEndpoint).Port;
+    }
+
+    /// <summary>Closes itself from its receive thread once a frame is in, as a subclass may.</summary>
     class SiClient : clientImplSI
     {
         public string Got;
-        public ManualResetEvent Conn = new ManualResetEvent(false);
+        public ManualResetEvent Conn = new ManualResetEvent(false), Closed = new ManualResetEvent(false);
         protected override void onConnected(bool suc) { Conn.Set(); }
-        protected override void onRecved(string data) { Got = data; }
+        protected override void onRecved(string data) { Got = data; close(); Closed.Set(); }
+    }
+
+    static Thread Poller(object client)
+    {
+        return (Thread)client.GetType().GetField("mThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
     }
 
     [Fact]
     public void OlderClientsExchangeFramedPackets()
     {
+        // the synchronous connect connects; after close, the asynchronous one polls again
         Loopback srv = new Loopback(LoginReply);
         brData got = null;
         ManualResetEvent conn = new ManualResetEvent(false);
         brClientxx bx = new brClientxx(d => got = d);
+        Assert.True(bx.connect("127.0.0.1", srv.Port));
+        Assert.True(bx.writeUTF8(new bnManInf().ToString()));
+        Assert.NotNull(Wait(() => srv.Got));
+        srv.Done(); bx.close();
+        srv = new Loopback(LoginReply);
         Assert.True(bx.connect("127.0.0.1", srv.Port, ok => conn.Set()));
         Assert.True(conn.WaitOne(5000));
         Assert.True(bx.writeUTF8(new bnManInf().ToString()));
         Assert.IsType<brLogin>(Wait(() => got));
         Assert.Contains("bnManInf", srv.Got);
-        bx.close(); srv.Done();
+        // the server's hang-up ends the polling
+        srv.Done();
+        Assert.True(Poller(bx).Join(5000));
 
         srv = new Loopback(stub.server.Session.xml(new srLogin()));
         srData sgot = null;
         conn.Reset();
         snClientxx sx = new snClientxx(d => sgot = d);
+        Assert.True(sx.connect("127.0.0.1", srv.Port));
+        Assert.True(sx.writeUTF8(new snAlive().ToString()));
+        Assert.NotNull(Wait(() => srv.Got));
+        srv.Done(); sx.close();
+        srv = new Loopback(stub.server.Session.xml(new srLogin()));
         Assert.True(sx.connect("127.0.0.1", srv.Port, ok => conn.Set()));
         Assert.True(conn.WaitOne(5000));
         Assert.True(sx.writeUTF8(new snAlive().ToString()));
         Assert.IsType<srLogin>(Wait(() => sgot));
-        sx.close(); srv.Done();
+        srv.Done();
+        Assert.True(Poller(sx).Join(5000));
 
-        srv = new Loopback("<reply>한글</reply>");
+        // closing from the receive thread returns, and a reconnect polls again
         SiClient si = new SiClient();
-        Assert.True(si.connect("127.0.0.1", srv.Port));
-        Assert.True(si.Conn.WaitOne(5000));
-        Assert.True(si.writeUTF8("<hello/>"));
-        Assert.Equal("<reply>한글</reply>", Wait(() => si.Got));
-        Assert.Equal("<hello/>", srv.Got);
-        si.close(); srv.Done();
+        for (int i = 0; i < 2; i++)
+        {
+            srv = new Loopback("<reply>한글</reply>");
+            si.Got = null;
+            si.Conn.Reset();
+            si.Closed.Reset();
+            Assert.True(si.connect("127.0.0.1", srv.Port));
+            Assert.True(si.Conn.WaitOne(5000));
+            Assert.True(si.writeUTF8("<hello/>"));
+            Assert.True(si.Closed.WaitOne(5000));
+            Assert.Equal("<reply>한글</reply>", si.Got);
+            Assert.Equal("<hello/>", Wait(() => srv.Got));
+            srv.Done();
+        }
     }
 
     /// <summary>Answers one HTTP request with the given body.</summary>

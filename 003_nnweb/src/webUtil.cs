@@ -22,7 +22,7 @@ namespace nn.web {
         }
         public static string httpRequest(string url, int waitSec) {
             HttpWebRequest wReq;
-            HttpWebResponse wResp;
+            HttpWebResponse wResp = null;
             Stream respPostStream;
             StreamReader readerPost;
             string str;
@@ -52,8 +52,13 @@ namespace nn.web {
             }
             catch (Exception e) {
                 // Any failure, including a timeout or an HTTP error status, lands here and the
-                // caller only sees null.
+                // caller only sees null. A response that was got is closed all the same.
                 Debug.WriteLine(e.ToString() + "\n" + e.StackTrace);
+                if (wResp != null)
+                    wResp.Close();
+                WebException we = e as WebException;
+                if (we != null && we.Response != null)
+                    we.Response.Close();
             }
 
             return null;

@@ -83,18 +83,16 @@ namespace bn.srv
         {
             MemoryStream ixviro = new MemoryStream();
             XmlSerializer ser = new XmlSerializer(type);
-            XmlTextWriter wr = new XmlTextWriter(ixviro, new UTF8Encoding(false));
-            // Settings on an XmlTextWriter built this way is read-only or null. Do not rely on
-            // this line to drop the declaration.
-            wr.Settings.OmitXmlDeclaration = true;
+            XmlWriterSettings setting = new XmlWriterSettings();
+            setting.Encoding = new UTF8Encoding(false);
+            setting.OmitXmlDeclaration = true;
+            XmlWriter wr = XmlWriter.Create(ixviro, setting);
             ser.Serialize(wr, this);
             string val = Encoding.UTF8.GetString(ixviro.ToArray());
             return val;
         }
         /// <summary>
-        /// Uses default serializer output, including the XML declaration. GetBuffer returns the
-        /// whole internal buffer, so the string can end in trailing NUL characters past the data
-        /// length.
+        /// Uses default serializer output, including the XML declaration.
         /// </summary>
         public string genMmXml(Type type)
         {
@@ -104,7 +102,7 @@ namespace bn.srv
                 xmlDe = new XmlSerializer(type);
                 ixviro = new MemoryStream();
                 xmlDe.Serialize(ixviro, this) ;
-                string str = Encoding.UTF8.GetString(ixviro.GetBuffer());
+                string str = Encoding.UTF8.GetString(ixviro.ToArray());
                 return str;
             }
             catch (Exception e) {

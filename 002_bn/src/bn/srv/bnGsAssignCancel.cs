@@ -5,6 +5,7 @@ namespace bn.srv
     /// <summary>
     /// Cancels a courier's assignment to an order, sent as bnType.GSASSIGNCANCEL (1070).
     /// </summary>
+    [Serializable]
     public class bnGsAssignCancel : bnData
     {
         public int mSeq;

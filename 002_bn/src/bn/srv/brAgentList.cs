@@ -10,10 +10,9 @@ namespace bn.srv
     public class brAgentList : brData
     {
         /// <summary>
-        /// Never initialized here, so add() and next() throw while mAgent is null. It is set only
-        /// when deserialized XML supplies it.
+        /// Starts empty, so add() and next() work on a reply built here; deserialized XML fills it.
         /// </summary>
-        public List<agentInf> mAgent;
+        public List<agentInf> mAgent = new List<agentInf>();
         public int mPage = 1;
         public int mTotal = 0;
 

@@ -36,8 +36,9 @@ namespace bn.srv
     }
 
     /// <summary>
-    /// Carrier assignment for an order, type 1023. It has no Serializable attribute.
+    /// Carrier assignment for an order, type 1023.
     /// </summary>
+    [System.Serializable]
     public class bnGsAssign : bnData
     {
         public int mSeq;

@@ -4,6 +4,7 @@ namespace bn.srv
     /// <summary>
     /// Order completion, message type 1003, carrying the whole order.
     /// </summary>
+    [System.Serializable]
     public class brDone : brData
     {
         public ordInf mOrder;

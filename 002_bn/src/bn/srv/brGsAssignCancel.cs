@@ -1,9 +1,9 @@
 namespace bn.srv
 {
     /// <summary>
-    /// Assignment cancel, type 1070. Unlike the other messages it has no Serializable attribute,
-    /// and mCrName is not set by a constructor.
+    /// Assignment cancel, type 1070. mCrName is not set by a constructor.
     /// </summary>
+    [System.Serializable]
     public class brGsAssignCancel : brData
     {
         public bool mResult;

@@ -5,10 +5,7 @@ using nn.com;
 
 namespace bn.srv
 {
-    /// <summary>
-    /// Has no [Serializable] attribute, unlike its siblings. XmlSerializer does not need it, but
-    /// binary formatting would reject this type.
-    /// </summary>
+    [Serializable]
     public class bnGsList : bnData
     {
         public int mPage;

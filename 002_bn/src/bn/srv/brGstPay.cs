@@ -2,6 +2,7 @@ using nn.com;
 namespace bn.srv
 {
     // 결제 결과
+    [System.Serializable]
     public class brGstPay : brData
     {
         public payState Stat;

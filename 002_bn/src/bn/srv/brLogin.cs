@@ -3,6 +3,7 @@ using System;
 namespace bn.srv
 {
     // 로그인 데이타
+    [Serializable]
     public class brLogin : brData
     {
         /// <summary>

@@ -5,15 +5,14 @@ using nn.com;
 namespace bn.srv
 {
     /// <summary>
-    /// Management data, type 1017. The three lists are not created here, so add throws unless they
-    /// came from deserialization or were assigned.
+    /// Management data, type 1017. The three lists start empty, so add works on a reply built here.
     /// </summary>
     [Serializable]
     public class brManInf : brData
     {
-        public List<agentInf> mAgent;
-        public List<storeInf> mStore;
-        public List<gsInf> mGs;
+        public List<agentInf> mAgent = new List<agentInf>();
+        public List<storeInf> mStore = new List<storeInf>();
+        public List<gsInf> mGs = new List<gsInf>();
 
         public string mBrId;
         public string mAgId;

@@ -5,6 +5,7 @@ namespace bn.srv
     /// <summary>
     /// Reply carrying a new order, type 1001 (NEW).
     /// </summary>
+    [System.Serializable]
     public class brNew : brData
     {
         public ordInf mOrder;

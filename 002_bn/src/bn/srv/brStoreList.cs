@@ -6,6 +6,7 @@ namespace bn.srv
     /// One page of stores, message type 1008. next() and reset() walk the list with an internal
     /// cursor.
     /// </summary>
+    [System.Serializable]
     public class brStoreList : brData
     {
         public List<storeInf> mStore;

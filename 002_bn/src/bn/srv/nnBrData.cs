@@ -91,6 +91,7 @@ namespace bn.srv {
 		public void add(int gs) { Carrier.Add(gs); }
 	}
 
+	[Serializable]
 	public class bnSetBizInfo : bnData {
 		public string mStore;
 		public string mBizId;
@@ -189,6 +190,7 @@ namespace bn.srv {
 		public bnAgentDel(string seq) { dataType = 1040; mSeq = seq; }
 	}
 
+	[Serializable]
 	public class bnOrdState : bnData {
 		public int mOrder;
 		public int mAssign;
@@ -203,6 +205,7 @@ namespace bn.srv {
 		}
 	}
 
+	[Serializable]
 	public class bnStoreAddr : bnData {
 		public List<string> mStore = new List<string>();
 		public List<storeAddr> mAddr = new List<storeAddr>();

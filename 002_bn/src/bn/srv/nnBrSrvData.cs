@@ -167,6 +167,7 @@ namespace bn.srv {
 		public brOrdList() { dataType = 1006; }
 	}
 
+	[Serializable]
 	public class brSummary : brData {
 		public int mReg;
 		public int mAssign;

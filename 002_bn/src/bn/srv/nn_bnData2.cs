@@ -45,10 +45,7 @@ namespace bn.srv
     {
         public bnDistPayGroup() { dataType = 1073; }
     }
-	/// <summary>
-	/// No Serializable attribute, unlike the other requests here, so binary serialization of it
-	/// fails.
-	/// </summary>
+	[Serializable]
 	public class bnCrLocReq:bnData{
 		public bnCrLocReq(){dataType = 1069;}
 	}

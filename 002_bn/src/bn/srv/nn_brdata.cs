@@ -32,10 +32,7 @@ namespace bn.srv
         }
     }
 
-    /// <summary>
-    /// Unlike its neighbours this class has no Serializable attribute, so serializers that require
-    /// it reject it.
-    /// </summary>
+    [Serializable]
     public class brShOfc : brData
     {
         public List<nn.com.agentInf> mOfc = new List<nn.com.agentInf>();

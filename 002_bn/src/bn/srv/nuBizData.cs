@@ -85,6 +85,7 @@ namespace bn.srv
 		public brHelper() { dataType = 1076; }
 	}
 
+	[Serializable]
 	public class brGsState : brData
 	{
         public List<gsState> mGsState;

@@ -72,9 +72,16 @@ namespace nn.cli
         {
             try
             {                
+                // A reconnect after close polls again, from a buffer without the last connection's
+                // half frame.
+                mBuff = new cliBuff();
+                lock (mStopLock)
+                {
+                    mStop = false;
+                }
                 mSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                // The socket is non-blocking, so synchronous Connect and Receive can throw rather
-                // than wait.
+                // The socket is non-blocking, so the polling reads do not wait; the synchronous
+                // Connect makes it blocking while it waits.
                 mSocket.Blocking = false;
                 return true;
             }
@@ -107,7 +114,9 @@ namespace nn.cli
             init();
             try
             {
+                mSocket.Blocking = true;
                 mSocket.Connect(host, port);
+                mSocket.Blocking = false;
                 return true;
             }
             catch (Exception e)
@@ -147,8 +156,8 @@ namespace nn.cli
             return false;            
         }
         /// <summary>
-        /// Only sets the stop flag. The polling thread exits after its current Select wait, and the
-        /// socket is not closed here.
+        /// Sets the stop flag, waits for the polling thread to exit after its current Select wait
+        /// (unless it is that thread), then closes the socket.
         /// </summary>
         public void close()
         {
@@ -156,6 +165,11 @@ namespace nn.cli
             {
                 mStop = true;
             }
+            Thread thread = mThread;
+            if (thread != null && thread != Thread.CurrentThread)
+                thread.Join();
+            if (mSocket != null)
+                mSocket.Close();
         }
 
         /// <summary>
@@ -176,6 +190,7 @@ namespace nn.cli
             }
             catch (Exception e)
             {
+                socket.Close();
                 mSocket = null;
                 suc = false;
                 Debug.WriteLine("connect fail. " + e.ToString());
@@ -207,7 +222,7 @@ namespace nn.cli
         
         /// <summary>
         /// Polling loop. Errors from Select or recv are logged and the loop continues, so it ends
-        /// only when close() sets mStop.
+        /// only when mStop is set: by close(), or by recv() when the server closes.
         /// </summary>
         public void run()
         {
@@ -294,8 +309,8 @@ namespace nn.cli
             }
         }
         /// <summary>
-        /// Synchronous read used by the polling thread. A read of 0 bytes (peer closed) is ignored
-        /// here.
+        /// Synchronous read used by the polling thread. A read of 0 bytes (peer closed) closes the
+        /// client.
         /// </summary>
         private void recv()
         { 
@@ -329,6 +344,10 @@ namespace nn.cli
                     }
                     while (mBuff.parse());
                 }
+            }
+            else
+            {
+                close();
             }
         }
 

@@ -23,11 +23,11 @@ namespace nn.cli {
 
 		/// <summary>
 		/// The first four bytes hold the payload length as a big-endian int. For example, 00 00 00
-		/// 05 means a 5-byte payload and a 9-byte packet. It returns 0 until more than four bytes
-		/// have arrived.
+		/// 05 means a 5-byte payload and a 9-byte packet. It returns 0 until four bytes have
+		/// arrived.
 		/// </summary>
 		public int dataSize() {
-			if (mSize > MINSIZE) {
+			if (mSize >= MINSIZE) {
 				mBuf.Seek(0, SeekOrigin.Begin);
 				byte[] dg = mRed.ReadBytes(MINSIZE);
 				if (BitConverter.IsLittleEndian)
@@ -46,7 +46,7 @@ namespace nn.cli {
 		/// int.MaxValue from overflowing, and a negative length throws.
 		/// </summary>
 		public bool parse() {
-			if (mSize > MINSIZE) {
+			if (mSize >= MINSIZE) {
 				int ds = dataSize();
 				if (ds < 0)
 					throw new InvalidDataException("invalid packet length: " + ds);

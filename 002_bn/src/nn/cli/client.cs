@@ -39,6 +39,8 @@ namespace nn.cli
 			try {
 				// Clears the stop signal so a reconnect after close reports errors again.
 				mStop.Reset();
+				// A frame left half read by the last connection must not lead the new one.
+				mBuff = new cliBuff();
 				mSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 				mSocket.Blocking = false; // 이건 꼭!!
 
@@ -76,15 +78,18 @@ namespace nn.cli
 				selfClose();
 				onException(cliFailType.dnsFail, e);
 			}
-			// Also false when DNS returns no IPv4 address, and in that case no callback is raised.
+			// Also false when DNS returns no IPv4 address; the socket is closed and no callback is
+			// raised.
+			selfClose();
 			return false;
 		}
 
 		///<summary>내부 소켓만 닫음</summary>
 		private void selfClose() {
-			if (mSocket != null) {
-				mSocket.Close();
-				mSocket = null;
+			// Taken and cleared at once, so a close on another thread cannot close it twice.
+			Socket s = Interlocked.Exchange(ref mSocket, null);
+			if (s != null) {
+				s.Close();
 			}
 			mIsConnect = false;
 
@@ -117,6 +122,9 @@ namespace nn.cli
 
 			try {
                 if (isConnected) {
+                    // The flag is set before the receive starts, so a server that hangs up at once
+                    // leaves it cleared, and before onConnected runs, so a handler can send right away.
+                    mIsConnect = true;
                     stateObject so = new stateObject(mSocket);
                     {
                         mSocket.BeginReceive(so.mBuff, 0, so.BUFSIZE, SocketFlags.None,
@@ -130,8 +138,6 @@ namespace nn.cli
 				isConnected = false;
 			}
 
-			// The flag is set before onConnected runs, so a handler can send right away.
-			mIsConnect = isConnected;
 			onConnected(isConnected);
 		}
 

@@ -42,6 +42,13 @@ namespace nn.cli
 		{
 			try
 			{
+				// A reconnect after close polls again, from a buffer without the last connection's
+				// half frame.
+				mBuff = new cliBuff();
+				lock (mStopLock)
+				{
+					mStop = false;
+				}
 				mSocket = new Socket(AddressFamily.InterNetwork,
 					  SocketType.Stream, ProtocolType.Tcp);
 				// The socket is non-blocking, so the connection is started with BeginConnect and
@@ -90,6 +97,7 @@ namespace nn.cli
 				selfClose();
 				onException(cliFailType.dnsFail);
 			}
+			selfClose();
 			return false;
 		}
 
@@ -105,13 +113,15 @@ namespace nn.cli
 		public void close()
 		{
 			// The stop flag is set under the lock. The receive thread reads it once per pass, so
-			// Join waits at most one Select timeout plus one recv before the socket is closed.
+			// Join waits at most one Select timeout plus one recv before the socket is closed. The
+			// receive thread itself (a close from onRecved or onClosed) does not wait for itself.
 			lock (mStopLock)
 			{
 				mStop = true;
 			}
-			if (mThread != null)
-				mThread.Join();
+			Thread thread = mThread;
+			if (thread != null && thread != Thread.CurrentThread)
+				thread.Join();
 			selfClose();
 		}
 

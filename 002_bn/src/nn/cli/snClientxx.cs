@@ -65,9 +65,16 @@ namespace nn.cli
         {
             try
             {
+                // A reconnect after close polls again, from a buffer without the last connection's
+                // half frame.
+                mBuff = new cliBuff();
+                lock (mLock)
+                {
+                    mStop = false;
+                }
                 mSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                // The socket is non-blocking, so synchronous Connect and Receive can throw rather
-                // than wait.
+                // The socket is non-blocking, so the polling reads do not wait; the synchronous
+                // Connect makes it blocking while it waits.
                 mSocket.Blocking = false;
                 return true;
             }
@@ -104,7 +111,9 @@ namespace nn.cli
             init();
             try
             {
+                mSocket.Blocking = true;
                 mSocket.Connect(host, port);
+                mSocket.Blocking = false;
                 return true;
             }
             catch (Exception e)
@@ -142,13 +151,18 @@ namespace nn.cli
             return false;
         }
 
-        //  끝낸다.
+        //  끝낸다. The polling thread is waited for (unless it calls this), then the socket closed.
         public void close()
         {
             lock (mLock)
             {
                 mStop = true;
             }
+            Thread thread = mThread;
+            if (thread != null && thread != Thread.CurrentThread)
+                thread.Join();
+            if (mSocket != null)
+                mSocket.Close();
         }
 
         //  응답 처리
@@ -166,6 +180,7 @@ namespace nn.cli
             }
             catch (Exception e)
             {
+                socket.Close();
                 mSocket = null;
                 suc = false;
                 Debug.WriteLine("connect fail. " + e.ToString());
@@ -294,6 +309,11 @@ namespace nn.cli
                     }
                     while (mBuff.parse());
                 }
+            }
+            else
+            {
+                // A read of 0 bytes means the server closed the connection.
+                close();
             }
         }
 

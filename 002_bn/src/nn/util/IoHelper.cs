@@ -60,15 +60,14 @@ namespace nn.util
         }
 
         /// <summary>
-        /// No delete first: OpenWrite overwrites from the start, so writing fewer bytes than the
-        /// file already holds leaves its old tail in place.
+        /// Create empties an existing file, so a shorter text leaves no old tail behind.
         /// </summary>
         public static bool writeFile(string path, string s, Encoding ed)
         {
             if (s == null) return false;
 
             FileInfo fi = new FileInfo(path);
-            FileStream fs = fi.OpenWrite();
+            FileStream fs = fi.Create();
 
             if (fs != null)
             {
@@ -149,7 +148,7 @@ namespace nn.util
             int k = 0;
 
             while(true){
-                FileInfo fi = new FileInfo(p = d + "\\" + n + "(" + (k + 1) + ")" + ext );
+                FileInfo fi = new FileInfo(p = (string.IsNullOrEmpty(d) ? "" : d + "\\") + n + "(" + (k + 1) + ")" + ext );
 
                 if( fi.Exists ){
                     k++;

@@ -16,12 +16,14 @@ namespace  nn.util
 				HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(URL);
 				request.Method = "GET";
 				request.UserAgent = "Mozilla/4.0";
-				HttpWebResponse reponse = (HttpWebResponse)request.GetResponse();
-				Stream stream = reponse.GetResponseStream();
-				// The body is always decoded as UTF-8, whatever charset the server declares.
-				StreamReader reader = new StreamReader(stream,Encoding.UTF8);
-				string html = reader.ReadToEnd();
-				return html;
+				using (HttpWebResponse reponse = (HttpWebResponse)request.GetResponse())
+				{
+					Stream stream = reponse.GetResponseStream();
+					// The body is always decoded as UTF-8, whatever charset the server declares.
+					StreamReader reader = new StreamReader(stream,Encoding.UTF8);
+					string html = reader.ReadToEnd();
+					return html;
+				}
 			}catch( Exception ){}
 			return null;
 		}

@@ -127,6 +127,7 @@ namespace nn.util
 				}
 				catch (System.Exception e)
 				{
+					fileStream.Close();
 				}
 			}
 

@@ -112,9 +112,9 @@ namespace sn.srv {
 	[Serializable]
 	public class srAddr : srData {
 		/// <summary>
-		/// Stays null until assigned; add and next both need a list here.
+		/// Starts empty, so add and next work on a reply built here.
 		/// </summary>
-		public List<addrInf> mAddr = null;
+		public List<addrInf> mAddr = new List<addrInf>();
 		public string mSearch = null;
 		private int mAddrIdx = 0;
 

@@ -53,6 +53,7 @@ namespace sn.srv
 	/// <summary>
 	/// Message type 26, carrying a URL.
 	/// </summary>
+	[Serializable]
 	public class srAd : srData
 	{
 		public string mUrl;
