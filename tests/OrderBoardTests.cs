@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using bn.srv;
 using ixviro;
 using ixviro.MyControl;
+using nn.cli;
 using nn.com;
 using stub.server;
 using Xunit;
@@ -111,6 +112,15 @@ public class OrderBoardTests : IDisposable
         stores.SelectedIndex = stores.Items.IndexOf(stores.Items.Cast<object>().First(x => x.ToString() == "삼성분식"));
         Call(mBoard, "tsiSearch2_Click", null, EventArgs.Empty);
         Assert.True(SessionTests.Pump(() => Rows.vItems.Count == 1 && Row(other.SEQ) != null));
+
+        // with 전체 chosen, the summary asks for every store and driver
+        brSummary sum = null;
+        brClient.onRecv main = (brClient.onRecv)Delegate.CreateDelegate(typeof(brClient.onRecv), mMain, "onRecv");
+        Global.Client.setRecv(d => { if (d is brSummary) sum = (brSummary)d; main(d); });
+        Global.Client.writeUTF8(new bnManInf(null).ToString());
+        Assert.True(SessionTests.Pump(() => sum != null));
+        Assert.Equal("", sum.mSk.mSkStore);
+        Assert.Equal("", sum.mSk.mSkCarrier);
 
         // sorted by 목적지, then by 상점: the first click on a column sorts it ascending
         stores.SelectedIndex = 0;

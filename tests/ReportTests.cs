@@ -39,6 +39,13 @@ public class ReportTests : IDisposable
     public void StatisticsComeFromTheWebServicesFigures()
     {
         string stats = config.Prog.StatsUrl;
+        // closed before the service answers, the window takes no answer
+        mBoard.Main.openChild(formType.estm);
+        F<fEstm>(mBoard.Main, "mEstm").Close();
+        SessionTests.Pump(() => false, 1000);
+        // a password whose base64 holds a + reaches the service as it is
+        lock (mBoard.Server.Data) mOffice.Pw = "12>4";
+        Global.Login.Pw = "12>4";
         mBoard.Main.openChild(formType.estm);
         fEstm f = F<fEstm>(mBoard.Main, "mEstm");
         Assert.True(SessionTests.Pump(() => F<ListView>(f, "lGsEstm").Items.Count == 3));

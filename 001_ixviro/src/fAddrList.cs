@@ -244,6 +244,7 @@ namespace ixviro
                 doRefresh();
             }
             BrMain.INST.childClosed(formType.addrReg);
+            dlg.Dispose();
         }
         public void doRefresh()
         {

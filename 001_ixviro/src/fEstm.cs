@@ -142,6 +142,9 @@ namespace ixviro {
         }
 
         public void doHandle(brData data) {
+            // An answer that comes after the window closed has nowhere to go.
+            if (IsDisposed || !IsHandleCreated)
+                return;
             this.Invoke(new onHandleRequst(handleRequest), data);
         }
 
@@ -420,7 +423,7 @@ namespace ixviro {
             if (sfd.ShowDialog() == DialogResult.OK) {
                 string path = sfd.FileName;
                 if (path != null && path.Length > 0) {
-                    string s = path.Substring(0, path.LastIndexOf("."));
+                    string s = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path));
                     string gs = s + "_기사통계.xls";
                     ListViewExcel ee = new ListViewExcel(gs, lGsEstm);
                     ee.save();

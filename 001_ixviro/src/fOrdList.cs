@@ -822,7 +822,7 @@ namespace ixviro {
                 // seconds.
                 if (!o.DEL) {
                     if (o.ASTIME == null || o.ASTIME.Length <= 0) {
-                        if (DU.timeDiff(o.REG, 0) > (config.User.mLastAssign * 60)) {
+                        if (DU.timeDiff(o.REG, Global.Login.TimeDiff) > (config.User.mLastAssign * 60)) {
                             late = true;
                         }
                     }
@@ -1233,7 +1233,7 @@ namespace ixviro {
                                 ordInf o = (ordInf)liCard.Tag;
                                 if (o != null) {
                                     o.CARD = stateReq.mState == changeState.setCard;
-                                    liCard.SubItems[4].Text = "" + o.CNT + (o.CARD ? "(카드)" : "");
+                                    liCard.SubItems[4].Text = "" + o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
                                 }
                             }
                             break;
@@ -1872,8 +1872,9 @@ namespace ixviro {
         /// </summary>
         private void reqSummary() {
             agentInf ai = ManInfData.INST.getAgent(tsiAgent2.SelectedIndex);
-            gsInf gi = ManInfData.INST.getGs(tsiCarrier2.SelectedIndex);
-            storeInf si = ManInfData.INST.getStore(tsiStore2.SelectedIndex);
+            // Shifted by -1 past the leading "all" entry, as tsiSearch2_Click does.
+            gsInf gi = ManInfData.INST.getGs(tsiCarrier2.SelectedIndex - 1);
+            storeInf si = ManInfData.INST.getStore(tsiStore2.SelectedIndex - 1);
             ordState os = ordStateHelper.to(
                     tsiState2.SelectedIndex);
 

@@ -126,6 +126,8 @@ namespace ixviro
                 case 1008: //상점 리스트
                     {
                         lStoreList.Items.Clear();
+                        // The marks are kept by row index, so the last list's marks go with its rows.
+                        mStState.Clear();
                         bn.srv.brStoreList arg = (bn.srv.brStoreList)data;
 
                         nn.com.storeInf s = null;
@@ -1213,7 +1215,7 @@ namespace ixviro
             {
                 if (store.mDelayState != nn.com.officeState.none)
                 {
-                    switch (mStoreSel.mDelayState)
+                    switch (store.mDelayState)
                     {
                         default:
                             cbGsState.SelectedIndex = 0;
@@ -1411,11 +1413,13 @@ namespace ixviro
         private void chkShareTimeAll_CheckedChanged(object sender, EventArgs e)
         {
             // 00:00 to 00:00 is the all-day marker. dtShareStart_ValueChanged leaves the box
-            // checked for it because isAllTime is used there.
+            // checked for it because isAllTime is used there; it unchecks it while only the start
+            // is set, so the box is checked again once both are.
             if (chkShareTimeAll.Checked)
             {
                 dtShareStart.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
                 dtShareEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
+                chkShareTimeAll.Checked = true;
             }
         }
 

@@ -72,8 +72,9 @@ namespace ixviro
                 byte[] id = System.Text.Encoding.UTF8.GetBytes(Id);
                 byte[] pw = System.Text.Encoding.UTF8.GetBytes(Pw);
 
-                String qsId = base64 ? System.Convert.ToBase64String(id) : Id;
-                String qsPw = base64 ? System.Convert.ToBase64String(pw) : Pw;
+                // Escaped, so that + / = in base64 or a password's & reach the server as they are.
+                String qsId = Uri.EscapeDataString(base64 ? System.Convert.ToBase64String(id) : Id);
+                String qsPw = Uri.EscapeDataString(base64 ? System.Convert.ToBase64String(pw) : Pw);
 
                 return "" + idParam + "=" + qsId + "&" + pwParam + "=" + qsPw;
             }

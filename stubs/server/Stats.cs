@@ -14,7 +14,7 @@ namespace stub.server
 {
     public static class Stats
     {
-        /// <summary>The query's values; id and pw come as base64 of UTF-8.</summary>
+        /// <summary>The query's values, URL-decoded; id and pw come as base64 of UTF-8.</summary>
         static Dictionary<string, string> query(string path)
         {
             Dictionary<string, string> q = new Dictionary<string, string>();
@@ -23,7 +23,7 @@ namespace stub.server
             foreach (string kv in path.Substring(at + 1).Split('&'))
             {
                 int eq = kv.IndexOf('=');
-                if (eq > 0) q[kv.Substring(0, eq)] = kv.Substring(eq + 1);
+                if (eq > 0) q[kv.Substring(0, eq)] = WebUtility.UrlDecode(kv.Substring(eq + 1));
             }
             return q;
         }

@@ -50,7 +50,7 @@ namespace ixviro.MyControl
         {
             for (int a = 0; a < mItems.Count; a++)
             {
-                nn.com.ordInf o = (nn.com.ordInf)mItems[a].Tag;
+                nn.com.ordInf o = mItems[a].Tag as nn.com.ordInf;
                 
                 if (o != null && o.SEQ > 0)
                 {
