@@ -151,8 +151,11 @@ namespace nn.cli
             catch (Exception e)
             {
                 Debug.WriteLine(e.ToString());
-                mSocket = null;
             }
+            // A failed lookup, or a host without IPv4, leaves no socket open.
+            if (mSocket != null)
+                mSocket.Close();
+            mSocket = null;
             return false;            
         }
         /// <summary>
