@@ -16,7 +16,7 @@ namespace bn.srv
 
         public bnAddrDel()
         {
-            this.dataType = 1030;
+            this.dataType = bnType.ADDRDEL;
         }
 
         /// <summary>

@@ -15,12 +15,12 @@ namespace bn.srv
         //for serialization
         public bnAgentList()
         {
-            dataType = 1013;
+            dataType = bnType.AGENTLIST;
         }
 
         public bnAgentList(int page, String search, String sreachCol, int cpp, String ordCol, String ordDir)
         {
-            dataType = 1013;
+            dataType = bnType.AGENTLIST;
             mPage = page;
             mSearch = search;
             mSearchCol = sreachCol;

@@ -13,12 +13,12 @@ namespace bn.srv
 
                 public bnCancel()
                 {
-                        this.dataType = 1004;
+                        this.dataType = bnType.CANCEL;
                 }
 
                 public bnCancel(int ordSeq)
                 {
-                        this.dataType = 1004;
+                        this.dataType = bnType.CANCEL;
                         this.mSeq = ordSeq;
                 }
         }

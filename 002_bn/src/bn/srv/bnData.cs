@@ -118,86 +118,86 @@ namespace bn.srv
         static public Type getType(int dataType)
         {
             switch (dataType) {
-                case 1000:
+                case bnType.LOGIN:
                     return typeof(bnLogin);
-                case 1001:
-                case 1002:
+                case bnType.NEW:
+                case bnType.ASSIGN:
                     break;
-                case 1003 :
+                case bnType.DONE:
                     break;
-                case 1004 :
+                case bnType.CANCEL:
                     return typeof(bnCancel);
-                case 1005 :
+                case bnType.ADDR:
                     break;
-                case 1006:
+                case bnType.ORDLIST:
                     return typeof(bnOrdList);
-                case 1007:
+                case bnType.STOREREG:
                     return typeof(bnStoreReg);
-                case 1008:
+                case bnType.STORELIST:
                     return typeof(bnStoreList);
-                case 1009:
+                case bnType.GSREG:
                     return typeof(bnGsReg);
-                case 1010:
+                case bnType.GSLIST:
                     return typeof(bnGsList);
-                case 1011:
+                case bnType.GSCHARGE:
                     return typeof(bnGsChange);
-                case 1012:
+                case bnType.AGENTREG:
                     return typeof(bnAgentReg);
-                case 1013:
+                case bnType.AGENTLIST:
                     return typeof(bnAgentList);
-                case 1014:
+                case bnType.AGENTCHARGE:
                     return typeof(bnAgentCharge);
-                case 1015:
+                case bnType.ADDRREG:
                     return typeof(bnAddrReg);
-                case 1016:
+                case bnType.ADDRLIST:
                     return typeof(bnAddrList);
-                case 1017:
+                case bnType.MANINFO:
                     return typeof(bnManInf);
-                case 1018:
+                case bnType.SUMMARY:
                     return typeof(bnSummary);
-                case 1019:
+                case bnType.SU:
                     return typeof(bnSu);
-                case 1020:
+                case bnType.NOTICE:
                     return typeof(bnNotice);
-                case 1021:
+                case bnType.NOTICEWRITE:
                     return typeof(bnWriteNotice);
-                case 1022:
+                case bnType.GSCHANGE:
                     return typeof(bnGsChange);
-                case 1023:
+                case bnType.GSASSIGN:
                     return typeof(bnGsAssign);
-                case 1024:
+                case bnType.ORDSTATE:
                     return typeof(bnOrdState);
-                case 1025:
+                case bnType.REGORDER:
                     return typeof(bnRegOrder);
-                case 1026:
+                case bnType.STCHARGE:
                     return typeof(bnStoreCharge);
-                case 1027 :
+                case bnType.POLICY:
                     return typeof(bnPolicy);
-                case 1054:
+                case bnType.PPAYGET:
                     return typeof(bnGetPpay);
-                case 1053:
+                case bnType.PPAYSET:
                     return typeof(bnSetPpay);
-                case 1055:
+                case bnType.SETBIZ:
                     return typeof(bnSetBizInfo);
-                case 1058:
+                case bnType.STORECARRIER:
                     return typeof(bnStoreCarrier);
-                case 1063:
+                case bnType.ADDPAY:
                     return typeof(bnAddPay);
-                case 1035:
+                case bnType.STOREADDR:
                     return typeof(bnStoreCarrier);
-                case 1060:
+                case bnType.OFCSTATE:
                     return typeof(bnOfcState);
-                case 1062:
+                case bnType.CRCFG:
                     return typeof(bnCrCfg);
-                case 1065:
+                case bnType.DISTPAY:
                     return typeof(bnDistPay);
-                case 1066:
+                case bnType.ZIPSEARCH:
                     return typeof(bnZipSearch);
-                case 1067:
+                case bnType.STOREAREA:
                     return typeof(bnStoreArea);
-                case 1076:
+                case bnType.HELPERLIST:
                     return typeof(bnHelper);
-                case 1077:
+                case bnType.SHAREESTM:
                     return typeof(bnShEstm);
             }
             return null;
@@ -213,10 +213,10 @@ namespace bn.srv
         /// Code 1042 matches the brStoreDel case in brData.desr.
         /// </summary>
         public bnStoreDel() {
-            this.dataType = 1042;
+            this.dataType = bnType.STOREDEL;
         }
         public bnStoreDel(string seq) {
-            this.dataType = 1042;
+            this.dataType = bnType.STOREDEL;
             mSeq = seq;
         }
     }

@@ -16,7 +16,7 @@ namespace bn.srv
 
         public bnGsAssignCancel()
         {
-            this.dataType = 1070;
+            this.dataType = bnType.GSASSIGNCANCEL;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace bn.srv
         /// </summary>
         public bnGsAssignCancel(int ordSeq, int gs, String gsName)
         {
-            this.dataType = 1070;
+            this.dataType = bnType.GSASSIGNCANCEL;
             this.mSeq = ordSeq;
             this.mCarrier = gs;
             this.mCrName = gsName;

@@ -57,7 +57,7 @@ namespace bn.srv
         {
             // Must stay equal to bnType.GSREG, because the receiver picks the handler by this
             // number.
-            this.dataType = 1009;
+            this.dataType = bnType.GSREG;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace bn.srv
                        int dayExpPs, int asLimit, String memo, bool noFling, bool sharable, int shareDayCount,
                        int shareStart, int shareEnd)
         {
-            this.dataType = 1009;
+            this.dataType = bnType.GSREG;
             this.mId = id;
             this.mPw = pw;
             this.mName = name;

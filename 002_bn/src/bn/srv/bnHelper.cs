@@ -9,7 +9,7 @@ namespace bn.srv
     {
         public bnHelper()
         {
-            dataType = 1076;
+            dataType = bnType.HELPERLIST;
         }
      }
 }

@@ -20,7 +20,7 @@ namespace bn.srv
 
                 public bnLogin()
                 {
-                        this.dataType = 1000;
+                        this.dataType = bnType.LOGIN;
                 }
 
                 /// <summary>
@@ -28,7 +28,7 @@ namespace bn.srv
                 /// </summary>
                 public bnLogin(String ID, String PW, String cliKey)
                 {
-                        this.dataType = 1000;
+                        this.dataType = bnType.LOGIN;
                         this.mID = ID;
                         this.mPW = PW;
                         this.mKey = cliKey;

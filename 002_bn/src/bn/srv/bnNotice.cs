@@ -17,7 +17,7 @@ namespace bn.srv
 
         public bnNotice()
         {
-            this.dataType = 1020;
+            this.dataType = bnType.NOTICE;
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace bn.srv
         /// </summary>
         public bnNotice(int page, int cpp)
         {
-            this.dataType = 1020;
+            this.dataType = bnType.NOTICE;
             this.mPage = page;
             this.mCpp = cpp;
         }

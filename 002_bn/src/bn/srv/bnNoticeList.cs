@@ -20,7 +20,7 @@ namespace bn.srv
         public entType mToType;
 
         public bnNoticeList() {
-            this.dataType = 1043;
+            this.dataType = bnType.NOTICELIST;
         }
         /// <summary>
         /// cpp is the page size. bnData.LISTCPP (30) is the shared default, but it is not applied
@@ -28,7 +28,7 @@ namespace bn.srv
         /// </summary>
         public bnNoticeList(int page, int cpp, entType type)
         {
-            this.dataType = 1043;
+            this.dataType = bnType.NOTICELIST;
             mPage = page;
             mCpp = cpp;
             mToType = type;

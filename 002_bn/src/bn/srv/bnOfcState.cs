@@ -15,11 +15,11 @@ namespace bn.srv
         public string mStore;
 
         public bnOfcState() {
-            dataType = 1060;
+            dataType = bnType.OFCSTATE;
         }
 
         public bnOfcState(officeState state, int ofcDelay, string store) {
-            dataType = 1060;
+            dataType = bnType.OFCSTATE;
             mState = state;
             mOfcDelay = ofcDelay;
             mStore = store;

@@ -28,7 +28,7 @@ namespace bn.srv
         
 		public bnPolicy()
         {
-            this.dataType = 1027;
+            this.dataType = bnType.POLICY;
         }
 
 		/// <summary>
@@ -36,7 +36,7 @@ namespace bn.srv
 		/// </summary>
 		public bnPolicy(int start, int end, int night, int dlPay, bool isOverPay, int overPay, int nightPay)
         {
-            this.dataType = 1027;
+            this.dataType = bnType.POLICY;
             this.mStart = start;
             this.mEnd = end;
             this.mNight = night;

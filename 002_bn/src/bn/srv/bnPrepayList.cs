@@ -14,7 +14,7 @@ namespace bn.srv
         public bool mChargeOnly;
 
         public bnPrepayList() {
-            this.dataType = 1064;
+            this.dataType = bnType.PREPAYLIST;
         }
         /// <summary>
         /// The store parameter comes first, but its field is declared third. The start and end
@@ -22,7 +22,7 @@ namespace bn.srv
         /// </summary>
         public bnPrepayList(string store, string start, string end, bool chargeOnly)
         {
-            this.dataType = 1064;
+            this.dataType = bnType.PREPAYLIST;
             mStart = start;
             mEnd = end;
             mStore = store;

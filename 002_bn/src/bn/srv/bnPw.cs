@@ -14,7 +14,7 @@ namespace bn.srv
 
         public bnPw()
         {
-            this.dataType = 1049;
+            this.dataType = bnType.PW;
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace bn.srv
         /// </summary>
         public bnPw(String pw, String chrPw)
         {
-            this.dataType = 1049;
+            this.dataType = bnType.PW;
             this.Pw = pw;
             this.ChrPw = chrPw;
         }

@@ -43,7 +43,7 @@ namespace bn.srv
         //for serialization
         public bnRegOrder()
         {
-            dataType = 1025;
+            dataType = bnType.REGORDER;
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace bn.srv
         /// </summary>
         public bnRegOrder(int addrSeq, String addr, String cnt, String tel, String storeSeq, bool card, int price, bool ppay, bool pack, String msg, String gpsSido, String gpsGuGun, String gpsDong, String gpsBunji, String gpsDetail, String newAddr, long dlPay, double dist, double gstLon, double gstLat, bool onPay)
         {
-            dataType = 1025;
+            dataType = bnType.REGORDER;
 
             mAddrSeq = addrSeq;
             mAddr = addr;

@@ -20,12 +20,12 @@ namespace bn.srv
 
         public bnSetPpay()
         {
-            this.dataType = 1053;
+            this.dataType = bnType.PPAYSET;
         }
 
         public bnSetPpay(String store, String bizId, String papId, String key, String val)
         {
-            this.dataType = 1053;
+            this.dataType = bnType.PPAYSET;
             this.mStore = store;
             this.mBizId = bizId;
             this.mPapId = papId;

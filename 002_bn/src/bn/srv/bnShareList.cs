@@ -15,11 +15,11 @@ namespace bn.srv
         public string mOfc;
 
         public bnShareList() {
-            dataType = 1080;
+            dataType = bnType.SHARELIST;
         }
 
         public bnShareList(string start, string end, int gs, string ofcSeq) {
-            dataType = 1080;
+            dataType = bnType.SHARELIST;
             mStart = start;
             mEnd = end;
             mGs = gs;

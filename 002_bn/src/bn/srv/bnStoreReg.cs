@@ -91,7 +91,7 @@ namespace bn.srv
 
                 public bnStoreReg()
                 {
-                        this.dataType = 1007;
+                        this.dataType = bnType.STOREREG;
                 }
 
                 /// <summary>
@@ -105,7 +105,7 @@ namespace bn.srv
                                 int shareStart, int shareEnd, int salePay, string payer, int dayLimit)
                 {
                         // Must match bnType.STOREREG.
-                        this.dataType = 1007;
+                        this.dataType = bnType.STOREREG;
                         this.mId = id;
                         this.mPw = pw;
                         this.mName = name;

@@ -11,7 +11,7 @@ namespace bn.srv
 
         public bnSu()
         {
-            dataType = 1019;
+            dataType = bnType.SU;
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace bn.srv
         /// </summary>
         public bnSu(String agent, bool blank)
         {
-            dataType = 1019;
+            dataType = bnType.SU;
             mAgent = agent; 
         }
 

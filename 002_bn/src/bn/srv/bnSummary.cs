@@ -13,7 +13,7 @@ namespace bn.srv
 
         public bnSummary()
         {
-            this.dataType = 1018;
+            this.dataType = bnType.SUMMARY;
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace bn.srv
         /// </summary>
         public bnSummary(String skAgent, String skStart, String skEnd, String skStore, String skCarrier, ordState state)
         {
-            this.dataType = 1018;
+            this.dataType = bnType.SUMMARY;
             this.mSk.mSkAgent = skAgent;
             this.mSk.mSkStartDate = skStart;
             this.mSk.mSkEndDate = skEnd;

@@ -32,7 +32,7 @@ namespace bn.srv
         //for serialization. Don't use.
         public bnWriteNotice()
         {
-            dataType = 1021;
+            dataType = bnType.NOTICEWRITE;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace bn.srv
         /// </summary>
         public bnWriteNotice(entType type, String[] to, bool all, String msg)
         {
-            dataType = 1021;
+            dataType = bnType.NOTICEWRITE;
             mType = type;            
             mAll = all;
             mMsgValue = msg;

@@ -11,12 +11,12 @@ namespace bn.srv
 
         public bnZipSearch()
         {
-            dataType = 1066;
+            dataType = bnType.ZIPSEARCH;
         }
 
         public bnZipSearch(string keyword)
         {
-            dataType = 1066;
+            dataType = bnType.ZIPSEARCH;
             mKwd = keyword;
         }
 

@@ -18,7 +18,7 @@ namespace bn.srv
           
         public brAddrReg(bool suc, String addr, int pay, bool modify, int seq, String msg)
         {
-            dataType = 1015;
+            dataType = bnType.ADDRREG;
 
             mResult = suc;
             mAddr = addr;
@@ -33,7 +33,7 @@ namespace bn.srv
         //for deserialization
         public brAddrReg()
         {
-            dataType = 1015;
+            dataType = bnType.ADDRREG;
         }
     }
 }

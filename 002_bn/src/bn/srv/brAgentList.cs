@@ -24,7 +24,7 @@ namespace bn.srv
 
         public brAgentList(int page, int total)
         {
-            dataType = 1013;
+            dataType = bnType.AGENTLIST;
             mPage = page;
             mTotal = total;
         }
@@ -44,7 +44,7 @@ namespace bn.srv
 
         public brAgentList()
         {
-            this.dataType = 1013;
+            this.dataType = bnType.AGENTLIST;
         }
 
     }

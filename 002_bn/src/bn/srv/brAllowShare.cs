@@ -28,7 +28,7 @@ namespace bn.srv
 
         public brAllowShare()
         {
-            this.dataType = 1032;
+            this.dataType = bnType.ALLOWSHARE;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace bn.srv
         /// </summary>
         public brAllowShare(shareType type, String from, String fromName, String to, String toName, bool allow, String msg)
         {
-            this.dataType = 1032;
+            this.dataType = bnType.ALLOWSHARE;
             this.mType = type;
             this.mFrom = from;
             this.mFromName = fromName;

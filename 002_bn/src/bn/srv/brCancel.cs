@@ -11,14 +11,14 @@ namespace bn.srv
 
         public brCancel(int order)
         {
-            dataType = 1004;
+            dataType = bnType.CANCEL;
             mOrder = order;
         }
 
         //for deseriazlization
         public brCancel()
         {
-            dataType = 1004;
+            dataType = bnType.CANCEL;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace bn.srv
 
 
         public brCfg() {
-            dataType = 1061;
+            dataType = bnType.CFG;
         }
 
         public void add(cfgItem item) {

@@ -36,214 +36,214 @@ namespace bn.srv
                 // Codes 1005, 1021, 1029, 1036 to 1039, 1060, 1062, 1063, 1069, 1074 and 1078 have no
                 // case here and return null.
                 switch (val) { 
-                    case 1000 :
+                    case bnType.LOGIN:
                         desr = new XmlSerializer(typeof(brLogin));
                         return (brLogin) desr.Deserialize(reader);
-                    case 1006:
+                    case bnType.ORDLIST:
                         desr = new XmlSerializer(typeof(brOrdList));
                         return (brOrdList)desr.Deserialize(reader);
-                    case 1001:
+                    case bnType.NEW:
                         desr = new XmlSerializer(typeof(brNew));
                         return (brNew)desr.Deserialize(reader);
-                    case 1002:
+                    case bnType.ASSIGN:
                         desr = new XmlSerializer(typeof(brAssign));
                         return (brAssign)desr.Deserialize(reader);
-                    case 1003:
+                    case bnType.DONE:
                         desr = new XmlSerializer(typeof(brDone));
                         return (brDone)desr.Deserialize(reader);
-                    case 1007 :
+                    case bnType.STOREREG:
                         desr = new XmlSerializer(typeof(brStoreReg));
                         return (brStoreReg)desr.Deserialize(reader);
-                    case 1008:
+                    case bnType.STORELIST:
                         desr = new XmlSerializer(typeof(brStoreList));
                         return (brStoreList)desr.Deserialize(reader);
-                    case 1014 :
+                    case bnType.AGENTCHARGE:
                         desr = new XmlSerializer(typeof(brAgentCharge));
                         return (brAgentCharge)desr.Deserialize(reader);
-                    case 1013 :
+                    case bnType.AGENTLIST:
                         desr = new XmlSerializer(typeof(brAgentList));
                         return (brAgentList)desr.Deserialize(reader);
-                    case 1012 :
+                    case bnType.AGENTREG:
                         desr = new XmlSerializer(typeof(brAgentReg));
                         return (brAgentReg)desr.Deserialize(reader);
-                    case 1011 :
+                    case bnType.GSCHARGE:
                         desr = new XmlSerializer(typeof(brGsCharge));
                         return (brGsCharge)desr.Deserialize(reader);
-                    case 1010 :
+                    case bnType.GSLIST:
                         desr = new XmlSerializer(typeof(brGsList));
                         return (brGsList)desr.Deserialize(reader);
-                    case 1009:
+                    case bnType.GSREG:
                         desr = new XmlSerializer(typeof(brGsReg));
                         return (brGsReg)desr.Deserialize(reader);
-                    case 1015 :
+                    case bnType.ADDRREG:
                         desr = new XmlSerializer(typeof(brAddrReg));
                         return (brAddrReg)desr.Deserialize(reader);
-                    case 1016 :
+                    case bnType.ADDRLIST:
                         desr = new XmlSerializer(typeof(brAddrList));
                         return (brAddrList)desr.Deserialize(reader);
-                    case 1018 :
+                    case bnType.SUMMARY:
                         desr = new XmlSerializer(typeof(brSummary));
                         return (brSummary)desr.Deserialize(reader);
-                    case 1017 :
+                    case bnType.MANINFO:
                         desr = new XmlSerializer(typeof(brManInf));
                         return (brManInf)desr.Deserialize(reader);
-                    case 1019 :
+                    case bnType.SU:
                         desr = new XmlSerializer(typeof(brSu));
                         return (brSu)desr.Deserialize(reader);
-                    case 1023 :
+                    case bnType.GSASSIGN:
                         desr = new XmlSerializer(typeof(brGsAssign));
                         return (brGsAssign)desr.Deserialize(reader);
-                    case 1022 :
+                    case bnType.GSCHANGE:
                         desr = new XmlSerializer(typeof(brGsChange));
                         return (brGsChange)desr.Deserialize(reader);
-                    case 1024 :
+                    case bnType.ORDSTATE:
                         desr = new XmlSerializer(typeof(brOrdState));
                         return (brOrdState)desr.Deserialize(reader);
-                    case 1025 :
+                    case bnType.REGORDER:
                         desr = new XmlSerializer(typeof(brRegOrder));
                         return (brRegOrder)desr.Deserialize(reader);
-                    case 1020:
+                    case bnType.NOTICE:
                         desr = new XmlSerializer(typeof(brNotice));
                         return (brNotice)desr.Deserialize(reader);
-                    case 1050:
+                    case bnType.SHAREOFFICE:
                         desr = new XmlSerializer(typeof(brShOfc));
                         return (brShOfc)desr.Deserialize(reader);
-                    case 1026:
+                    case bnType.STCHARGE:
                         desr = new XmlSerializer(typeof(brStoreCharge));
                         return (brStoreCharge)desr.Deserialize(reader);
-                    case 1027:
+                    case bnType.POLICY:
                         desr = new XmlSerializer(typeof(brPolicy));
                         return (brPolicy)desr.Deserialize(reader);
-                    case 1028:
+                    case bnType.STORESTATE:
                         desr = new XmlSerializer(typeof(brStoreState));
                         return (brStoreState)desr.Deserialize(reader);
-                    case 1030:
+                    case bnType.ADDRDEL:
                         desr = new XmlSerializer(typeof(brAddrDel));
                         return (brAddrDel)desr.Deserialize(reader);
-                    case 1031:
+                    case bnType.ASKSHARE:
                         desr = new XmlSerializer(typeof(brAskShare));
                         return (brAskShare)desr.Deserialize(reader);
-                    case 1032:
+                    case bnType.ALLOWSHARE:
                         desr = new XmlSerializer(typeof(brAllowShare));
                         return (brAllowShare)desr.Deserialize(reader);
-                    case 1033:
+                    case bnType.SHAREFIN:
                         desr = new XmlSerializer(typeof(brShareFin));
                         return (brShareFin)desr.Deserialize(reader);
-                    case 1004:
+                    case bnType.CANCEL:
                         desr = new XmlSerializer(typeof(brCancel));
                         return (brCancel)desr.Deserialize(reader);
-                    case 1034:
+                    case bnType.ESTM:
                         desr = new XmlSerializer(typeof(brEstm));
                         return (brEstm)desr.Deserialize(reader);
-                    case 1035:
+                    case bnType.STOREADDR:
                         desr = new XmlSerializer(typeof(brStoreAddr));
                         return (brStoreAddr)desr.Deserialize(reader);
-                    case 1040:
+                    case bnType.AGENTDEL:
                         desr = new XmlSerializer(typeof(brAgentDel));
                         return (brAgentDel)desr.Deserialize(reader);
-                    case 1041:
+                    case bnType.GSDEL:
                         desr = new XmlSerializer(typeof(brGsDel));
                         return (brGsDel)desr.Deserialize(reader);
-                    case 1042:
+                    case bnType.STOREDEL:
                         desr = new XmlSerializer(typeof(brStoreDel));
                         return (brStoreDel)desr.Deserialize(reader);
-                    case 1043:
+                    case bnType.NOTICELIST:
                         desr = new XmlSerializer(typeof(brNoticeList));
                         return (brNoticeList)desr.Deserialize(reader);
-                    case 1044:
+                    case bnType.OFMSG:
                         desr = new XmlSerializer(typeof(brOfMsg));
                         return (brOfMsg)desr.Deserialize(reader);
-                    case 1045:
+                    case bnType.ANSWER:
                         desr = new XmlSerializer(typeof(brAnswer));
                         return (brAnswer)desr.Deserialize(reader);
-                    case 1046:
+                    case bnType.IESUMMARY:
                         desr = new XmlSerializer(typeof(brIeSum));
                         return (brIeSum)desr.Deserialize(reader);
                     // Codes 1047 and 1048 both deserialize as brIe. The object keeps whichever
                     // code was sent, so its handler can tell them apart by dataType.
-                    case 1047 :
-                    case 1048 :
+                    case bnType.IEGSREQ:
+                    case bnType.IESTOREREQ:
                         desr = new XmlSerializer(typeof(brIe));
                         return (brIe)desr.Deserialize(reader);
-                    case 1049 :
+                    case bnType.PW:
                         desr = new XmlSerializer(typeof(brPw));
                         return (brPw)desr.Deserialize(reader);
-                    case 1052 :
+                    case bnType.ALIVE:
                         desr = new XmlSerializer(typeof(brAlive));
                         return (brAlive)desr.Deserialize(reader);
-                    case 1054:
+                    case bnType.PPAYGET:
                         desr = new XmlSerializer(typeof(brGetPpay));
                         return (brGetPpay)desr.Deserialize(reader);
-                    case 1053:
+                    case bnType.PPAYSET:
                         desr = new XmlSerializer(typeof(brSetPpay));
                         return (brSetPpay)desr.Deserialize(reader);
-                    case 1055:
+                    case bnType.SETBIZ:
                         desr = new XmlSerializer(typeof(brSetBizInfo));
                         return (brSetBizInfo)desr.Deserialize(reader);
-                    case 1051:
+                    case bnType.GSTPAY:
                         desr = new XmlSerializer(typeof(brGstPay));
                         return (brGstPay)desr.Deserialize(reader);
-                    case 1056:
+                    case bnType.GSSTATE:
                         desr = new XmlSerializer(typeof(brGsState));
                         return (brGsState)desr.Deserialize(reader);
-                    case 1057:
+                    case bnType.STCONSTATE:
                         desr = new XmlSerializer(typeof(brStConState));
                         return (brStConState)desr.Deserialize(reader);
-                    case 1058:
+                    case bnType.STORECARRIER:
                         desr = new XmlSerializer(typeof(brStoreCarrier));
                         return (brStoreCarrier)desr.Deserialize(reader);
-                    case 1064:
+                    case bnType.PREPAYLIST:
                         desr = new XmlSerializer(typeof(brPrepayList));
                         return (brPrepayList)desr.Deserialize(reader);
-                    case 1059:
+                    case bnType.PICKUP:
                         desr = new XmlSerializer(typeof(brPickup));
                         return (brPickup)desr.Deserialize(reader);
-                    case 1061:
+                    case bnType.CFG:
                         desr = new XmlSerializer(typeof(brCfg));
                         return (brCfg)desr.Deserialize(reader);
-                    case 1065:
+                    case bnType.DISTPAY:
                         desr = new XmlSerializer(typeof(brDistPay));
                         return (brDistPay)desr.Deserialize(reader);
-                    case 1066:
+                    case bnType.ZIPSEARCH:
                         desr = new XmlSerializer(typeof(brZipSearch));
                         return (brZipSearch)desr.Deserialize(reader);
-                    case 1071:
+                    case bnType.ZIPSEARCH2:
                         desr = new XmlSerializer(typeof(brZipSearch2));
                         return (brZipSearch2)desr.Deserialize(reader);
-                    case 1067:
+                    case bnType.STOREAREA:
                         desr = new XmlSerializer(typeof(brStoreArea));
                         return (brStoreArea)desr.Deserialize(reader);
-                    case 1068:
+                    case bnType.CRLOC:
                         desr = new XmlSerializer(typeof(brCrLoc));
                         return (brCrLoc)desr.Deserialize(reader);
-                    case 1070:
+                    case bnType.GSASSIGNCANCEL:
                         desr = new XmlSerializer(typeof(brGsAssignCancel));
                         return (brGsAssignCancel)desr.Deserialize(reader);
-                    case 1072:
+                    case bnType.CRMSG:
                         desr = new XmlSerializer(typeof(brCrMsg));
                         return (brCrMsg)desr.Deserialize(reader);
-                    case 1073:
+                    case bnType.DISTPAYGROUP:
                         desr = new XmlSerializer(typeof(brDistPayGroup));
                         return (brDistPayGroup)desr.Deserialize(reader);
-                    case 1075:
+                    case bnType.CMSTORE:
                         desr = new XmlSerializer(typeof(brCmStore));
                         return (brCmStore)desr.Deserialize(reader);
-                    case 1076:
+                    case bnType.HELPERLIST:
                         desr = new XmlSerializer(typeof(brHelper));
                         return (brHelper)desr.Deserialize(reader);
-                    case 1077:
+                    case bnType.SHAREESTM:
                         desr = new XmlSerializer(typeof(brShEstm));
                         return (brShEstm)desr.Deserialize(reader);
-                    case 1079:
+                    case bnType.SHARESTATE:
                         desr = new XmlSerializer(typeof(brShareState));
                         return (brShareState)desr.Deserialize(reader);
-                    case 1080:
+                    case bnType.SHARELIST:
                         desr = new XmlSerializer(typeof(brShareList));
                         return (brShareList)desr.Deserialize(reader);
-                    case 1081:
+                    case bnType.IFMMSG:
                         desr = new XmlSerializer(typeof(brIfmMsg));
                         return (brIfmMsg)desr.Deserialize(reader);
-                    case 1082:
+                    case bnType.EDITCALL:
                         desr = new XmlSerializer(typeof(brEditCall));
                         return (brEditCall)desr.Deserialize(reader);
                     default:
@@ -307,7 +307,7 @@ public class brOrdState : brData
   /// </summary>
   public brOrdState(bool suc, int order, int assign, changeState state, bool onOff, string time, string msg)
   {
-    dataType  = 1024;
+    dataType  = bnType.ORDSTATE;
     mResult   = suc;
     mOrder    = order;
     mAssign   = assign;
@@ -318,7 +318,7 @@ public class brOrdState : brData
   } 
    public brOrdState()
   { 
-    dataType = 1024;
+    dataType = bnType.ORDSTATE;
   }
 }
 
@@ -334,7 +334,7 @@ public class brGsReg : brData
 
   public brGsReg(bool suc, string regNo, string msg, string tryId, string name, bool modify)
   {
-    dataType = 1009;      
+    dataType = bnType.GSREG;      
     mResult  = suc;
     mId      = tryId;
     mName    = name;
@@ -345,7 +345,7 @@ public class brGsReg : brData
   public brGsReg() 
     : base()
   { 
-    dataType = 1009;
+    dataType = bnType.GSREG;
   }
 }
 
@@ -358,7 +358,7 @@ public class brStoreReg : brData
   public bool   mModify;
   public brStoreReg(bool suc, string regNo, string msg, bool modify)
   {
-    dataType = 1007;      
+    dataType = bnType.STOREREG;      
     mResult  = suc;    
     mRegNo   = regNo;
     mMsg     = msg;
@@ -367,7 +367,7 @@ public class brStoreReg : brData
   public brStoreReg() 
     : base()
   { 
-    dataType = 1007;
+    dataType = bnType.STOREREG;
   }
 }
 
@@ -380,12 +380,12 @@ public class bnZipSearch2 : bnData
   public string mKwd;
   public bnZipSearch2()
   {
-    dataType = 1071;
+    dataType = bnType.ZIPSEARCH2;
   }
 
   public bnZipSearch2(string keyword)
   {
-    dataType  = 1071;
+    dataType  = bnType.ZIPSEARCH2;
     mKwd      = keyword;
   }
 }
@@ -402,7 +402,7 @@ public class brNotice : brData
 
    public brNotice(int page)
    {
-      dataType = 1020;
+      dataType = bnType.NOTICE;
       mPage = page;
    }
 
@@ -423,7 +423,7 @@ public class brNotice : brData
 
    public brNotice()
    {    
-      dataType = 1020; 
+      dataType = bnType.NOTICE; 
    }     
 }
 
@@ -438,12 +438,12 @@ public class bnStoreArea : bnData
 
   public bnStoreArea()
   {
-    dataType = 1067;
+    dataType = bnType.STOREAREA;
   }
 
   public bnStoreArea(string store)
   {
-    dataType = 1067;
+    dataType = bnType.STOREAREA;
     mStore = store;
   }
 
@@ -463,13 +463,13 @@ public class bnOrdList : bnData
  
   public bnOrdList()
   {
-    dataType = 1006;
+    dataType = bnType.ORDLIST;
   }
 
   public bnOrdList(int page, int cpp, string skAgent, string skStart, string skEnd, string skStore, bool isPtStore, bool isOurStore, string skCarrier, bool isPtCarrier, bool isOurCarrier, ordState skState, 
                     string col, string dir)
   {
-    dataType = 1006;
+    dataType = bnType.ORDLIST;
 
     mPage = page;
     mCpp  = cpp;
@@ -535,12 +535,12 @@ public class bnStoreAddrDel : bnData
 
   public bnStoreAddrDel()
   {
-    dataType = 1039;
+    dataType = bnType.STOREADDRDEL;
   }
 
   public bnStoreAddrDel(bool storeAddr)
   {
-    dataType = 1039;
+    dataType = bnType.STOREADDRDEL;
     mStoreAddr = storeAddr;
   }    
 
@@ -563,12 +563,12 @@ public class bnAlive : bnData
 
   public bnAlive()
   { 
-    dataType = 1052;
+    dataType = bnType.ALIVE;
   }
 
   public bnAlive(int key)
   {
-    dataType = 1052;
+    dataType = bnType.ALIVE;
     mKey = key;
   }
 }

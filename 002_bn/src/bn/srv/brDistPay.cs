@@ -16,17 +16,17 @@ namespace bn.srv
         public List<distPay> mItems = new List<distPay>();
 
         public bnDistPay()  {
-            dataType = 1065;
+            dataType = bnType.DISTPAY;
         }
 
         public bnDistPay(int seq, string name) {
-            dataType = 1065;
+            dataType = bnType.DISTPAY;
             mSeq = seq;
             mName = name;
         }
 
         public bnDistPay(bool update) {
-            dataType = 1065;
+            dataType = bnType.DISTPAY;
             mUpdate = update;
         }
 
@@ -45,10 +45,10 @@ namespace bn.srv
         public int mCarrier; //배정 gs 또는 none
         public string mCrName; //배정gs 이름
         public bnGsAssign() {
-            dataType = 1023;
+            dataType = bnType.GSASSIGN;
         }
         public bnGsAssign(int ordSeq, int gs, string gsName) {
-            dataType = 1023;
+            dataType = bnType.GSASSIGN;
             mSeq = ordSeq;
             mCarrier = gs;
             mCrName = gsName;

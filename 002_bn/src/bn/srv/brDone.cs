@@ -11,14 +11,14 @@ namespace bn.srv
 
         public brDone(ordInf doneOrder)
         {
-            dataType = 1003;
+            dataType = bnType.DONE;
             mOrder = doneOrder;
         }
 
         //for deseriazlization
         public brDone()
         {
-            dataType = 1003;
+            dataType = bnType.DONE;
         }
     }
 }

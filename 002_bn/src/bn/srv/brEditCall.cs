@@ -14,7 +14,7 @@ namespace bn.srv
 
         public brEditCall()
         {
-            this.dataType = 1082;
+            this.dataType = bnType.EDITCALL;
         }
 
         /// <summary>

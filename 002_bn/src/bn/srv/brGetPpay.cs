@@ -18,12 +18,12 @@ namespace bn.srv
 
         public brGetPpay()
         {
-            dataType = 1054;
+            dataType = bnType.PPAYGET;
         }
 
         public brGetPpay(String store, String storeName, String bizId, String papId, String key, String val)
         {
-            dataType = 1054;
+            dataType = bnType.PPAYGET;
 
             mStore = store;
             mStoreName = storeName;

@@ -13,7 +13,7 @@ namespace bn.srv
         public string mMsg;
 
         public brGsAssignCancel(bool suc, int seq, int carrier, string msg) {
-            dataType = 1070;
+            dataType = bnType.GSASSIGNCANCEL;
             mResult = suc;
             mSeq = seq;
             mCarrier = carrier;
@@ -21,7 +21,7 @@ namespace bn.srv
         }
 
         public brGsAssignCancel() {
-            dataType = 1070;
+            dataType = bnType.GSASSIGNCANCEL;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace bn.srv
         public string mMsg;
         
         public brGsCharge(string gsId, int money, bool suc, string msg ){
-            dataType = 1011;
+            dataType = bnType.GSCHARGE;
             mId = gsId;
             mMoney = money;
             mResult = suc;
@@ -23,7 +23,7 @@ namespace bn.srv
         }
 
         public brGsCharge() {
-            dataType = 1011;
+            dataType = bnType.GSCHARGE;
         }
     }
 }

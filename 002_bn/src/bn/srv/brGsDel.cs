@@ -13,11 +13,11 @@ namespace bn.srv
         public string mMsg;
 
         public brGsDel() {
-            dataType = 1041;
+            dataType = bnType.GSDEL;
         }
 
         public brGsDel( bool suc, int seq, string msg ) {
-            dataType = 1041;
+            dataType = bnType.GSDEL;
 
             mSuc = suc;
             mSeq = seq;

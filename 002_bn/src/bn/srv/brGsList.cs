@@ -14,14 +14,14 @@ namespace bn.srv
         public int mCpp;
 
         public bnGsList() {
-            this.dataType = 1010;
+            this.dataType = bnType.GSLIST;
         }
         /// <summary>
         /// Sort column and direction go into the inherited mColOrd rather than fields of their own.
         /// </summary>
         public bnGsList(int page, string search, string sreachCol, int cpp, string ordCol, string ordDir)
         {
-            this.dataType = 1010;
+            this.dataType = bnType.GSLIST;
             mPage = page;
             mSearch = search;
             mSearchCol = sreachCol;
@@ -41,11 +41,11 @@ namespace bn.srv
         public int mMoney;
 
         public bnGsCharge() {
-            this.dataType = 1011;
+            this.dataType = bnType.GSCHARGE;
         }
         public bnGsCharge(string gsId, int money)
         {
-            this.dataType = 1011;
+            this.dataType = bnType.GSCHARGE;
             mId = gsId;
             mMoney = money;
         }

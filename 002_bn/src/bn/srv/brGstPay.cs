@@ -12,12 +12,12 @@ namespace bn.srv
 
         public brGstPay()
         {
-            dataType = 1051;
+            dataType = bnType.GSTPAY;
         }
 
         public brGstPay(payState stat, int order, string tel, int price)
         {
-            dataType = 1051;
+            dataType = bnType.GSTPAY;
             Stat = stat;
             Ord = order;
             mTel = tel;

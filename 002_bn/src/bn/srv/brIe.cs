@@ -13,11 +13,11 @@ namespace bn.srv
         public string End;
 
         public bnIeSum() {
-            dataType = 1046;
+            dataType = bnType.IESUMMARY;
         }
 
         public bnIeSum(string start, string end) {
-            dataType = 1046;
+            dataType = bnType.IESUMMARY;
             Start = start;
             End = end;
         }

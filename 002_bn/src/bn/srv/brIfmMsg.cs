@@ -18,7 +18,7 @@ namespace bn.srv
 
         public brIfmMsg()
         {
-            dataType = 1081;
+            dataType = bnType.IFMMSG;
         }
         
         public void add(ifmMsg m)

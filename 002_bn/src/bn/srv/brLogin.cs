@@ -23,7 +23,7 @@ namespace bn.srv
         
         public brLogin(bool suc, String name, entType type, String seq, String token, String time)
         {
-            dataType = 1000;
+            dataType = bnType.LOGIN;
             Result = suc;
             Seq = seq;
             Type = type;
@@ -35,7 +35,7 @@ namespace bn.srv
         //for deseriazlization
         public brLogin()
         {
-            dataType = 1000;
+            dataType = bnType.LOGIN;
         }
     }
 

@@ -25,7 +25,7 @@ namespace bn.srv
         private int mGsIdx = 0;
 
         public brManInf(string brid, string agid) {
-            dataType = 1017;
+            dataType = bnType.MANINFO;
             mBrId = brid;
             mAgId = agid;
         }
@@ -65,7 +65,7 @@ namespace bn.srv
         }
 
         public brManInf() {
-            dataType = 1017;
+            dataType = bnType.MANINFO;
         }
     }
 }

@@ -12,13 +12,13 @@ namespace bn.srv
 
         public brNew(ordInf newOrd)
         {
-            this.dataType = 1001;
+            this.dataType = bnType.NEW;
             this.mOrder = newOrd;
         }
 
         public brNew()
         {
-            this.dataType = 1001;
+            this.dataType = bnType.NEW;
         }
     }
 }

@@ -14,10 +14,10 @@ namespace bn.srv
         /// an attribute.
         /// </summary>
         public brOfMsg() {
-            this.dataType = 1044;
+            this.dataType = bnType.OFMSG;
         }
         public brOfMsg(string msg) {
-            this.dataType = 1044;
+            this.dataType = bnType.OFMSG;
             Msg = msg;
         }
     }

@@ -12,11 +12,11 @@ namespace bn.srv
         public String mPickupTime;
         public brPickup()
         {
-            dataType = 1059;
+            dataType = bnType.PICKUP;
         }
         public brPickup(int ordSeq, String pickupTime)
         {
-            dataType = 1059;
+            dataType = bnType.PICKUP;
             mOrd = ordSeq;
             mPickupTime = pickupTime;
         }

@@ -26,7 +26,7 @@ namespace bn.srv
 
         public brPolicy(int start, int end, int night, officeState stat, int ofcDelay, bool isOverpay, int overPay, int nightPay, String chrPw)
         {
-            dataType = 1027;
+            dataType = bnType.POLICY;
             mStart = start;
             mEnd = end;
             mNight = night;
@@ -40,7 +40,7 @@ namespace bn.srv
         }
         public brPolicy()
         {
-            dataType = 1027;
+            dataType = bnType.POLICY;
         }  
     }
 }

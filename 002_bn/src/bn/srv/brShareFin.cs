@@ -20,12 +20,12 @@ namespace bn.srv
 
         public brShareFin()
         {
-            this.dataType = 1033;
+            this.dataType = bnType.SHAREFIN;
         }
 
         public brShareFin(String from, String fromName, String to, String toName)
         {
-            this.dataType = 1033;
+            this.dataType = bnType.SHAREFIN;
             this.mFrom = from;
             this.mFromName = fromName;
             this.mTo = to;

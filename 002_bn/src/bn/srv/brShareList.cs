@@ -22,7 +22,7 @@ namespace bn.srv
 
         public brShareList()
         {
-            this.dataType = 1080;
+            this.dataType = bnType.SHARELIST;
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace bn.srv
         /// </summary>
         public brShareList(string start, string end, int gs, string ofcSeq)
         {
-            this.dataType = 1080;
+            this.dataType = bnType.SHARELIST;
             this.mStart = start;
             this.mEnd = end;
             this.mGs = gs;

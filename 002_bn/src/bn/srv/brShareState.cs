@@ -18,11 +18,11 @@ namespace bn.srv
 
         public brShareState()
         {
-            this.dataType = 1079;
+            this.dataType = bnType.SHARESTATE;
         }
         public brShareState(bool shareYN)
         {
-            this.dataType = 1079;
+            this.dataType = bnType.SHARESTATE;
             mShare = shareYN;
         }
     }

@@ -14,14 +14,14 @@ namespace bn.srv
         public bool mAll = false;
 
         public brStConState() {
-            dataType = 1057;
+            dataType = bnType.STCONSTATE;
         }
 
         /// <summary>
         /// The parameter is named gsState but holds store states.
         /// </summary>
         public brStConState( List<stConState> gsState, bool all ) {
-            dataType = 1057;
+            dataType = bnType.STCONSTATE;
             mStState = gsState;
             mAll = all;
         }

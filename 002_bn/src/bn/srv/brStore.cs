@@ -15,11 +15,11 @@ namespace bn.srv
         public string mMsg;
 
         public brStoreDel() {
-            dataType = 1042;
+            dataType = bnType.STOREDEL;
         }
 
         public brStoreDel( bool suc, string seq, string msg ) {
-            dataType = 1042;
+            dataType = bnType.STOREDEL;
 
             mSuc = suc;
             mSeq = seq;
@@ -41,11 +41,11 @@ namespace bn.srv
         public bool ReqList = false; //해당 가맹점 배차 가능 Gs 요청
 
         public brStoreCarrier() {
-            dataType = 1058;
+            dataType = bnType.STORECARRIER;
         }
 
         public brStoreCarrier( string store, bool suc, string msg, bool reqList ) {
-            dataType = 1058;
+            dataType = bnType.STORECARRIER;
             Store = store;
             Result = suc;
             Msg = msg;

@@ -15,7 +15,7 @@ namespace bn.srv
 
         public brStoreAddr()
         {
-            dataType = 1035;
+            dataType = bnType.STOREADDR;
         }
 
         public void add(string store)

@@ -11,12 +11,12 @@ namespace bn.srv
 	public class brStoreArea : brData{
 		public string mStore;
 		public List<gpsAddr> mItems = new List<gpsAddr>();
-		public brStoreArea(){dataType = 1067;}
+		public brStoreArea(){dataType = bnType.STOREAREA;}
 		/// <summary>
 		/// Code 1067 must match on both sides; mItems starts empty, never null.
 		/// </summary>
 		public brStoreArea(string store){
-			dataType = 1067;
+			dataType = bnType.STOREAREA;
 			mStore = store;
 		}
 		public void add(gpsAddr addr){mItems.Add(addr);}

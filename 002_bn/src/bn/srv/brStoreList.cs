@@ -18,7 +18,7 @@ namespace bn.srv
         private int mAddrIdx = 0;
         public brStoreList(int page, int total)
         {
-            dataType = 1008;
+            dataType = bnType.STORELIST;
             mPage = page;
             mTotal = total;
         }
@@ -42,7 +42,7 @@ namespace bn.srv
         }
         public brStoreList()
         {
-            dataType = 1008;
+            dataType = bnType.STORELIST;
         }
     }
 }

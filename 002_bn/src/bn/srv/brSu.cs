@@ -16,7 +16,7 @@ namespace bn.srv
 
                 public brSu(bool suc, String seq, String id)
                 {
-                        this.dataType = 1019;
+                        this.dataType = bnType.SU;
                         this.mResult = suc;
                         this.mSeq = seq;
                         this.mId = id;
@@ -24,7 +24,7 @@ namespace bn.srv
 
                 public brSu()
                 {
-                        this.dataType = 1019;
+                        this.dataType = bnType.SU;
                 }
         }
 }

@@ -12,7 +12,7 @@ namespace bn.srv
         public List<string> mItems = new List<string>();
 
         public brZipSearch(){
-            dataType = 1066;
+            dataType = bnType.ZIPSEARCH;
         }
 
         public void add(string address) {

@@ -13,7 +13,7 @@ namespace bn.srv
 
         public brZipSearch2()
         {
-            dataType = 1071;
+            dataType = bnType.ZIPSEARCH2;
         }
 
         public void add(zipItem address)

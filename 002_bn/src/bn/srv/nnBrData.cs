@@ -16,9 +16,9 @@ namespace bn.srv {
 		/// <summary>
 		/// 1026 is the type code for this message; the reply brStoreCharge uses the same code.
 		/// </summary>
-		public bnStoreCharge() { dataType = 1026; }
+		public bnStoreCharge() { dataType = bnType.STCHARGE; }
 		public bnStoreCharge(string storeId, Int64 money, string comment) {
-			dataType = 1026;
+			dataType = bnType.STCHARGE;
 			mId = storeId;
 			mMoney = money;
 			mComment = comment;
@@ -32,10 +32,10 @@ namespace bn.srv {
 		public string mFromName;
 		public List<officeItem> mTo;
 
-		public bnAskShare() { dataType = 1031; }
+		public bnAskShare() { dataType = bnType.ASKSHARE; }
 		//새로운 업무 공유요청.
 		public bnAskShare(shareType type, string fromSeq, string fromName, officeItem o) {
-			dataType = 1031;
+			dataType = bnType.ASKSHARE;
 			mType = type;
 			mFrom = fromSeq;
 			mFromName = fromName;
@@ -45,7 +45,7 @@ namespace bn.srv {
 
 		//공유해제 요청.
 		public bnAskShare(shareType type, string fromSeq, string fromName) {
-			dataType = 1031;
+			dataType = bnType.ASKSHARE;
 			mType = type;
 			mFrom = fromSeq;
 			mFromName = fromName;
@@ -59,9 +59,9 @@ namespace bn.srv {
 		public int mCpp;
 		public Boolean mPpay;
 
-		public bnStoreList() { dataType = 1008; }
+		public bnStoreList() { dataType = bnType.STORELIST; }
 		public bnStoreList(int page, int cpp, Boolean ppay, string ordCol, string ordDir) {
-			dataType = 1008;
+			dataType = bnType.STORELIST;
 			mPage = page;
 			mCpp = cpp;
 			mColOrd.mCol = ordCol; mColOrd.mDir = ordDir;
@@ -80,9 +80,9 @@ namespace bn.srv {
 		/// </summary>
 		public List<int> Carrier = new List<int>();
 
-		public bnStoreCarrier() { dataType = 1058; }
+		public bnStoreCarrier() { dataType = bnType.STORECARRIER; }
 		public bnStoreCarrier(string store, Boolean delAll, Boolean reqList) {
-			dataType = 1058;
+			dataType = bnType.STORECARRIER;
 			Store = store;
 			DelAll = delAll;
 			ReqList = reqList;
@@ -96,9 +96,9 @@ namespace bn.srv {
 		public string mStore;
 		public string mBizId;
 
-		public bnSetBizInfo() { dataType = 1055; }
+		public bnSetBizInfo() { dataType = bnType.SETBIZ; }
 		public bnSetBizInfo(string storeId, string bizId) {
-			dataType = 1055;
+			dataType = bnType.SETBIZ;
 			mStore = storeId;
 			mBizId = bizId;
 		}
@@ -116,9 +116,9 @@ namespace bn.srv {
 		/// <summary>
 		/// The request and the reply brGsChange share type code 1022.
 		/// </summary>
-		public bnGsChange() { dataType = 1022; }
+		public bnGsChange() { dataType = bnType.GSCHANGE; }
 		public bnGsChange(int seq, int order, int from, string fromName, int to, string toName) {
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 			mSeq = seq;
 			mFrom = from;
 			mTo = to;
@@ -138,9 +138,9 @@ namespace bn.srv {
 		public string mToName;
 		public Boolean mAllow;
 
-		public bnAllowShare() { dataType = 1032; }
+		public bnAllowShare() { dataType = bnType.ALLOWSHARE; }
 		public bnAllowShare(shareType type, string from, string fromName, string to, string toName, Boolean allow) {
-			dataType = 1032;
+			dataType = bnType.ALLOWSHARE;
 			mType = type;
 			mFrom = from;
 			mFromName = fromName;
@@ -159,9 +159,9 @@ namespace bn.srv {
 		public List<string> mTo;
 		public string mToName;
 
-		public bnShareFin() { dataType = 1033; }
+		public bnShareFin() { dataType = bnType.SHAREFIN; }
 		public bnShareFin(string from, string fromName, string to, string toName) {
-			dataType = 1033;
+			dataType = bnType.SHAREFIN;
 			mFrom = from;
 			mFromName = fromName;
 			// A null target leaves mTo null, which is how a system-run finish is told apart from
@@ -186,8 +186,8 @@ namespace bn.srv {
 	[Serializable]
 	public class bnAgentDel : bnData {
 		public string mSeq;
-		public bnAgentDel() { dataType = 1040; }
-		public bnAgentDel(string seq) { dataType = 1040; mSeq = seq; }
+		public bnAgentDel() { dataType = bnType.AGENTDEL; }
+		public bnAgentDel(string seq) { dataType = bnType.AGENTDEL; mSeq = seq; }
 	}
 
 	[Serializable]
@@ -196,9 +196,9 @@ namespace bn.srv {
 		public int mAssign;
 		public changeState mState;
 
-		public bnOrdState() { dataType = 1024; }
+		public bnOrdState() { dataType = bnType.ORDSTATE; }
 		public bnOrdState(int order, int assign, changeState state) {
-			dataType = 1024;
+			dataType = bnType.ORDSTATE;
 			mOrder = order;
 			mAssign = assign;
 			mState = state;
@@ -210,7 +210,7 @@ namespace bn.srv {
 		public List<string> mStore = new List<string>();
 		public List<storeAddr> mAddr = new List<storeAddr>();
 
-		public bnStoreAddr() { dataType = 1035; }
+		public bnStoreAddr() { dataType = bnType.STOREADDR; }
 		public void add(string store) { mStore.Add(store); }
 		public void add(storeAddr a) { mAddr.Add(a); }
 	}
@@ -220,9 +220,9 @@ namespace bn.srv {
 		public string mStart;
 		public string mEnd;
 
-		public bnShEstm() { dataType = 1077; }
+		public bnShEstm() { dataType = bnType.SHAREESTM; }
 		public bnShEstm(string start, string end) {
-			dataType = 1077;
+			dataType = bnType.SHAREESTM;
 			mStart = start;
 			mEnd = end;
 		}
@@ -231,7 +231,7 @@ namespace bn.srv {
 	[Serializable]
 	public class bnEditCall : bnData {
 		public List<editItem> mItems;
-		public bnEditCall() { dataType = 1082; }
+		public bnEditCall() { dataType = bnType.EDITCALL; }
 		public void add(editItem itm) {
 			// The list stays null until the first item is added, so an empty edit sends no item
 			// list at all.
@@ -245,7 +245,7 @@ namespace bn.srv {
 	[Serializable]
 	public class bnDistPayTblDel : bnData {
 		public int mSeq;
-		public bnDistPayTblDel() { dataType = 1074; }
-		public bnDistPayTblDel(int tblSeq) { dataType = 1074; mSeq = tblSeq; }
+		public bnDistPayTblDel() { dataType = bnType.DISTPAYTBLDEL; }
+		public bnDistPayTblDel(int tblSeq) { dataType = bnType.DISTPAYTBLDEL; mSeq = tblSeq; }
 	}
 }

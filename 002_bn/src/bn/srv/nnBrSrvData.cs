@@ -123,7 +123,7 @@ namespace bn.srv {
 		public int mTotal = 0;
 		private int mAddrIdx = 0;
 
-		public brGsList(int page, int total) { dataType = 1010; mPage = page; mTotal = total; }
+		public brGsList(int page, int total) { dataType = bnType.GSLIST; mPage = page; mTotal = total; }
 		public void add(gsInf o) { mGs.Add(o); }
 
 		/// <summary>
@@ -135,7 +135,7 @@ namespace bn.srv {
 		}
 
 		public void reset() { mAddrIdx = 0; }
-		public brGsList() { dataType = 1010; }
+		public brGsList() { dataType = bnType.GSLIST; }
 	}
 
 	[Serializable]
@@ -152,7 +152,7 @@ namespace bn.srv {
 		private int mAddrIdx = 0;
 
 		public brOrdList(int page, int total, searchInf sk) {
-			dataType = 1006;
+			dataType = bnType.ORDLIST;
 			mPage = page;
 			mTotal = total;
 			mSk = sk;
@@ -164,7 +164,7 @@ namespace bn.srv {
 		}
 
 		public void reset() { mAddrIdx = 0; }
-		public brOrdList() { dataType = 1006; }
+		public brOrdList() { dataType = bnType.ORDLIST; }
 	}
 
 	[Serializable]
@@ -179,22 +179,22 @@ namespace bn.srv {
 		public searchInf mSk;
 
 		public brSummary(int reg, int assign, int complete, int cancel, int card, int total, int remain, searchInf sk) {
-			dataType = 1018;
+			dataType = bnType.SUMMARY;
 			mSk = sk;
 			mReg = reg; mAssign = assign; 
 			mComplete = complete; mCancel = cancel; 
 			mCard = card; mTotal = total;
 			mRemain = remain;
 		}
-		public brSummary() { dataType = 1018; }
+		public brSummary() { dataType = bnType.SUMMARY; }
 	}
 
 	[Serializable]
 	public class brAssign : brData {
 		public ordInf mOrder;
 
-		public brAssign(ordInf doneOrder) { dataType = 1002; mOrder = doneOrder; }
-		public brAssign() { dataType = 1002; }
+		public brAssign(ordInf doneOrder) { dataType = bnType.ASSIGN; mOrder = doneOrder; }
+		public brAssign() { dataType = bnType.ASSIGN; }
 	}
 
 	[Serializable]
@@ -209,12 +209,12 @@ namespace bn.srv {
 		public string mOfcSeq;
 
 		public brGsChange(Boolean suc, int seq, int from, string fromName, int to, string toName, string msg, string ofcSeq) {
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 			mResult = suc; mSeq = seq; 
 			mFrom = from; mTo = to; mMsg = msg; mFromName = fromName; mToName = toName;
 			mOfcSeq = ofcSeq;
 		}
-		public brGsChange() { dataType = 1022; }
+		public brGsChange() { dataType = bnType.GSCHANGE; }
 	}
 
 	[Serializable]
@@ -228,12 +228,12 @@ namespace bn.srv {
 		public string mOfcName;
 
 		public brGsAssign(Boolean suc, int seq, int carrier, string msg, string crofcSeq, string crofcName) {
-			dataType = 1023;
+			dataType = bnType.GSASSIGN;
 			mResult = suc; mSeq = seq;
 			mCarrier = carrier; mMsg = msg;
 			mOfcSeq = crofcSeq; mOfcName = crofcName;
 		}
-		public brGsAssign() { dataType = 1023; }
+		public brGsAssign() { dataType = bnType.GSASSIGN; }
 	}
 
 	[Serializable]
@@ -245,9 +245,9 @@ namespace bn.srv {
 		public string mToName;
 		public List<officeItem> mMember;
 
-		public brAskShare() { dataType = 1031; }
+		public brAskShare() { dataType = bnType.ASKSHARE; }
 		public brAskShare(shareType type, string from, string fromName, string to, string toName, List<officeItem> member) {
-			dataType = 1031;
+			dataType = bnType.ASKSHARE;
 			mType = type;
 			mFrom = from;
 			mFromName = fromName;
@@ -276,7 +276,7 @@ namespace bn.srv {
 		private int mStoreIdx = 0;
 		private int mBrIdx = 0;
 
-		public brEstm() { dataType = 1034; }
+		public brEstm() { dataType = bnType.ESTM; }
 
 		public void addGsEstm(estmInf e) { mGsEstm.Add(e); }
 		public void addStoreEstm(estmInf e) { mStoreEstm.Add(e); }
@@ -299,9 +299,9 @@ namespace bn.srv {
 		public int Ord;
 		public string Msg;
 
-		public brAnswer() { dataType = 1045; }
+		public brAnswer() { dataType = bnType.ANSWER; }
 		public brAnswer(Boolean ans, askType type, int order, string msg) {
-			dataType = 1045;
+			dataType = bnType.ANSWER;
 			Ans = ans;
 			Type = type;
 			Ord = order;
@@ -314,9 +314,9 @@ namespace bn.srv {
 		public Boolean mSuc;
 		public string mSeq;
 		public string mMsg;
-		public brAgentDel() { dataType = 1040; }
+		public brAgentDel() { dataType = bnType.AGENTDEL; }
 		public brAgentDel(Boolean suc, string seq, string msg) {
-			dataType = 1040;
+			dataType = bnType.AGENTDEL;
 			mSuc = suc;
 			mSeq = seq;
 			mMsg = msg;
@@ -334,7 +334,7 @@ namespace bn.srv {
 		public string mStore = null;
 		public List<string> mAddrSeq = new List<string>();
 
-		public brAddrDel() { dataType = 1030; }
+		public brAddrDel() { dataType = bnType.ADDRDEL; }
 	}
 
 	[Serializable]
@@ -345,10 +345,10 @@ namespace bn.srv {
 		public string mMsg;
 
 		public brStoreCharge(string storeId, Int64 money, Boolean suc, string msg) {
-			dataType = 1026; mId = storeId; mMoney = money;
+			dataType = bnType.STCHARGE; mId = storeId; mMoney = money;
 			mResult = suc; mMsg = msg;
 		}
-		public brStoreCharge() { dataType = 1026; }
+		public brStoreCharge() { dataType = bnType.STCHARGE; }
 	}
 
 	[Serializable]
@@ -357,9 +357,9 @@ namespace bn.srv {
 		public string mStoreName;
 		public Boolean mResult = true;
 
-		public brSetPpay() { dataType = 1053; }
+		public brSetPpay() { dataType = bnType.PPAYSET; }
 		public brSetPpay(string store, string storeName, Boolean result) {
-			dataType = 1053;
+			dataType = bnType.PPAYSET;
 			mStore = store;
 			mStoreName = storeName;
 			mResult = result;
@@ -371,9 +371,9 @@ namespace bn.srv {
 		public Boolean Suc;
 		public string Msg;
 
-		public brPw() { dataType = 1049; }
+		public brPw() { dataType = bnType.PW; }
 		public brPw(Boolean suc, string msg) {
-			dataType = 1049;
+			dataType = bnType.PW;
 			Suc = suc;
 			Msg = msg;
 		}
@@ -383,7 +383,7 @@ namespace bn.srv {
 	public class brPrepayList : brData {
 		public List<prepayItem> mItems = new List<prepayItem>();
 
-		public brPrepayList() { dataType = 1064; }
+		public brPrepayList() { dataType = bnType.PREPAYLIST; }
 	}
 
 	//정산 품목 별 정산.
@@ -392,7 +392,7 @@ namespace bn.srv {
 		public List<sheEstm> mOfcEstm;
 		public List<shgEstm> mGsEstm;
 
-		public brShEstm() { dataType = 1077; }
+		public brShEstm() { dataType = bnType.SHAREESTM; }
 
 		/// <summary>
 		/// Adds up the row counts of every courier entry and skips entries with no office data. A
@@ -414,8 +414,8 @@ namespace bn.srv {
 	public class brCrMsg : brData {
 		public int mOrder;
 		public crMsg mMsg;
-		public brCrMsg() { dataType = 1072; }
-		public brCrMsg(int order, crMsg msg) { dataType = 1072; mOrder = order; mMsg = msg; }
+		public brCrMsg() { dataType = bnType.CRMSG; }
+		public brCrMsg(int order, crMsg msg) { dataType = bnType.CRMSG; mOrder = order; mMsg = msg; }
 	}
 
 	[Serializable]
@@ -426,9 +426,9 @@ namespace bn.srv {
 		public double mLat;
 		public Boolean mOnOff;
 
-		public brCrLoc() { dataType = 1068; }
+		public brCrLoc() { dataType = bnType.CRLOC; }
 		public brCrLoc(string name, int seq, double lon, double lat, Boolean onoff) {
-			dataType = 1068; mLon = lon; mLat = lat; mName = name; mSeq = seq; mOnOff = onoff;
+			dataType = bnType.CRLOC; mLon = lon; mLat = lat; mName = name; mSeq = seq; mOnOff = onoff;
 		}
 	}
 
@@ -437,9 +437,9 @@ namespace bn.srv {
 		public string mStore;
 		public Boolean mResult = true;
 
-		public brSetBizInfo() { dataType = 1055; }
+		public brSetBizInfo() { dataType = bnType.SETBIZ; }
 		public brSetBizInfo(string storeId, Boolean result) {
-			dataType = 1055;
+			dataType = bnType.SETBIZ;
 			mStore = storeId;
 			mResult = result;
 		}
@@ -460,7 +460,7 @@ namespace bn.srv {
 		//정산합산 기간 내 자기 지역 내 관리 접수지점들의 정보.
 		public List<ieStore> mStore = new List<ieStore>();
 
-		public brIeSum() { dataType = 1046; }
+		public brIeSum() { dataType = bnType.IESUMMARY; }
 	}
 
 	[Serializable]
@@ -475,6 +475,6 @@ namespace bn.srv {
 		public entType mToType;
 
 		public List<noticeItem> mNotice = new List<noticeItem>();
-		public brNoticeList() { dataType = 1043; }
+		public brNoticeList() { dataType = bnType.NOTICELIST; }
 	}
 }

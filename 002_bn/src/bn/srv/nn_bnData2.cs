@@ -8,10 +8,10 @@ namespace bn.srv
 	public class bnManInf : bnData{
 		public string mAgent;
 		public bnManInf(){
-			dataType = 1017;
+			dataType = bnType.MANINFO;
 		}
 		public bnManInf(string agent){
-			dataType = 1017;
+			dataType = bnType.MANINFO;
 			mAgent = agent;
 		}
 	}
@@ -19,10 +19,10 @@ namespace bn.srv
 	public class bnGetPpay :bnData{
 		public string mStore;
 		public bnGetPpay(){
-			dataType = 1054;
+			dataType = bnType.PPAYGET;
 		}
 		public bnGetPpay(string storeId){
-			dataType = 1054;
+			dataType = bnType.PPAYGET;
 			mStore = storeId;
 		}
 	}
@@ -32,10 +32,10 @@ namespace bn.srv
 		public string mStart;
 		public string mEnd;
 		public bnEstm(){
-			dataType = 1034;
+			dataType = bnType.ESTM;
 		}
 		public bnEstm(string start, string end){
-			dataType = 1034;
+			dataType = bnType.ESTM;
 			mStart = start;
 			mEnd = end;
 		}
@@ -43,11 +43,11 @@ namespace bn.srv
     [Serializable]
     public class bnDistPayGroup : bnData
     {
-        public bnDistPayGroup() { dataType = 1073; }
+        public bnDistPayGroup() { dataType = bnType.DISTPAYGROUP; }
     }
 	[Serializable]
 	public class bnCrLocReq:bnData{
-		public bnCrLocReq(){dataType = 1069;}
+		public bnCrLocReq(){dataType = bnType.CRLOCREQ;}
 	}
 	[Serializable]
 	public class bnCfg : bnData{
@@ -56,7 +56,7 @@ namespace bn.srv
 		/// </summary>
 		public List<nn.com.cfgItem> mItems = new List<nn.com.cfgItem>();
 		public bnCfg(){
-			dataType = 1061;
+			dataType = bnType.CFG;
 		}
 		public void Add(nn.com.cfgItem item){
 			mItems.Add(item);
@@ -67,13 +67,13 @@ namespace bn.srv
 	public class bnAgentCharge : bnData{
 		public string mId;
 		public int mMoney;
-		public bnAgentCharge(){dataType = 1014;}
+		public bnAgentCharge(){dataType = bnType.AGENTCHARGE;}
 		/// <summary>
 		/// Same code 1014 as the brAgentCharge reply, so the two are told apart by direction, not
 		/// by code.
 		/// </summary>
 		public bnAgentCharge(string agentId, int money){
-			dataType = 1014;
+			dataType = bnType.AGENTCHARGE;
 			mId = agentId;
 			mMoney = money;
 		}
@@ -87,13 +87,13 @@ namespace bn.srv
 		public bool mModify;
 		public int mSeq;
 		public string mStore;
-		public bnAddrReg(){dataType = 1015;}
+		public bnAddrReg(){dataType = bnType.ADDRREG;}
 		/// <summary>
 		/// mModify picks update over insert; with mModify false, seq is presumably unused by the
 		/// receiver.
 		/// </summary>
 		public bnAddrReg(string addr, bool apart, int pay, bool modify, int seq, string store){
-			dataType = 1015;
+			dataType = bnType.ADDRREG;
 			mAddr = addr;
 			mPay = pay;
 			mModify = modify;

@@ -20,7 +20,7 @@ namespace bn.srv
         public bool mResult = false;
         public brStoreState(bool suc, string stSeq, bool enable, string msg)
         {
-            dataType = 1028;
+            dataType = bnType.STORESTATE;
             mResult = suc;
             mStSeq = stSeq;
             mEnable = enable;
@@ -28,7 +28,7 @@ namespace bn.srv
         }
         public brStoreState()
         {
-            dataType = 1028;
+            dataType = bnType.STORESTATE;
         }
     }
 
@@ -38,7 +38,7 @@ namespace bn.srv
         public List<nn.com.agentInf> mOfc = new List<nn.com.agentInf>();
         public brShOfc()
         {
-            dataType = 1050;
+            dataType = bnType.SHAREOFFICE;
         }
     }
     [Serializable]
@@ -50,7 +50,7 @@ namespace bn.srv
         public List<nn.com.storeInf> mStore;
         public brCmStore()
         {
-            dataType = 1075;
+            dataType = bnType.CMSTORE;
         }
     }
     [Serializable]
@@ -66,7 +66,7 @@ namespace bn.srv
         /// </summary>
         public brAgentCharge(string gsId, int money, bool suc, string msg)
         {
-            dataType = 1014;
+            dataType = bnType.AGENTCHARGE;
             mId = gsId;
             mMoney = money;
             mResult = suc;
@@ -74,7 +74,7 @@ namespace bn.srv
         }
         public brAgentCharge()
         {
-            dataType = 1014;
+            dataType = bnType.AGENTCHARGE;
         }
     }
     [Serializable]
@@ -84,11 +84,11 @@ namespace bn.srv
         public List<string> mSeq = new List<string>();
         public bnStoreAddrPay()
         {
-            dataType = 1037;
+            dataType = bnType.STOREADDRPAY;
         }
         public bnStoreAddrPay(int pay)
         {
-            dataType = 1037;
+            dataType = bnType.STOREADDRPAY;
             mPay = pay;
         }
         public void add(string seq)
@@ -105,11 +105,11 @@ namespace bn.srv
         public int mSeq;
         public bnGsDel()
         {
-            dataType = 1041;
+            dataType = bnType.GSDEL;
         }
         public bnGsDel(int seq)
         {
-            dataType = 1041;
+            dataType = bnType.GSDEL;
             mSeq = seq;
         }
     }

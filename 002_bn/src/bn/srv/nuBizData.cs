@@ -52,7 +52,7 @@ namespace bn.srv
 		public string Msg = null;
 		public brRegOrder(bool suc, int order, int addrSeq, string addr, string cnt, string reg, string msg)
 		{
-			dataType = 1025;
+			dataType = bnType.REGORDER;
 			Result = suc;
 			Order = order;
 			Cnt = cnt;
@@ -62,7 +62,7 @@ namespace bn.srv
 			Msg = msg;
 		}
 
-		public brRegOrder() { dataType = 1025; }
+		public brRegOrder() { dataType = bnType.REGORDER; }
 	}
 
 	/// <summary>
@@ -82,7 +82,7 @@ namespace bn.srv
 	public class brHelper : brData
 	{
 		public List<officeItem> mOfc;
-		public brHelper() { dataType = 1076; }
+		public brHelper() { dataType = bnType.HELPERLIST; }
 	}
 
 	[Serializable]
@@ -90,9 +90,9 @@ namespace bn.srv
 	{
         public List<gsState> mGsState;
 		public bool mAll = false;
-		public brGsState() { dataType = 1056; }
+		public brGsState() { dataType = bnType.GSSTATE; }
         public brGsState(List<gsState> gsState,bool all) {
-			dataType = 1056;
+			dataType = bnType.GSSTATE;
 			mGsState = gsState;
 			mAll = all;
 		}
@@ -102,7 +102,7 @@ namespace bn.srv
 	public class brDistPay : brData
 	{
 		public List<nn.com.distPay> mItems = new List<distPay>();
-		public brDistPay() { dataType = 1065; }
+		public brDistPay() { dataType = bnType.DISTPAY; }
 		public void add(nn.com.distPay item) { mItems.Add(item); }
 	}
 
@@ -113,7 +113,7 @@ namespace bn.srv
 	public class brDistPayGroup : brData
 	{
 		public List<distPayTbl> mList;
-		public brDistPayGroup() { dataType = 1073; }
+		public brDistPayGroup() { dataType = bnType.DISTPAYGROUP; }
 		public void add(nn.com.distPayTbl tbl)
 		{
 			if (mList == null)
@@ -126,8 +126,8 @@ namespace bn.srv
 	public class brAlive : brData
 	{
 		public int mVal = 0;
-		public brAlive() { dataType = 1052; }
-		public brAlive(int v) { dataType = 1052; mVal = v; }
+		public brAlive() { dataType = bnType.ALIVE; }
+		public brAlive(int v) { dataType = bnType.ALIVE; mVal = v; }
 	}
 
 	[Serializable]
@@ -135,14 +135,14 @@ namespace bn.srv
 	{
 		public string mStSeq;
 		public bool mEnable;
-		public bnStoreState() { dataType = 1028; }
-		public bnStoreState(string stSeq, bool Enable) { dataType = 1028; mStSeq = stSeq; mEnable = Enable; }
+		public bnStoreState() { dataType = bnType.STORESTATE; }
+		public bnStoreState(string stSeq, bool Enable) { dataType = bnType.STORESTATE; mStSeq = stSeq; mEnable = Enable; }
 	}
 
 	[Serializable]
 	public class bnShOfc : bnData
 	{
-		public bnShOfc() { dataType = 1050; }
+		public bnShOfc() { dataType = bnType.SHAREOFFICE; }
 	}
 
     [System.Serializable]
@@ -150,8 +150,8 @@ namespace bn.srv
     {
 		public int mOrd;
         public int mAdd = 0;
-        public bnAddPay() { dataType = 1063; }
-		public bnAddPay(int ordSeq, int add) { dataType = 1063; mAdd = add; mOrd = ordSeq; }
+        public bnAddPay() { dataType = bnType.ADDPAY; }
+		public bnAddPay(int ordSeq, int add) { dataType = bnType.ADDPAY; mAdd = add; mOrd = ordSeq; }
     }
 
 
@@ -169,11 +169,11 @@ namespace bn.srv
 		public int mCallExp=0; // LIMIT 설정.
 		public bool mEnable;
 		public bool mModify; // 수정인지 완전 신규 등록인지. 
-		public bnAgentReg() { dataType = 1012; }
+		public bnAgentReg() { dataType = bnType.AGENTREG; }
 		public bnAgentReg(string id, string pw, string name, string tel, string hp,
 		string manager, string addr, string regNo, int callExp, bool enable,bool modify)
 		{
-			dataType = 1012;
+			dataType = bnType.AGENTREG;
 			mId = id;
 			mPw = pw;
 			mName = name;
@@ -204,7 +204,7 @@ namespace bn.srv
 
 		public brAgentReg(bool suc, string tryId, string name, string regNo, string msg, bool modify)
 		{
-			dataType = 1012;
+			dataType = bnType.AGENTREG;
 			mResult = suc;
 			mRegNo = regNo;
 			mId = tryId;
@@ -213,7 +213,7 @@ namespace bn.srv
 			mModify = modify;
 		}
 
-		public brAgentReg() { dataType = 1012; }
+		public brAgentReg() { dataType = bnType.AGENTREG; }
 	}
 
 
@@ -225,8 +225,8 @@ namespace bn.srv
 		/// Sequence numbers are kept as strings, as add converts them.
 		/// </summary>
 		public List<string> mSeq = new List<string>();
-		public bnAddrPay() { dataType = 1038; }
-		public bnAddrPay(int pay) { dataType = 1038; mPay = pay; }
+		public bnAddrPay() { dataType = bnType.ADDRPAY; }
+		public bnAddrPay(int pay) { dataType = bnType.ADDRPAY; mPay = pay; }
 		public void add(int seq) { mSeq.Add(seq.ToString()); }
 	}
 
@@ -236,10 +236,10 @@ namespace bn.srv
         public int mPage;
         public string mSearch;
         public int mCpp;
-		public bnAddrList() { dataType = 1016; }
+		public bnAddrList() { dataType = bnType.ADDRLIST; }
 		public bnAddrList(int page, string search, int cpp, string ordCol, string ordDir)
 		{
-			dataType = 1016;
+			dataType = bnType.ADDRLIST;
 			// mColOrd comes from bnData and must already be non-null when this constructor runs.
 			mColOrd.mDir = ordDir;
 			mColOrd.mCol = ordCol;
@@ -263,7 +263,7 @@ namespace bn.srv
 		private int mAddrIdx = 0;
 		public brAddrList(int page, int total)
 		{
-			dataType = 1016;
+			dataType = bnType.ADDRLIST;
 			mPage = page;
 			mTotal = total;
 		}
@@ -279,7 +279,7 @@ namespace bn.srv
 
 		public void reset() { mAddrIdx = 0; }
 
-		public brAddrList() { dataType = 1016; }
+		public brAddrList() { dataType = bnType.ADDRLIST; }
 	}
 
 	[Serializable]
@@ -287,7 +287,7 @@ namespace bn.srv
 	{
 		public int mGs;
 		public cfgItem mItem;
-		public bnCrCfg() { dataType = 1062; }
-		public bnCrCfg(int gsSeq, cfgItem item) { dataType = 1062; mItem = item;mGs = gsSeq; }
+		public bnCrCfg() { dataType = bnType.CRCFG; }
+		public bnCrCfg(int gsSeq, cfgItem item) { dataType = bnType.CRCFG; mItem = item;mGs = gsSeq; }
 	}
 }

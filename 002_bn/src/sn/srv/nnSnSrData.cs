@@ -10,8 +10,8 @@ namespace sn.srv {
 		public int mEnd;
 		public int mNight;
 
-		public srPolicy(int start, int end, int night) { dataType = 15; mStart = start; mEnd = end; mNight = night; }
-		public srPolicy() { dataType = 15; }
+		public srPolicy(int start, int end, int night) { dataType = snType.POLICY; mStart = start; mEnd = end; mNight = night; }
+		public srPolicy() { dataType = snType.POLICY; }
 	}
 
 	[Serializable]
@@ -22,9 +22,9 @@ namespace sn.srv {
 		public List<gpsAddr> mItems = new List<gpsAddr>();
 
 		public List<distPay> mPays = new List<distPay>();
-		public srStoreArea() { dataType = 24; }
+		public srStoreArea() { dataType = snType.STOREAREA; }
 		public srStoreArea(string storeAddr, string storeaddr2) {
-			dataType = 24;
+			dataType = snType.STOREAREA;
 			mStoreAddr1 = storeAddr;
 			mStoreAddr2 = storeaddr2;
 		}
@@ -46,7 +46,7 @@ namespace sn.srv {
 
 		public List<estmPay> mItem = new List<estmPay>();
 
-		public srEstmPay() { dataType = 17; }
+		public srEstmPay() { dataType = snType.ESTMPAY; }
 	}
 
 	[Serializable]
@@ -60,7 +60,7 @@ namespace sn.srv {
 
 		public List<ordInf> mOrd = null;
 
-		public srOrdList() { dataType = 7; }
+		public srOrdList() { dataType = snType.ORDLIST; }
 
 		/// <summary>
 		/// Returns null when the list is null or used up.
@@ -75,7 +75,7 @@ namespace sn.srv {
 		public string End;
 
 		public List<ieCnt> mCnt = new List<ieCnt>();
-		public srIe() { dataType = 18; }
+		public srIe() { dataType = snType.IEREG; }
 	}
 
 	[Serializable]
@@ -83,9 +83,9 @@ namespace sn.srv {
 		public officeState mState;
 		public int mOfcDelay = 0;
 
-		public srOfficeState() { dataType = 13; }
+		public srOfficeState() { dataType = snType.OFFICESTATE; }
 		public srOfficeState(officeState state, int ofcDelay) {
-			dataType = 13;
+			dataType = snType.OFFICESTATE;
 			mState = state;
 			mOfcDelay = ofcDelay;
 		}
@@ -98,9 +98,9 @@ namespace sn.srv {
 		public string mTel;
 		public int Price;
 
-		public srGstPay() { dataType = 20; }
+		public srGstPay() { dataType = snType.GSTPAY; }
 		public srGstPay(payState stat, int order, string tel, int price) {
-			dataType = 20;
+			dataType = snType.GSTPAY;
 			Stat = stat;
 			Ord = order;
 			mTel = tel;
@@ -118,7 +118,7 @@ namespace sn.srv {
 		public string mSearch = null;
 		private int mAddrIdx = 0;
 
-		public srAddr(string search) { dataType = 6; mSearch = search; }
+		public srAddr(string search) { dataType = snType.ADDR; mSearch = search; }
 		public void add(addrInf addr) { mAddr.Add(addr); }
 
 		public addrInf next() {
@@ -127,14 +127,14 @@ namespace sn.srv {
 
 		public void reset() { mAddrIdx = 0; }
 
-		public srAddr() { dataType = 6; }
+		public srAddr() { dataType = snType.ADDR; }
 	}
 
 	[Serializable]
 	public class srEditCall : srData {
 		public List<editItem> mItems;
 
-		public srEditCall() { dataType = 35; }
+		public srEditCall() { dataType = snType.EDITCALL; }
 
 		public void add(editItem itm) {
 			if (mItems == null) {
@@ -148,21 +148,21 @@ namespace sn.srv {
 	public class snOrdState : snData {
 		public int mOrder;
 		public changeState mState;
-		public snOrdState() { dataType = 9; }
-		public snOrdState(int orderSeq, changeState state) { dataType = 9; mOrder = orderSeq; mState = state; }
+		public snOrdState() { dataType = snType.ORDSTATE; }
+		public snOrdState(int orderSeq, changeState state) { dataType = snType.ORDSTATE; mOrder = orderSeq; mState = state; }
 	}
 
 	[Serializable]
 	public class snCancelOrder : snData {
 		public int mOrder;
-		public snCancelOrder() { dataType = 12; }
-		public snCancelOrder(int order) { dataType = 12; mOrder = order; }
+		public snCancelOrder() { dataType = snType.CANCELORDER; }
+		public snCancelOrder(int order) { dataType = snType.CANCELORDER; mOrder = order; }
 	}
 
 	[Serializable]
 	public class snNddrLook : snData {
 		public string mSearch;
-		public snNddrLook() { dataType = 32; }
-		public snNddrLook(string search) { dataType = 32; mSearch = search; }
+		public snNddrLook() { dataType = snType.NEWADDRLOOK; }
+		public snNddrLook(string search) { dataType = snType.NEWADDRLOOK; mSearch = search; }
 	}
 }

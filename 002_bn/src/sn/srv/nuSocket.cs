@@ -22,7 +22,7 @@ namespace sn.srv
 		public int mRemainCall = -1;
 		public srNew(bool suc, nn.com.ordInf newOrd, string msg,int price,int remainCall)
 		{
-			dataType = 2;
+			dataType = snType.NEW;
 			Result = suc;
 			Order = newOrd;
 			Msg = msg;
@@ -33,7 +33,7 @@ namespace sn.srv
 		/// <summary>
 		/// The parameterless constructor leaves mSellNo and mPrice at 0.
 		/// </summary>
-		public srNew() { dataType = 2; }
+		public srNew() { dataType = snType.NEW; }
 	}
 
 	[System.Serializable]
@@ -42,11 +42,11 @@ namespace sn.srv
 		public nn.com.ordInf mOrder;
 		public srAssign(nn.com.ordInf asignOrd)
 		{
-			dataType = 3;
+			dataType = snType.ASSIGN;
 			mOrder = asignOrd;
 		}
 
-		public srAssign() { dataType = 3; }
+		public srAssign() { dataType = snType.ASSIGN; }
 	}
 
 
@@ -57,10 +57,10 @@ namespace sn.srv
 	public class srAd : srData
 	{
 		public string mUrl;
-		public srAd() { dataType = 26; }
+		public srAd() { dataType = snType.AD; }
 		public srAd(string url)
 		{
-			dataType = 26;
+			dataType = snType.AD;
 			mUrl = url;
 		}
 	}
@@ -69,10 +69,10 @@ namespace sn.srv
 	public class snPw : snData
 	{
 		public string Pw;
-		public snPw() { dataType = 19; }
+		public snPw() { dataType = snType.PW; }
 		public snPw(string pw)
 		{
-			dataType = 19;
+			dataType = snType.PW;
 			Pw = pw;
 		}
 	}
@@ -83,11 +83,11 @@ namespace sn.srv
 		public string mID;
 		public string mPW;
 		public string mKey;
-		public snLogin() { dataType = 1; }
+		public snLogin() { dataType = snType.LOGIN; }
 
 		public snLogin(string ID, string PW, string key)
 		{
-			dataType = 1;
+			dataType = snType.LOGIN;
 			mID = ID;
 			mPW = PW;
 			mKey = key;
@@ -121,10 +121,10 @@ namespace sn.srv
 		public int mPage, mCpp;
         public nn.com.ordState mState;
         public string mStart, mEnd;
-		public snEstmOrd() { dataType = 16; }
+		public snEstmOrd() { dataType = snType.ESTMORD; }
         public snEstmOrd(int page, int cpp, string start, string end, nn.com.ordState state)
 		{
-			dataType = 16;
+			dataType = snType.ESTMORD;
             mPage = page;
             mCpp = cpp;
             mState = state;
@@ -142,8 +142,8 @@ namespace sn.srv
             public long Remain = 0;
             public int mCall = 0;
             
-            public srRemain() { dataType = 23; }
-            public srRemain(long remain,int call) { dataType = 23; Remain = remain; mCall = call; }
+            public srRemain() { dataType = snType.REMAIN; }
+            public srRemain(long remain,int call) { dataType = snType.REMAIN; Remain = remain; mCall = call; }
         }
 
 	/// <summary>

@@ -12,12 +12,12 @@ namespace sn.srv
         public ordInf mOrder;
 
         public srDone(ordInf doneOrder) {
-            dataType = 4;
+            dataType = snType.DONE;
             mOrder = doneOrder;
         }
 
         public srDone() {
-            dataType = 4;
+            dataType = snType.DONE;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace sn.srv
 
         public snCrMsg()
         {
-            this.dataType = 29;
+            this.dataType = snType.CRMSG;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace sn.srv
         /// </summary>
         public snCrMsg(int order, int cr, string msg)
         {
-            this.dataType = 29;
+            this.dataType = snType.CRMSG;
             this.mOrder = order;
             this.mCr = cr;
             this.mMsg = msg;

@@ -55,12 +55,12 @@ public class snIe : snData
   public string End;
   public snIe()
   {
-    dataType = 18;
+    dataType = snType.IEREG;
   }
 
   public snIe(string start, string end)
   {
-    dataType = 18;
+    dataType = snType.IEREG;
     Start = start;
     End = end;
   }
@@ -80,7 +80,7 @@ public class snOrdList : snData
 {
   public snOrdList()
   {
-    this.dataType = 7;
+    this.dataType = snType.ORDLIST;
   }
 }
 
@@ -107,12 +107,12 @@ public class snEstmPay : snData
 
   public snEstmPay()
   {
-    this.dataType = 17;
+    this.dataType = snType.ESTMPAY;
   }
 
   public snEstmPay(int page, int cpp, string start, string end)
   {
-    this.dataType = 17;
+    this.dataType = snType.ESTMPAY;
     mPage  = page;
     mCpp   = cpp;
     mStart = start;
@@ -212,12 +212,12 @@ public class snPpayReq : snData
 
   public snPpayReq()
   {
-    this.dataType = 21;
+    this.dataType = snType.PPAYREQ;
   }
 
   public snPpayReq(int ord, string tel, int price)
   {
-    this.dataType = 21;
+    this.dataType = snType.PPAYREQ;
     Ord   = ord;
     Tel   = tel;
     Price = price;

@@ -14,7 +14,7 @@ namespace sn.srv
         public List<editItem> mItems;
 
         public snEditCall() {
-            dataType = 35;
+            dataType = snType.EDITCALL;
         }
 
         public void add(editItem itm){

@@ -14,7 +14,7 @@ namespace sn.srv
 
         public snEstmBenefit()
         {
-            this.dataType = 34;
+            this.dataType = snType.ESTMBENEFIT;
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace sn.srv
         /// </summary>
         public snEstmBenefit(String start, String end)
         {
-            this.dataType = 34;
+            this.dataType = snType.ESTMBENEFIT;
             this.mStart = start;
             this.mEnd = end;
         }

@@ -44,7 +44,7 @@ namespace sn.srv
         // for serializaion. do not use.
         public snNew()
         {
-            dataType = 2;
+            dataType = snType.NEW;
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace sn.srv
         /// </summary>
         public snNew(int addrSeq, String addr, String cnt, String tel, bool card, String msg, bool pack, int price, bool ppay, String gpsSido, String gpsGuGun, String gpsDong, String gpsBunji, String gpsDetail, String newAddr, long dlPay, double dist, double lon, double lat, bool onPay)
         {
-            dataType = 2;
+            dataType = snType.NEW;
             mAddr = addr;
             mAddrSeq = addrSeq;
             mCard = card;

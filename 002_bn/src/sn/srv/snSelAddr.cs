@@ -12,7 +12,7 @@ namespace sn.srv
 
         public snSelAddr()
         {
-            this.dataType = 10;
+            this.dataType = snType.SELADDR;
         }
     }
 }

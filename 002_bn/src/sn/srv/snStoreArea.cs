@@ -10,7 +10,7 @@ namespace sn.srv
     {
         public snStoreArea()
         {
-            dataType = 24;
+            dataType = snType.STOREAREA;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace sn.srv
 
         public snStoreInf()
         {
-            this.dataType = 14;
+            this.dataType = snType.STOREINF;
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace sn.srv
         /// </summary>
         public snStoreInf(String tel, String hp, String addr, String home)
         {
-            this.dataType = 14;
+            this.dataType = snType.STOREINF;
             this.mTel = tel;
             this.mHp = hp;
             this.mAddr = addr;

@@ -18,7 +18,7 @@ namespace sn.srv
         public int mCrSeq;
 
         public srAddrReq() {
-            dataType = 11;
+            dataType = snType.ADDRREQ;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace sn.srv
     public class srAlive : srData
     {
         public srAlive() {
-            dataType = 22;
+            dataType = snType.ALIVE;
         }
     }
 }

@@ -148,7 +148,7 @@ namespace sn.srv
 
     public srEstmOrd()
     {
-      this.dataType = 16;
+      this.dataType = snType.ESTMORD;
     }
   }
 
@@ -182,11 +182,11 @@ namespace sn.srv
     public string mHome;
     public srStoreInf()
     {
-      this.dataType = 14;
+      this.dataType = snType.STOREINF;
     }
     public srStoreInf(string tel, string hp, string addr, string home)
     {
-      this.dataType = 14;
+      this.dataType = snType.STOREINF;
       mTel  = tel;
       mHp   = hp;
       mAddr = addr;
@@ -246,11 +246,11 @@ namespace sn.srv
     public string Msg;
     public srPw() 
     { 
-      this.dataType = 19;
+      this.dataType = snType.PW;
     }
     public srPw(bool suc, string msg)
     {
-      this.dataType = 19;
+      this.dataType = snType.PW;
       this.Suc = suc;
       this.Msg = msg;
     }
@@ -392,8 +392,8 @@ namespace sn.srv
   {
     public int mOrder;
     public crMsg mMsg;
-    public srCrMsg() { this.dataType = 29; }
-    public srCrMsg(int order, crMsg msg) { this.dataType = 29; mOrder = order; mMsg = msg; }
+    public srCrMsg() { this.dataType = snType.CRMSG; }
+    public srCrMsg(int order, crMsg msg) { this.dataType = snType.CRMSG; mOrder = order; mMsg = msg; }
   }
 
   [Serializable]
@@ -407,7 +407,7 @@ namespace sn.srv
     /// </summary>
     private int Idx = 0;
 
-    public srCfg() { this.dataType = 25; }
+    public srCfg() { this.dataType = snType.CFG; }
 
     public void add(cfgItem item)
     {
@@ -461,7 +461,7 @@ namespace sn.srv
   public class srStateInfo : srData
   {
     public List<ofcStateItem> mState;
-    public srStateInfo() { this.dataType = 31; }
+    public srStateInfo() { this.dataType = snType.STATEINFO; }
   }
 
   // 이관

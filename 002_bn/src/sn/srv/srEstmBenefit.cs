@@ -16,7 +16,7 @@ namespace sn.srv
 
         public srEstmBenefit()
         {
-            this.dataType = 34;
+            this.dataType = snType.ESTMBENEFIT;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace sn.srv
         public bool PrePay = false;
 		
         public srLogin(bool suc, string token, string name, string time, bool mobilePay, bool cardPay, bool prePay){
-            dataType = 1;
+            dataType = snType.LOGIN;
             Result = suc;
             Token = token;
             Name = name;
@@ -34,7 +34,7 @@ namespace sn.srv
         /// Parameterless constructor for deserialization; it must still set the message type.
         /// </summary>
         public srLogin() {
-            dataType = 1;
+            dataType = snType.LOGIN;
         }
     }
 }

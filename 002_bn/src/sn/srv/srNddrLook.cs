@@ -14,7 +14,7 @@ namespace sn.srv
 
         public srNddrLook()
         {
-            this.dataType = 32;
+            this.dataType = snType.NEWADDRLOOK;
         }
     }
 }

@@ -25,12 +25,12 @@ namespace sn.srv
         public bool mAlarm = false;
 
         public srNotice(int page) {
-            dataType = 8;
+            dataType = snType.NOTICE;
             mPage = page;
         }
 
         public srNotice(bool alaram) {
-            dataType = 8;
+            dataType = snType.NOTICE;
             mAlarm = alaram;
         }
 
@@ -48,7 +48,7 @@ namespace sn.srv
         }
 
         public srNotice() {
-            dataType = 8;
+            dataType = snType.NOTICE;
         }
     }
 }

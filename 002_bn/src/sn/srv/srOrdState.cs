@@ -23,7 +23,7 @@ namespace sn.srv
         /// </summary>
         public srOrdState(int order, changeState state, bool onoff, String time)
         {
-            this.dataType = 9;
+            this.dataType = snType.ORDSTATE;
             this.mOrder = order;
             this.mState = state;
             this.mOnOff = onoff;
@@ -32,7 +32,7 @@ namespace sn.srv
 
         public srOrdState()
         {
-            this.dataType = 9;
+            this.dataType = snType.ORDSTATE;
         }
     }
 }

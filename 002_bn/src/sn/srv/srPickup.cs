@@ -12,11 +12,11 @@ namespace sn.srv
         public string mPickupTime; //예약시간
 
         public srPickup() {
-            dataType = 33;
+            dataType = snType.PICKUP;
         }
 
         public srPickup(int ordSeq, string pickupTime) {
-            dataType = 33;
+            dataType = snType.PICKUP;
             mOrd = ordSeq;
             mPickupTime = pickupTime;
         }

@@ -13,7 +13,7 @@ namespace sn.srv
         public List<storeAddr> mAddr = new List<storeAddr>();
 
         public srSelAddr() {
-            dataType = 10;
+            dataType = snType.SELADDR;
         }
     }
 }

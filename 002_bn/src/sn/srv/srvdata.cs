@@ -35,91 +35,91 @@ namespace sn.srv {
                 // and return null. Add a new code here and set the same number in that class's
                 // constructors.
                 switch (val) {
-                    case 1:
+                    case snType.LOGIN:
                         desr = new XmlSerializer(typeof(srLogin));
                         return (srLogin)desr.Deserialize(rdr);
-                    case 2:
+                    case snType.NEW:
                         desr = new XmlSerializer(typeof(srNew));
                         return (srNew)desr.Deserialize(rdr);
-                    case 6:
+                    case snType.ADDR:
                         desr = new XmlSerializer(typeof(srAddr));
                         return (srAddr)desr.Deserialize(rdr);
-                    case 7:
+                    case snType.ORDLIST:
                         desr = new XmlSerializer(typeof(srOrdList));
                         return (srOrdList)desr.Deserialize(rdr);
-                    case 3:
+                    case snType.ASSIGN:
                         desr = new XmlSerializer(typeof(srAssign));
                         return (srAssign)desr.Deserialize(rdr);
-                    case 4:
+                    case snType.DONE:
                         desr = new XmlSerializer(typeof(srDone));
                         return (srDone)desr.Deserialize(rdr);
-                    case 9:
+                    case snType.ORDSTATE:
                         desr = new XmlSerializer(typeof(srOrdState));
                         return (srOrdState)desr.Deserialize(rdr);
-                    case 8:
+                    case snType.NOTICE:
                         desr = new XmlSerializer(typeof(srNotice));
                         return (srNotice)desr.Deserialize(rdr);
-                    case 10:
+                    case snType.SELADDR:
                         desr = new XmlSerializer(typeof(srSelAddr));
                         return (srSelAddr)desr.Deserialize(rdr);
-                    case 11:
+                    case snType.ADDRREQ:
                         desr = new XmlSerializer(typeof(srAddrReq));
                         return (srAddrReq)desr.Deserialize(rdr);
-                    case 13:
+                    case snType.OFFICESTATE:
                         desr = new XmlSerializer(typeof(srOfficeState));
                         return (srOfficeState)desr.Deserialize(rdr);
-                    case 14:
+                    case snType.STOREINF:
                         desr = new XmlSerializer(typeof(srStoreInf));
                         return (srStoreInf)desr.Deserialize(rdr);
-                    case 15:
+                    case snType.POLICY:
                         desr = new XmlSerializer(typeof(srPolicy));
                         return (srPolicy)desr.Deserialize(rdr);
-                    case 16:
+                    case snType.ESTMORD:
                         desr = new XmlSerializer(typeof(srEstmOrd));
                         return (srEstmOrd)desr.Deserialize(rdr);
-                    case 17:
+                    case snType.ESTMPAY:
                         desr = new XmlSerializer(typeof(srEstmPay));
                         return (srEstmPay)desr.Deserialize(rdr);
-                    case 18:
+                    case snType.IEREG:
                         desr = new XmlSerializer(typeof(srIe));
                         return (srIe)desr.Deserialize(rdr);
-                    case 19:
+                    case snType.PW:
                         desr = new XmlSerializer(typeof(srPw));
                         return (srPw)desr.Deserialize(rdr);
-                    case 20:
+                    case snType.GSTPAY:
                         desr = new XmlSerializer(typeof(srGstPay));
                         return (srGstPay)desr.Deserialize(rdr);
-                    case 22:
+                    case snType.ALIVE:
                         desr = new XmlSerializer(typeof(srAlive));
                         return (srAlive)desr.Deserialize(rdr);
-                    case 23:
+                    case snType.REMAIN:
                         desr = new XmlSerializer(typeof(srRemain));
                         return (srRemain)desr.Deserialize(rdr);
-                    case 24:
+                    case snType.STOREAREA:
                         desr = new XmlSerializer(typeof(srStoreArea));
                         return (srStoreArea)desr.Deserialize(rdr);
-                    case 25:
+                    case snType.CFG:
                         desr = new XmlSerializer(typeof(srCfg));
                         return (srCfg)desr.Deserialize(rdr);
-                    case 29:
+                    case snType.CRMSG:
                         desr = new XmlSerializer(typeof(srCrMsg));
                         return (srCrMsg)desr.Deserialize(rdr);
-                    case 30:
+                    case snType.CALLSTAT:
                         desr = new XmlSerializer(typeof(srCallStat));
                         return (srCallStat)desr.Deserialize(rdr);
-                    case 31:
+                    case snType.STATEINFO:
                         desr = new XmlSerializer(typeof(srStateInfo));
                         return (srStateInfo)desr.Deserialize(rdr);
-                    case 32:
+                    case snType.NEWADDRLOOK:
                         desr = new XmlSerializer(typeof(srNddrLook));
                         return (srNddrLook)desr.Deserialize(rdr);
-                    case 33:
+                    case snType.PICKUP:
                         desr = new XmlSerializer(typeof(srPickup));
                         return (srPickup)desr.Deserialize(rdr);
-                    case 34:
+                    case snType.ESTMBENEFIT:
                         desr = new XmlSerializer(typeof(srEstmBenefit));
                         return (srEstmBenefit)desr.Deserialize(rdr);
-                    case 35:
+                    case snType.EDITCALL:
                         desr = new XmlSerializer(typeof(srEditCall));
                         return (srEditCall)desr.Deserialize(rdr);
                     // An unknown code returns null, the same result as a parse failure, so callers
@@ -147,11 +147,11 @@ namespace sn.srv {
         /// maps back to this class.
         /// </summary>
         public srCallStat() { 
-            this.dataType = 30; 
+            this.dataType = snType.CALLSTAT; 
         }
         public srCallStat(int newcall)
         {
-            this.dataType = 30;
+            this.dataType = snType.CALLSTAT;
             mNewCall = newcall;
         }
     }
@@ -210,7 +210,7 @@ namespace sn.srv {
         /// </summary>
         public snAlive()
         {
-            this.dataType = 22;      
+            this.dataType = snType.ALIVE;      
         }
     }
 }
