@@ -18,12 +18,12 @@ namespace bn.srv
             dataType = bnType.AGENTLIST;
         }
 
-        public bnAgentList(int page, String search, String sreachCol, int cpp, String ordCol, String ordDir)
+        public bnAgentList(int page, String search, String searchCol, int cpp, String ordCol, String ordDir)
         {
             dataType = bnType.AGENTLIST;
             mPage = page;
             mSearch = search;
-            mSearchCol = sreachCol;
+            mSearchCol = searchCol;
             mCpp = cpp;
             // mColOrd is inherited from bnData and must already exist here, or these assignments
             // throw.

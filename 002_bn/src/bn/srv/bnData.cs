@@ -43,15 +43,14 @@ namespace bn.srv
                 XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
                 xsn.Add("", "");
                 XmlSerializer ser = new XmlSerializer(this.GetType());
-                MemoryStream ixviro = new MemoryStream();
+                MemoryStream stream = new MemoryStream();
                 XmlWriterSettings setting = new XmlWriterSettings();
                 setting.Indent = true;
                 setting.OmitXmlDeclaration = true;
                 setting.Encoding = new UTF8Encoding(false);
-                XmlWriter wr = XmlWriter.Create(ixviro, setting);
+                XmlWriter wr = XmlWriter.Create(stream, setting);
                 ser.Serialize(wr, this, xsn);
-                string val = Encoding.UTF8.GetString(ixviro.ToArray());
-                return val;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch(Exception) {
             }
@@ -65,15 +64,14 @@ namespace bn.srv
             XmlSerializerNamespaces xsn = new XmlSerializerNamespaces();
             xsn.Add("", "");
             XmlSerializer ser = new XmlSerializer(GetType());
-            MemoryStream ixviro = new MemoryStream();
+            MemoryStream stream = new MemoryStream();
             XmlWriterSettings setting = new XmlWriterSettings();
             setting.Indent = true;
             setting.OmitXmlDeclaration = true;
             setting.Encoding = new UTF8Encoding(false);
-            XmlWriter wr = XmlWriter.Create(ixviro, setting);
+            XmlWriter wr = XmlWriter.Create(stream, setting);
             ser.Serialize(wr, this, xsn);
-            string val = Encoding.UTF8.GetString(ixviro.ToArray());
-            return val;
+            return Encoding.UTF8.GetString(stream.ToArray());
         }
         /// <summary>
         /// Serializes as the given type, which must match or be assignable from this object's
@@ -81,15 +79,14 @@ namespace bn.srv
         /// </summary>
         public string genXmlDec(Type type)
         {
-            MemoryStream ixviro = new MemoryStream();
+            MemoryStream stream = new MemoryStream();
             XmlSerializer ser = new XmlSerializer(type);
             XmlWriterSettings setting = new XmlWriterSettings();
             setting.Encoding = new UTF8Encoding(false);
             setting.OmitXmlDeclaration = true;
-            XmlWriter wr = XmlWriter.Create(ixviro, setting);
+            XmlWriter wr = XmlWriter.Create(stream, setting);
             ser.Serialize(wr, this);
-            string val = Encoding.UTF8.GetString(ixviro.ToArray());
-            return val;
+            return Encoding.UTF8.GetString(stream.ToArray());
         }
         /// <summary>
         /// Uses default serializer output, including the XML declaration.
@@ -97,13 +94,12 @@ namespace bn.srv
         public string genMmXml(Type type)
         {
             XmlSerializer xmlDe = null;
-            MemoryStream ixviro = null;
+            MemoryStream stream = null;
             try {
                 xmlDe = new XmlSerializer(type);
-                ixviro = new MemoryStream();
-                xmlDe.Serialize(ixviro, this) ;
-                string str = Encoding.UTF8.GetString(ixviro.ToArray());
-                return str;
+                stream = new MemoryStream();
+                xmlDe.Serialize(stream, this) ;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception e) {
                 Debug.WriteLine(e.ToString());

@@ -19,12 +19,12 @@ namespace bn.srv
         /// <summary>
         /// Sort column and direction go into the inherited mColOrd rather than fields of their own.
         /// </summary>
-        public bnGsList(int page, string search, string sreachCol, int cpp, string ordCol, string ordDir)
+        public bnGsList(int page, string search, string searchCol, int cpp, string ordCol, string ordDir)
         {
             this.dataType = bnType.GSLIST;
             mPage = page;
             mSearch = search;
-            mSearchCol = sreachCol;
+            mSearchCol = searchCol;
             mCpp = cpp;
             this.mColOrd.mCol = ordCol;
             this.mColOrd.mDir = ordDir;

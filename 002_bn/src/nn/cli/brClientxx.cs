@@ -357,11 +357,11 @@ namespace nn.cli
         //  對Server 送信
         public bool send(string data)
         {
-            byte[] str;
+            byte[] bytes;
             try
             {
-                str = mUtf8.GetBytes(data);
-                return mSocket.Send(str) == str.Length;
+                bytes = mUtf8.GetBytes(data);
+                return mSocket.Send(bytes) == bytes.Length;
             }
             catch (Exception)
             {
@@ -380,16 +380,16 @@ namespace nn.cli
                 {
                     //길이헤더를 포함한 데이타를 만든다.
                     int dataLength = byteMsg.Length;
-                    byte[] Length = BitConverter.GetBytes(dataLength);
+                    byte[] length = BitConverter.GetBytes(dataLength);
                     // BitConverter follows machine byte order; reversing puts the length in
                     // network (big-endian) order.
                     if (BitConverter.IsLittleEndian)
                     {
-                        Array.Reverse(Length);
+                        Array.Reverse(length);
                     }
-                    byte[] sendData = new byte[byteMsg.Length + Length.Length];
-                    Array.Copy(Length, 0, sendData, 0, Length.Length);
-                    Array.Copy(byteMsg, 0, sendData, Length.Length, byteMsg.Length);
+                    byte[] sendData = new byte[byteMsg.Length + length.Length];
+                    Array.Copy(length, 0, sendData, 0, length.Length);
+                    Array.Copy(byteMsg, 0, sendData, length.Length, byteMsg.Length);
 
                     //전송한다.
                     mSocket.BeginSend(sendData, 0, sendData.Length, SocketFlags.None, new AsyncCallback(onSended), mSocket);

@@ -11,14 +11,14 @@ namespace nn.cli {
 		private int mSize = 0;
 
 		private MemoryStream mBuf = new MemoryStream();
-		private BinaryWriter mWrt = null;
-		private BinaryReader mRed = null;
+		private BinaryWriter mWriter = null;
+		private BinaryReader mReader = null;
 
 		private UTF8Encoding mEnc = new UTF8Encoding();
 
 		public cliBuff() {
-			mWrt = new BinaryWriter(mBuf);
-			mRed = new BinaryReader(mBuf);
+			mWriter = new BinaryWriter(mBuf);
+			mReader = new BinaryReader(mBuf);
 		}
 
 		/// <summary>
@@ -29,11 +29,10 @@ namespace nn.cli {
 		public int dataSize() {
 			if (mSize >= MINSIZE) {
 				mBuf.Seek(0, SeekOrigin.Begin);
-				byte[] dg = mRed.ReadBytes(MINSIZE);
+				byte[] header = mReader.ReadBytes(MINSIZE);
 				if (BitConverter.IsLittleEndian)
-					Array.Reverse(dg);
-				int dataSize = BitConverter.ToInt32(dg, 0);
-				return dataSize;
+					Array.Reverse(header);
+				return BitConverter.ToInt32(header, 0);
 			} else {
 				return 0;
 			}
@@ -50,7 +49,7 @@ namespace nn.cli {
 				int ds = dataSize();
 				if (ds < 0)
 					throw new InvalidDataException("invalid packet length: " + ds);
-				return ((long)mSize >= (long)ds + MINSIZE) ? true : false;
+				return mSize >= (long)ds + MINSIZE;
 			} else {
 				return false;
 			}
@@ -60,7 +59,7 @@ namespace nn.cli {
 			// New bytes are written after the ones already held, and mSize marks the end of valid
 			// data.
 			mBuf.Seek(mSize, SeekOrigin.Begin);
-			mWrt.Write(buf, 0, size);
+			mWriter.Write(buf, 0, size);
 			mSize += size;
 
 			return parse();
@@ -72,14 +71,14 @@ namespace nn.cli {
 		/// marks how much data is valid.
 		/// </summary>
 		public byte[] get() {
-			if (parse() == true) {
+			if (parse()) {
 				mBuf.Seek(0, SeekOrigin.Begin);
 				int ds = dataSize();
-				byte[] data = mRed.ReadBytes(ds);
-				byte[] nds = mRed.ReadBytes(mSize - ds - MINSIZE);
+				byte[] data = mReader.ReadBytes(ds);
+				byte[] rest = mReader.ReadBytes(mSize - ds - MINSIZE);
 
-				mWrt.Seek(0, SeekOrigin.Begin);
-				mWrt.Write(nds);
+				mWriter.Seek(0, SeekOrigin.Begin);
+				mWriter.Write(rest);
 
 				mSize -= ds + MINSIZE;
 				return data;

@@ -34,7 +34,7 @@ namespace nn.cli
 		public clientImpl() {
 		}
 
-		///<summery>소켓 초기화</summery>
+		///<summary>소켓 초기화</summary>
 		private bool init() {
 			try {
 				// Clears the stop signal so a reconnect after close reports errors again.
@@ -58,15 +58,15 @@ namespace nn.cli
 			// throws, which the catch reports as dnsFail.
 			init();
 			try {
-				IPHostEntry i = Dns.GetHostEntry(host);
+				IPHostEntry entry = Dns.GetHostEntry(host);
 
 				// Only the first IPv4 address is tried, because the socket was created for
 				// InterNetwork.
-				for (int j = 0; j < i.AddressList.Length; j++) {
-					if (i.AddressList[j].AddressFamily == AddressFamily.InterNetwork) {
+				for (int i = 0; i < entry.AddressList.Length; i++) {
+					if (entry.AddressList[i].AddressFamily == AddressFamily.InterNetwork) {
 
-                        IPEndPoint e = new IPEndPoint(i.AddressList[j], port);
-                        mSocket.BeginConnect(e, new AsyncCallback(connCallback), mSocket);
+                        IPEndPoint endPoint = new IPEndPoint(entry.AddressList[i], port);
+                        mSocket.BeginConnect(endPoint, new AsyncCallback(connCallback), mSocket);
 						// True only means the connect was started; the result arrives through
 						// onConnected.
 						return true;

@@ -25,19 +25,19 @@ namespace nn.com
 			int index = tag != null ? xml.IndexOf(tag, start) : 0;
 			if (index > -1)
 			{
-				int adr_index = xml.IndexOf(attr, index + 1);
-				if (adr_index > -1)
+				int attrIndex = xml.IndexOf(attr, index + 1);
+				if (attrIndex > -1)
 				{
-					int attr_ei = xml.IndexOf("=", adr_index + 1);
-					if (attr_ei > -1)
+					int eqIndex = xml.IndexOf("=", attrIndex + 1);
+					if (eqIndex > -1)
 					{
-						int attr_e1 = xml.IndexOf(" ", attr_ei + 1);
-						if (attr_e1 < 0)
-							attr_e1 = xml.IndexOf(">", attr_ei + 1);
+						int endIndex = xml.IndexOf(" ", eqIndex + 1);
+						if (endIndex < 0)
+							endIndex = xml.IndexOf(">", eqIndex + 1);
 
-						if (attr_e1 > -1)
+						if (endIndex > -1)
 						{
-							string tagValue = xml.Substring(attr_ei + 1, attr_e1 - attr_ei - 1).Trim();
+							string tagValue = xml.Substring(eqIndex + 1, endIndex - eqIndex - 1).Trim();
 							if (tagValue != null)
 							{
 								tagValue = tagValue.Replace("\"", "");

@@ -16,9 +16,9 @@ namespace  nn.util
 				HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(URL);
 				request.Method = "GET";
 				request.UserAgent = "Mozilla/4.0";
-				using (HttpWebResponse reponse = (HttpWebResponse)request.GetResponse())
+				using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
 				{
-					Stream stream = reponse.GetResponseStream();
+					Stream stream = response.GetResponseStream();
 					// The body is always decoded as UTF-8, whatever charset the server declares.
 					StreamReader reader = new StreamReader(stream,Encoding.UTF8);
 					string html = reader.ReadToEnd();

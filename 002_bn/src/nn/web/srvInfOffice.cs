@@ -31,14 +31,13 @@ namespace nn.web
         /// </summary>
         public static srvInfOffice fromString(String v)
         {
-            XmlSerializer a = null;
+            XmlSerializer xs = null;
             try
             {
-                StringReader s = new StringReader(v);
+                StringReader r = new StringReader(v);
 
-                a = new XmlSerializer(typeof(srvInfOffice));
-                srvInfOffice data = (srvInfOffice)a.Deserialize(s);
-                return data;
+                xs = new XmlSerializer(typeof(srvInfOffice));
+                return (srvInfOffice)xs.Deserialize(r);
             }
             catch (Exception e)
             {

@@ -67,9 +67,7 @@ public class wAuthList
         serializer.Serialize(xoutput, this, ns);
         // The writer is not flushed before the buffer is read, so buffered output may be missing.
         // Returns null on failure.
-        string temp = UTF8Encoding.UTF8.GetString(ms.ToArray());     
-          
-        return temp;      
+        return Encoding.UTF8.GetString(ms.ToArray());
       }
       catch(Exception e)
       {        

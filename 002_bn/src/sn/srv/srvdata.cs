@@ -179,20 +179,19 @@ namespace sn.srv {
                 // xsi and xsd declarations.
                 xsn.Add("", "");
                 XmlSerializer ser = new XmlSerializer(this.GetType());
-                MemoryStream ixviro = new MemoryStream();
+                MemoryStream stream = new MemoryStream();
                 XmlWriterSettings setting = new XmlWriterSettings();
                 setting.Indent = true;
                 setting.OmitXmlDeclaration = true;
                 // Uses UTF-8 with no byte order mark, so the decoded string does not begin with a
                 // BOM character.
                 setting.Encoding = new UTF8Encoding(false);
-                XmlWriter wr = XmlWriter.Create(ixviro, setting);
+                XmlWriter wr = XmlWriter.Create(stream, setting);
                 ser.Serialize(wr, this, xsn);
 
                 // Reads the stream without flushing or closing the writer first. This relies on
-                // the writer having pushed its output into ixviro by the time Serialize returns.
-                string val = Encoding.UTF8.GetString(ixviro.ToArray());
-                return val;
+                // the writer having pushed its output into stream by the time Serialize returns.
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception e) {
                 Debug.WriteLine(e.ToString());
