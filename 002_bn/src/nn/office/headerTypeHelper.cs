@@ -24,19 +24,19 @@ namespace nn.office
                                 switch (data)
                                 {
                                 // Matching is exact and case-sensitive after trimming.
-                                case "HT":
+                                case headerDefine.Htong:
                                         return headerType.htong;
-                                case "BD":
+                                case headerDefine.Bedalo:
                                         return headerType.bedalo;
-                                case "WN":
+                                case headerDefine.Wncall:
                                         return headerType.wncall;
-                                case "CC":
+                                case headerDefine.Cacall:
                                         return headerType.cacall;
-                                case "BB":
+                                case headerDefine.Bab114:
                                         return headerType.bab114;
-                                case "BC":
+                                case headerDefine.BestCall:
                                         return headerType.bestcall;
-                                case "BG":
+                                case headerDefine.Burego:
                                         return headerType.burego;
                                 }
                         }
