@@ -23,8 +23,8 @@ namespace nn.web {
         public static string httpRequest(string url, int waitSec) {
             HttpWebRequest wReq;
             HttpWebResponse wResp = null;
-            Stream respPostStream;
-            StreamReader readerPost;
+            Stream respStream;
+            StreamReader reader;
             string str;
 
             try {
@@ -40,14 +40,13 @@ namespace nn.web {
                 wReq.Referer = Referer;
 
                 wResp = (HttpWebResponse)wReq.GetResponse();
-                respPostStream = wResp.GetResponseStream();
+                respStream = wResp.GetResponseStream();
                 // The body is always decoded as UTF-8, whatever charset the response declares.
-                readerPost = new StreamReader(respPostStream, System.Text.Encoding.UTF8);
+                reader = new StreamReader(respStream, Encoding.UTF8);
 
-                str = readerPost.ReadToEnd();
-                readerPost.Close();
+                str = reader.ReadToEnd();
+                reader.Close();
                 wResp.Close();
-                wReq = null;
                 return str;
             }
             catch (Exception e) {
