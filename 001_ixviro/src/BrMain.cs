@@ -474,7 +474,7 @@ namespace ixviro {
             try {
                 // Type 1052 is the alive reply: only its value is stored. Any other packet counts
                 // as activity from the server and resets the alive tracking.
-                if (data.dataType == 1052) {
+                if (data.dataType == bnType.ALIVE) {
                     brAlive p = (brAlive) data;
                     mAliveVal = p.mVal;
                 } else {
@@ -483,7 +483,7 @@ namespace ixviro {
 
                 // Type 1073 reaches the store list here even when cliData is set. When cliData is
                 // 0 it also reaches fDistPay through the type switch below.
-                if (data.dataType == 1073 && mStoreList != null) {
+                if (data.dataType == bnType.DISTPAYGROUP && mStoreList != null) {
                     mStoreList.doHandle(data);
                 }
 
@@ -500,111 +500,111 @@ namespace ixviro {
                 // below never sees tagged packets. If the target window is closed, the reply is
                 // dropped.
                 int cliData = data.cliData;
-                if (cliData != 0) {
+                if (cliData != Global.Data.CliData.NONE) {
                     switch (cliData) {
-                        case 2: {
+                        case Global.Data.CliData.STOREADDR: {
                             if (mStoreAddr != null) {
                                 mStoreAddr.doHandle(data);
                             }
 
                             break;
                         }
-                        case 1:
-                        case 100: {
+                        case Global.Data.CliData.ESTM_ORDLIST:
+                        case Global.Data.CliData.ESTM_STOREORD: {
                             if (mEstm != null) {
                                 mEstm.doHandle(data);
                             }
 
                             break;
                         }
-                        case 4: {
+                        case Global.Data.CliData.NEWORD: {
                             if (mNewOrd != null) {
                                 mNewOrd.doHandle(data);
                             }
 
                             break;
                         }
-                        case 5: {
+                        case Global.Data.CliData.NOTICE: {
                             if (mNotice != null) {
                                 mNotice.doHandle(data);
                             }
 
                             break;
                         }
-                        case 6: {
+                        case Global.Data.CliData.ADDRLIST: {
                             if (mAddrList != null) {
                                 mAddrList.doHandle(data);
                             }
 
                             break;
                         }
-                        case 7: {
+                        case Global.Data.CliData.INFOEDIT: {
                             if (mInfoEdit != null) {
                                 mInfoEdit.doHandle(data);
                             }
 
                             break;
                         }
-                        case 8: {
+                        case Global.Data.CliData.PW: {
                             if (mOption != null) {
                                 mOption.doHandle(data);
                             }
 
                             break;
                         }
-                        case 9: {
+                        case Global.Data.CliData.SHAREORDER: {
                             if (mShOfc != null) {
                                 mShOfc.doHandle(data);
                             }
 
                             break;
                         }
-                        case 10:
-                        case 11:
-                        case 12:
-                        case 13:
-                        case 20:
-                        case 21: {
+                        case Global.Data.CliData.PPSET:
+                        case Global.Data.CliData.PPGET:
+                        case Global.Data.CliData.PPCLEAR:
+                        case Global.Data.CliData.SETBIZ:
+                        case Global.Data.CliData.SETDISTPAYTBL:
+                        case Global.Data.CliData.STORELIST: {
                             if (mStoreList != null) {
                                 mStoreList.doHandle(data);
                             }
 
                             break;
                         }
-                        case 14: {
+                        case Global.Data.CliData.STORECARRIER: {
                             if (fStoreCarrier.INST != null) {
                                 fStoreCarrier.INST.handleRequest(data);
                             }
 
                             break;
                         }
-                        case 15: {
+                        case Global.Data.CliData.STOREGPS: {
                             if (mStoreGps != null) {
                                 mStoreGps.doHandle(data);
                             }
 
                             break;
                         }
-                        case 16: {
+                        case Global.Data.CliData.ZIPSEARCH: {
                             if (fSearchZip.INST != null) {
                                 fSearchZip.INST.doHandle(data);
                             }
 
                             break;
                         }
-                        case 17: {
+                        case Global.Data.CliData.NEWORDV2: {
                             // fNewOrdV2 and fDistPay (case 19) handle replies statically, so these
                             // are delivered whether or not a window is open.
                             fNewOrdV2.doHandle(data);
                             break;
                         }
-                        case 18: {
+                        case Global.Data.CliData.ADDRPOS: {
                             if (mAddrPos != null) {
                                 mAddrPos.doHandle(data);
                             }
                             break;
                         }
-                        case 19: {
+                        case Global.Data.CliData.DISTPAYTBL: {
                             fDistPay.doHandle(data);
                             break;
                         }
@@ -615,7 +615,7 @@ namespace ixviro {
                 // Untagged packets are routed by dataType. Types with no case fall to the order
                 // list in default.
                 switch (data.dataType) {
-                    case 1006: {
+                    case bnType.ORDLIST: {
                         if (mOrdList != null) {
                             mOrdList.doHandle(data);
                         }
@@ -629,18 +629,18 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1001:
-                    case 1022:
-                    case 1023:
-                    case 1024:
-                    case 1072: {
+                    case bnType.NEW:
+                    case bnType.GSCHANGE:
+                    case bnType.GSASSIGN:
+                    case bnType.ORDSTATE:
+                    case bnType.CRMSG: {
                         if (mOrdList != null) {
                             mOrdList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1008: {
+                    case bnType.STORELIST: {
                         // The new-order dialog takes precedence while it is open. Only when it is
                         // closed does the store list get type 1008.
                         if (mNewOrd != null) {
@@ -653,7 +653,7 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1042: {
+                    case bnType.STOREDEL: {
                         // handleRequest runs first, then the store list gets the same packet.
                         handleRequest(data);
                         if (mStoreList != null) {
@@ -662,41 +662,41 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1007:
-                    case 1026:
-                    case 1028: {
+                    case bnType.STOREREG:
+                    case bnType.STCHARGE:
+                    case bnType.STORESTATE: {
                         if (mStoreList != null) {
                             mStoreList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1012:
-                    case 1013:
-                    case 1040: {
+                    case bnType.AGENTREG:
+                    case bnType.AGENTLIST:
+                    case bnType.AGENTDEL: {
                         if (mAgentList != null) {
                             mAgentList.doHandle(data);
                         }
                         break;
                     }
-                    case 1014: {
+                    case bnType.AGENTCHARGE: {
                         if (mAgentList != null) {
                             mAgentList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1009:
-                    case 1010:
-                    case 1011:
-                    case 1041: {
+                    case bnType.GSREG:
+                    case bnType.GSLIST:
+                    case bnType.GSCHARGE:
+                    case bnType.GSDEL: {
                         if (mGsList != null) {
                             mGsList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1016: {
+                    case bnType.ADDRLIST: {
                         if (mNewOrd != null) {
                             mNewOrd.doHandle(data);
                         } else {
@@ -709,35 +709,35 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1030: {
+                    case bnType.ADDRDEL: {
                         if (mAddrList != null) {
                             mAddrList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1015: {
+                    case bnType.ADDRREG: {
                         if (mAddrReg != null) {
                             mAddrReg.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1017:
-                    case 1018:
-                    case 1019: {
+                    case bnType.MANINFO:
+                    case bnType.SUMMARY:
+                    case bnType.SU: {
                         // doHandle goes through Invoke. Since this already runs on the UI thread,
                         // handleRequest executes right away, inside this call.
                         doHandle(data);
                         break;
                     }
-                    case 1025: {
+                    case bnType.REGORDER: {
                         if (mNewOrd != null) {
                             mNewOrd.doHandle(data);
                         }
                         break;
                     }
-                    case 1020: {
+                    case bnType.NOTICE: {
                         if (mNoticeList != null) {
                             mNoticeList.doHandle(data);
                         }
@@ -751,7 +751,7 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1027: {
+                    case bnType.POLICY: {
                         // The policy is copied into config on every 1027. handleRequest is called
                         // only when start, end and night are all 0, so that it can warn that
                         // operating hours are not set.
@@ -772,7 +772,7 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1031: {
+                    case bnType.ASKSHARE: {
                         var o = (brAskShare) data;
                         fAskShare f = new fAskShare {mData = o};
                         // Modal, shown from inside the receive path. The client thread that called
@@ -781,7 +781,7 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1000: {
+                    case bnType.LOGIN: {
                         // Reply to the re-login sent by doOnUiConn after a reconnect. On success
                         // the session is restored from the stored id and password. Page 1 of the
                         // order list is then requested with config.User.CPP rows, and its 1006
@@ -799,40 +799,40 @@ namespace ixviro {
 
                         break;
                     }
-                    case 1034: {
+                    case bnType.ESTM: {
                         if (mEstm != null) {
                             mEstm.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1044: {
+                    case bnType.OFMSG: {
                         var o = (brOfMsg) data;
                         fMsgBox.Show(o.Msg, config.Prog.Name);
                         break;
                     }
-                    case 1056: {
+                    case bnType.GSSTATE: {
                         if (mGsList != null) {
                             mGsList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1057: {
+                    case bnType.STCONSTATE: {
                         if (mStoreList != null) {
                             mStoreList.doHandle(data);
                         }
 
                         break;
                     }
-                    case 1061: {
+                    case bnType.CFG: {
                         var o = (brCfg) data;
                         applyCfg(o);
                         break;
                     }
                     // 위치 정보 확인
-                    case 1066:
-                    case 1067: {
+                    case bnType.ZIPSEARCH:
+                    case bnType.STOREAREA: {
                         if (mStoreGps != null) {
                             mStoreGps.doHandle(data);
                         }
@@ -840,13 +840,13 @@ namespace ixviro {
                         break;
                     }
                     // 기사 좌표 송신
-                    case 1065:
-                    case 1073: {
+                    case bnType.DISTPAY:
+                    case bnType.DISTPAYGROUP: {
                         fDistPay.doHandle(data);
                         break;
                     }
                     // 지도 관제용 정보 확인
-                    case 1068: {
+                    case bnType.CRLOC: {
                         if (mGpsOv != null) {
                             mGpsOv.doHandle(data);
                         }
@@ -854,12 +854,12 @@ namespace ixviro {
                         break;
                     }
                     //출입증 정보 송신
-                    case 1075: {
+                    case bnType.CMSTORE: {
                         ManInfData.INST.addCmStore(data);
                         break;
                     }
-                    case 1077:
-                    case 1080: {
+                    case bnType.SHAREESTM:
+                    case bnType.SHARELIST: {
                         if (mShareEstm != null) {
                             mShareEstm.doHandle(data);
                         }
@@ -867,17 +867,17 @@ namespace ixviro {
                         break;
                     }
                     // the answer to this office's share request
-                    case 1032: {
+                    case bnType.ALLOWSHARE: {
                         handleRequest(data);
                         break;
                     }
-                    case 1033: {
+                    case bnType.SHAREFIN: {
                         var o = (brShareFin) data;
                         SoundPlayer.play(soundType.shareStop);
                         fMsgBox.Show($"{o.mFromName}이 콜공유를 중지했습니다", "콜공유 중지");
                         break;
                     }
-                    case 1079: {
+                    case bnType.SHARESTATE: {
                         var o = (brShareState) data;
                         // The label lists every office in the share except this one,
                         // comma-separated. Example: offices own, A, B give "콜공유(A,B)"; if only the
@@ -939,11 +939,11 @@ namespace ixviro {
             } else {
                 if (Global.Login.IsLogin) {
                     // mReconTry++ returns the old value. With MaxReconnect 3, failures at counts
-                    // 0, 1 and 2 each retry after 5000 ms, and the fourth failure (count 3) shows
-                    // the error and exits.
+                    // 0, 1 and 2 each retry after ReconSleepTime ms, and the fourth failure (count 3)
+                    // shows the error and exits.
                     int count = mReconTry++;
                     if (count < Global.Login.MaxReconnect) {
-                        Thread.Sleep(5000);
+                        Thread.Sleep(Global.Login.ReconSleepTime);
                         Global.Client.connect(Global.SrvInfo.mAddr, Global.SrvInfo.Port);
                     } else {
                         MessageBox.Show("서버에 접속할 수 없습니다. 프로그램을 다시 실행해 주세요.", config.Prog.Name, MessageBoxButtons.OK,
@@ -1486,7 +1486,7 @@ namespace ixviro {
         /// </summary>
         private void handleRequest(brData d) {
             switch (d.dataType) {
-                case 1017: {
+                case bnType.MANINFO: {
                     brManInf o = (brManInf) d;
                     // The manager info is rebuilt from scratch on every 1017. Sequence numbers
                     // restart at 0 for agents, drivers and stores separately.
@@ -1529,7 +1529,7 @@ namespace ixviro {
 
                     break;
                 }
-                case 1019: {
+                case bnType.SU: {
                     brSu acc = (brSu) d;
                     // On an account switch the manager info is requested again, the management
                     // windows are closed and the remaining lists refreshed. This stops data of the
@@ -1549,7 +1549,7 @@ namespace ixviro {
                     tbnAgentListWn.Enabled = tbnNewOrdWn.Enabled = tbnStoreAddrWn.Enabled = mniOption.Enabled = !Global.SuMode;
                     break;
                 }
-                case 1020: {
+                case bnType.NOTICE: {
                     // While the modal list is open, mNoticeList is set, so further 1020 packets go
                     // to it instead of opening another.
                     if (mNoticeList == null) {
@@ -1561,7 +1561,7 @@ namespace ixviro {
                     mNoticeList = null;
                     break;
                 }
-                case 1018: {
+                case bnType.SUMMARY: {
                     brSummary o = (brSummary) d;
                     // The balance is shown in both toolbars, so it is right whichever header style
                     // is active.
@@ -1569,7 +1569,7 @@ namespace ixviro {
                     tbnRemainWn.Text = "잔액:" + STR.toMoney(o.mRemain) + "원";
                     break;
                 }
-                case 1027: {
+                case bnType.POLICY: {
                     var o = ((brPolicy) d);
 
                     if (o.mEnd == 0 && o.mStart == 0 && o.mEnd == 0) {
@@ -1579,7 +1579,7 @@ namespace ixviro {
 
                     break;
                 }
-                case 1032: {
+                case bnType.ALLOWSHARE: {
                     var o = (brAllowShare) d;
                     // If this office sent the request, the reply is about an order share it
                     // forced, so the target is named; otherwise the sender is named.
@@ -1602,7 +1602,7 @@ namespace ixviro {
             }
 
             // Runs after the switch for 1017 only.
-            if (d.dataType == 1017) {
+            if (d.dataType == bnType.MANINFO) {
                 waitStop();
             }
         }

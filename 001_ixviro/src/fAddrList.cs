@@ -81,7 +81,7 @@ namespace ixviro
 
             // The reply arrives as OP_STORE_LIST and fills cbStore.
             bn.srv.bnStoreList sReq = new bn.srv.bnStoreList(0, 0, false, null, null);
-            sReq.cliData = 6;
+            sReq.cliData = Global.Data.CliData.ADDRLIST;
             Global.Client.writeUTF8(sReq.ToString());
         }
         /**
@@ -417,7 +417,7 @@ namespace ixviro
                 if (MessageBox.Show(sMsg, config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     bn.srv.bnAddrPay request = new bn.srv.bnAddrPay(_pay);
-                    request.cliData = 6;		//dataType
+                    request.cliData = Global.Data.CliData.ADDRLIST;
                     ListView[] list = { lApartList, lAddrList };
                     foreach (ListView view in list)
                         foreach (ListViewItem item in view.CheckedItems)
@@ -438,7 +438,7 @@ namespace ixviro
                 if (MessageBox.Show(sMsg, config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     bn.srv.bnAddrReg request = new bn.srv.bnAddrReg(txtName.Text, apart, _pay, update, (mAddrSel != null) ? mAddrSel.mSeq : 0, getStore());
-                    request.cliData = 6;
+                    request.cliData = Global.Data.CliData.ADDRLIST;
                     Global.Client.writeUTF8(request.ToString());
                     requestList(1);
                 }
@@ -459,7 +459,7 @@ namespace ixviro
                     return;
                 }
                 bn.srv.bnAddrReg request = new bn.srv.bnAddrReg(txtName.Text, apart, _pay, false, 0, getStore());
-                request.cliData = 6;
+                request.cliData = Global.Data.CliData.ADDRLIST;
                 Global.Client.writeUTF8(request.ToString());
                 requestList(1);
             }

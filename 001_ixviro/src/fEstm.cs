@@ -181,7 +181,7 @@ namespace ixviro {
             ListViewItem item = null;
             if (data != null) {
                 switch (data.dataType) {
-                    case 1034:
+                    case bnType.ESTM:
                         long total = 0, assign = 0, cancel = 0, money = 0, crExp = 0, expSum = 0;
                         brEstm br = (brEstm)data;
 
@@ -279,7 +279,7 @@ namespace ixviro {
                         }
 
                         break;
-                    case 1006:
+                    case bnType.ORDLIST:
                         brOrdList brOl = (brOrdList)data;
                         lOrdList.Items.Clear();
                         ordInf oi;
@@ -328,7 +328,7 @@ namespace ixviro {
                     bnOrdList obj = new bnOrdList(1
                             , 400, null, start, end,
                             aefn, false, false, cr, false, false, 0, null, null);
-                    obj.cliData = 1;
+                    obj.cliData = Global.Data.CliData.ESTM_ORDLIST;
 
                     ((clientImpl)Global.Client).writeUTF8(obj.ToString());
                 }
@@ -349,7 +349,7 @@ namespace ixviro {
 
                     bnOrdList obj = new bnOrdList(1, 400, null, start, end,
                         f, false, false, null, false, false, 0, null, null);
-                    obj.cliData = 100;
+                    obj.cliData = Global.Data.CliData.ESTM_STOREORD;
 
                     ((clientImpl)Global.Client).writeUTF8(obj.ToString());
                 }

@@ -118,7 +118,7 @@ namespace ixviro
                 {
                     // Asks for the chosen store's saved addresses; the reply repopulates cbTo.
                     bnStoreAddr addr = new bnStoreAddr();
-                    addr.cliData = 4;
+                    addr.cliData = Global.Data.CliData.NEWORD;
                     addr.add(item.mSeq);
                     ((clientImpl) Global.Client).writeUTF8(addr.ToString());
                 }
@@ -261,7 +261,7 @@ namespace ixviro
         {
             switch (data.dataType)
             {
-                case 0x40b:
+                case bnType.STOREADDR:
                 {
                     brStoreAddr addr = (brStoreAddr) data;
                     storeAddr addr2 = null;
@@ -280,7 +280,7 @@ namespace ixviro
                     this.cbTo.SelectedIndex = -1;
                     break;
                 }
-                case 0x3f0:
+                case bnType.STORELIST:
                 {
                     brStoreList list = (brStoreList) data;
                     storeInf item = null;
@@ -294,7 +294,7 @@ namespace ixviro
                     }
                     break;
                 }
-                case 0x401:
+                case bnType.REGORDER:
                 {
                     brRegOrder order = (brRegOrder) data;
                     string msg = order.Result ? "오더를 등록했습니다" : order.Msg;

@@ -891,7 +891,7 @@ namespace ixviro
             {
                 // Replies are told apart by dataType, and each case casts to the reply class that
                 // matches that code.
-                case 1010:
+                case bn.srv.bnType.GSLIST:
                     bn.srv.brGsList bnGss = (bn.srv.brGsList)data;
                     lCarrier.Items.Clear();
                     if (bnGss.mGs != null)
@@ -906,7 +906,7 @@ namespace ixviro
                         }
                     }
                     break;
-                case 1008:
+                case bn.srv.bnType.STORELIST:
                     bn.srv.brStoreList bnStores = (bn.srv.brStoreList)data;
                     lStore.Items.Clear();
                     if (bnStores.mStore != null)
@@ -919,7 +919,7 @@ namespace ixviro
                         }
                     }
                     break;
-                case 1013:
+                case bn.srv.bnType.AGENTLIST:
                     bn.srv.brAgentList bnAgents = (bn.srv.brAgentList)data;
                     lAgent.Items.Clear();
                     if (bnAgents.mAgent != null)
@@ -932,7 +932,7 @@ namespace ixviro
                         }
                     }
                     break;
-                case 1043:
+                case bn.srv.bnType.NOTICELIST:
                     bn.srv.brNoticeList bnNotices = (bn.srv.brNoticeList)data;
                     ListView lvNotice = null;
                     switch (bnNotices.mToType)

@@ -58,7 +58,7 @@ namespace ixviro
             //거리별요금표
             bn.srv.bnDistPayGroup arg = new bn.srv.bnDistPayGroup();
             // The reply arrives as 1073 and fills cbPayTbl.
-            arg.cliData = 21;        //거리별요금그룹 리스트
+            arg.cliData = Global.Data.CliData.STORELIST;        //거리별요금그룹 리스트
             Global.Client.writeUTF8(arg.ToString());
 
             lStoreList.GridLines = config.User.Grid;
@@ -123,7 +123,7 @@ namespace ixviro
         {
             switch (data.dataType)
             {
-                case 1008: //상점 리스트
+                case bn.srv.bnType.STORELIST: //상점 리스트
                     {
                         lStoreList.Items.Clear();
                         // The marks are kept by row index, so the last list's marks go with its rows.
@@ -156,7 +156,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1028://가맹점 상태
+                case bn.srv.bnType.STORESTATE://가맹점 상태
                     {
                         bn.srv.brStoreState arg = (bn.srv.brStoreState)data;
                         // Only a store shown on the current page is updated. Other state replies
@@ -177,7 +177,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1026: //충전
+                case bn.srv.bnType.STCHARGE: //충전
                     {
                         bn.srv.brStoreCharge arg = (bn.srv.brStoreCharge)data;
                         if (arg.mResult)
@@ -191,7 +191,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1007: //등록
+                case bn.srv.bnType.STOREREG: //등록
                     {
                         bn.srv.brStoreReg arg = (bn.srv.brStoreReg)data;
                         if (arg.mResult)
@@ -213,7 +213,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1042: //상점 삭제
+                case bn.srv.bnType.STOREDEL: //상점 삭제
                     {
                         bn.srv.brStoreDel arg = (bn.srv.brStoreDel)data;
                         fMsgBox.Show(arg.mMsg, config.Prog.Name);
@@ -242,13 +242,13 @@ namespace ixviro
                         break;
                     }
 
-                case 1053://제휴사 로그인 결과
-                case 1054://모바일결재 연동상태
+                case bn.srv.bnType.PPAYSET://제휴사 로그인 결과
+                case bn.srv.bnType.PPAYGET://모바일결재 연동상태
                     {
                         // cliData 12 marks the reply to the deletion sent by btnClearPPay_Click.
                         // Other replies go to the fPPay dialog when it is open and are dropped
                         // otherwise.
-                        if (data.cliData == 12)
+                        if (data.cliData == Global.Data.CliData.PPCLEAR)
                         {
                             bn.srv.brSetPpay arg = (bn.srv.brSetPpay)data;
                             System.Windows.Forms.MessageBox.Show(arg.mResult ? "모바일결재 연동을 삭제했습니다." : "모바일결재 연동을 삭제하지 못 했습니다.", config.Prog.Name, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -263,7 +263,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1055: //제휴사 사업자 정보 설정
+                case bn.srv.bnType.SETBIZ: //제휴사 사업자 정보 설정
                     {
                         // While fBizInfo is open, its replies go to it. Otherwise the reply is
                         // treated as the result of btnClearBizId_Click.
@@ -278,7 +278,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1057:  //가맹점 상태변경
+                case bn.srv.bnType.STCONSTATE:  //가맹점 상태변경
                     {
                         bn.srv.brStConState br = (bn.srv.brStConState)data;
                         bool exist = false;
@@ -313,7 +313,7 @@ namespace ixviro
                         break;
                     }
 
-                case 1073:
+                case bn.srv.bnType.DISTPAYGROUP:
                     {
                         if (Global.OfcCfg.UseDistPay)
                         {
@@ -982,7 +982,7 @@ namespace ixviro
                 {
                     bn.srv.bnSetBizInfo req = new bn.srv.bnSetBizInfo(mStoreSel.mId, null);
                     // cliData 13 with a null value requests deletion of the business information.
-                    req.cliData = 13;
+                    req.cliData = Global.Data.CliData.SETBIZ;
                     Global.Client.writeUTF8(req.ToString());
                 }
             }
@@ -995,7 +995,7 @@ namespace ixviro
                 if (System.Windows.Forms.MessageBox.Show(mStoreSel.mName + "의 모바일결재 연동을 삭제하시겠습니까?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     bn.srv.bnSetPpay req = new bn.srv.bnSetPpay(mStoreSel.mId, null, null, null, null);
-                    req.cliData = 12; //삭제 코드
+                    req.cliData = Global.Data.CliData.PPCLEAR; //삭제 코드
                     Global.Client.writeUTF8(req.ToString());
                 }
             }
