@@ -1772,30 +1772,30 @@ namespace ixviro {
             if (cfg != null && cfg.Items != null && cfg.Items.Count > 0) {
                 foreach (cfgItem item in cfg.Items) {
                     switch (item.Key) {
-                        case "limit_order": {
+                        case cfgDefine.Order.KEY_LIMITORDER: {
                             Global.OfcCfg.UseOrderLimit = "Y" == item.Val;
                             break;
                         }
-                        case "card_reader_type": {
+                        case cfgDefine.Card.KEY_CARDTYPE: {
                             // An unrecognized reader name leaves the previous CardReader value.
                             switch (item.Val) {
-                                case "payapp": {
+                                case cfgDefine.Card.VAL_CARD_PAYAPP: {
                                     Global.OfcCfg.CardReader = cdReaderType.payapp;
                                     break;
                                 }
-                                case "payjet": {
+                                case cfgDefine.Card.VAL_CARD_PAYJET: {
                                     Global.OfcCfg.CardReader = cdReaderType.payjet;
                                     break;
                                 }
-                                case "swipe": {
+                                case cfgDefine.Card.VAL_CARD_SWIPE: {
                                     Global.OfcCfg.CardReader = cdReaderType.swipe;
                                     break;
                                 }
-                                case "hpay": {
+                                case cfgDefine.Card.VAL_CARD_HPAY: {
                                     Global.OfcCfg.CardReader = cdReaderType.hpay;
                                     break;
                                 }
-                                case "mix": {
+                                case cfgDefine.Card.VAL_CARD_MIX: {
                                     Global.OfcCfg.CardReader = cdReaderType.mix;
                                     break;
                                 }
@@ -1803,13 +1803,13 @@ namespace ixviro {
 
                             break;
                         }
-                        case "dist_pay": {
+                        case cfgDefine.Pay.KEY_DISTPAY: {
                             // For a call-man office only the order buttons switch. Other offices
                             // also swap the store-address button for store-GPS and distance
                             // pricing.
                             if (ManInfData.INST.isCm()) {
                                 switch (item.Val) {
-                                    case "Y": {
+                                    case cfgDefine.Pay.VAL_USE_DISTPAY: {
                                         tbnNewOrdV2.Visible = true;
                                         tbnNewOrd.Visible = false;
                                         tbnNewOrdV2Wn.Visible = true;
@@ -1828,7 +1828,7 @@ namespace ixviro {
                                 }
                             } else {
                                 switch (item.Val) {
-                                    case "Y": {
+                                    case cfgDefine.Pay.VAL_USE_DISTPAY: {
                                         tbnStoreGps.Visible = true;
                                         tbnGpsDist.Visible = true;
                                         tbnStoreAddr.Visible = false;
@@ -1865,22 +1865,22 @@ namespace ixviro {
 
                             break;
                         }
-                        case "bank_account": {
+                        case cfgDefine.Store.KEY_BANKACCOUNT: {
                             Global.OfcCfg.BankAccount = item.Val;
                             break;
                         }
-                        case "dunchon": {
-                            Global.OfcCfg.Dunchon = "Y".Equals(item.Val);
+                        case cfgDefine.Etc.KEY_DUNCHON: {
+                            Global.OfcCfg.Dunchon = cfgDefine.Etc.VAL_DUNCHON_YES.Equals(item.Val);
                             break;
                         }
-                        case "cmd_gs_force_ans": {
+                        case cfgDefine.Command.CMD_GSFORCE_REPLY: {
                             if (mGsList != null) {
                                 mGsList.applyCfg(item);
                             }
 
                             break;
                         }
-                        case "cmd_ofc_force_ans": {
+                        case cfgDefine.Command.CMD_FORCEMODE_REPLY: {
                             Global.OfcCfg.ForceMode = item.Val == "Y";
                             // The menu offers the opposite of the current mode, and the label
                             // shows the current one.
@@ -1889,7 +1889,7 @@ namespace ixviro {
                             lbAssignMode.Visible = true;
                             break;
                         }
-                        case "cmd_aslmit":{
+                        case cfgDefine.Command.CMD_GSASLMIT:{
                             // A value of 0 or less hides the label. Example: "5" shows "전체 배정제한:
                             // 5개".
                             Global.OfcCfg.AllAsLimit = STR.toInt(item.Val);
@@ -1901,11 +1901,11 @@ namespace ixviro {
                             }
                             break;
                         }
-                        case "hide_penalty":{
+                        case cfgDefine.Gs.HIDEPENALTY:{
                             Global.OfcCfg.HideGsPenalty = "Y" == item.Val;
                             break;
                         }
-                        case "cmd_callshow":{
+                        case cfgDefine.Command.CMD_CALLSHOW:{
                             // Same rule as cmd_aslmit: positive values show the limit, anything
                             // else hides the label.
                             Global.OfcCfg.CallShow = STR.toInt(item.Val);
@@ -1917,11 +1917,11 @@ namespace ixviro {
                             }
                             break;
                         }
-                        case "waitdone": {
+                        case cfgDefine.Office.SHOW_WAITDONE: {
                             Global.OfcCfg.ShowWaitDone = "Y" == item.Val;
                             break;
                         }
-                        case "gps_force": {
+                        case cfgDefine.Gs.GPS_FORCE: {
                             Global.OfcCfg.ForceGps = "Y" == item.Val;
                             break;
                         }
@@ -2004,7 +2004,7 @@ namespace ixviro {
             if (MessageBox.Show((Global.OfcCfg.ForceMode ? "전투배차 모드를" : "강제배차 모드를") + " 지정 하시겠습니까 ?",
                 config.Prog.Name, MessageBoxButtons.YesNo) == DialogResult.Yes) {
                 bnCfg cfg = new bnCfg();
-                cfg.Add(new cfgItem("cmd_ofc_force", Global.Login.Id + "," + (Global.OfcCfg.ForceMode ? "N" : "Y")));
+                cfg.Add(new cfgItem(cfgDefine.Command.CMD_FORCEMODE, Global.Login.Id + "," + (Global.OfcCfg.ForceMode ? "N" : "Y")));
                 Global.Client.writeUTF8(cfg.ToString());
                 Global.OfcCfg.ForceMode = !Global.OfcCfg.ForceMode;
                 mniForceMode.Text = Global.OfcCfg.ForceMode ? "전투배차 모드 지정" : "강제배차 모드 지정";

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using nn.com;
 
 namespace ixviro.Popup
 {
@@ -29,7 +30,7 @@ namespace ixviro.Popup
             {
                 value = "Y";
             }
-            if (fCfgNumber.send("gps_force", value))
+            if (fCfgNumber.send(cfgDefine.Gs.GPS_FORCE, value))
             {
                 DialogResult = DialogResult.OK;
             }

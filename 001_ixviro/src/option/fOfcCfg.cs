@@ -29,7 +29,7 @@ namespace ixviro.option {
 			// The trimmed value, even an empty one, is sent as bank_account. Global.OfcCfg already
 			// holds it before the send.
 			bnCfg cfg = new bnCfg();
-			cfg.Add(new cfgItem("bank_account", Global.OfcCfg.BankAccount));
+			cfg.Add(new cfgItem(cfgDefine.Store.KEY_BANKACCOUNT, Global.OfcCfg.BankAccount));
 			((clientImpl)Global.Client).writeUTF8(cfg.ToString());
 		}
 
