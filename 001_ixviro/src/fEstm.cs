@@ -48,7 +48,7 @@ namespace ixviro {
             config.User.List.applyList(203, lOrdList);
 
             if (!Global.OfcCfg.Dunchon) {
-                lStoreEstm.Columns.RemoveAt(5);
+                lStoreEstm.Columns.RemoveAt(Global.List.EstmStore.CALLLIMIT);
             }
         }
 
@@ -154,19 +154,19 @@ namespace ixviro {
 
         ListViewItem createItem(estmType type) {
             ListViewItem i = new ListViewItem();
-            int cnt = 9;
+            int cnt = Global.List.EstmGs.MAXCOLS;
             switch (type) {
                 case estmType.gs:
-                    cnt = 9;
+                    cnt = Global.List.EstmGs.MAXCOLS;
                     break;
                 case estmType.store:
-                    cnt = 6;
+                    cnt = Global.List.EstmStore.MAXCOLS;
                     break;
                 case estmType.ordList:
-                    cnt = 11;
+                    cnt = Global.List.EstmOrder.MAXCOLS;
                     break;
                 case estmType.office:
-                    cnt = 6;
+                    cnt = Global.List.EstmOffice.MAXCOLS;
                     break;
             }
 
@@ -190,15 +190,15 @@ namespace ixviro {
                         while ((ei = br.nextGsEstm()) != null) {
                             item = createItem(estmType.gs);
 
-                            item.SubItems[0].Text = ei.mName;
-                            item.SubItems[1].Text = ei.mTotal.ToString();
-                            item.SubItems[2].Text = ei.mAssign.ToString();
-                            item.SubItems[3].Text = ei.mCancel.ToString();
-                            item.SubItems[4].Text = STR.toMoney(ei.mMoney);
-                            item.SubItems[5].Text = STR.toMoney(-ei.mCrExp);
-                            item.SubItems[6].Text = STR.toMoney(ei.mMoney+ei.mCrExp);
-                            item.SubItems[7].Text = STR.toMoney(ei.mPrepay);
-                            item.SubItems[8].Text = STR.toMoney(ei.mPrepay+ei.mCrExp);
+                            item.SubItems[Global.List.EstmGs.NAME].Text = ei.mName;
+                            item.SubItems[Global.List.EstmGs.TOTAL].Text = ei.mTotal.ToString();
+                            item.SubItems[Global.List.EstmGs.ASSIGN].Text = ei.mAssign.ToString();
+                            item.SubItems[Global.List.EstmGs.CANCEL].Text = ei.mCancel.ToString();
+                            item.SubItems[Global.List.EstmGs.MONEY].Text = STR.toMoney(ei.mMoney);
+                            item.SubItems[Global.List.EstmGs.CREXP].Text = STR.toMoney(-ei.mCrExp);
+                            item.SubItems[Global.List.EstmGs.BENEFIT].Text = STR.toMoney(ei.mMoney+ei.mCrExp);
+                            item.SubItems[Global.List.EstmGs.PREPAY].Text = STR.toMoney(ei.mPrepay);
+                            item.SubItems[Global.List.EstmGs.PPBENEFIT].Text = STR.toMoney(ei.mPrepay+ei.mCrExp);
                             item.Tag = ei;
 
                             lGsEstm.Items.Add(item);
@@ -213,13 +213,13 @@ namespace ixviro {
 
                         item = createItem(estmType.gs);
 
-                        item.SubItems[0].Text = "합계";
-                        item.SubItems[1].Text = total.ToString();
-                        item.SubItems[2].Text = assign.ToString();
-                        item.SubItems[3].Text = cancel.ToString();
-                        item.SubItems[4].Text = STR.toMoney(money);
-                        item.SubItems[5].Text = STR.toMoney(-crExp);
-                        item.SubItems[6].Text = STR.toMoney(expSum);
+                        item.SubItems[Global.List.EstmGs.NAME].Text = "합계";
+                        item.SubItems[Global.List.EstmGs.TOTAL].Text = total.ToString();
+                        item.SubItems[Global.List.EstmGs.ASSIGN].Text = assign.ToString();
+                        item.SubItems[Global.List.EstmGs.CANCEL].Text = cancel.ToString();
+                        item.SubItems[Global.List.EstmGs.MONEY].Text = STR.toMoney(money);
+                        item.SubItems[Global.List.EstmGs.CREXP].Text = STR.toMoney(-crExp);
+                        item.SubItems[Global.List.EstmGs.BENEFIT].Text = STR.toMoney(expSum);
 
                         item.Tag = null;
 
@@ -232,13 +232,13 @@ namespace ixviro {
                             item = createItem(estmType.store);
 
 
-                            item.SubItems[0].Text = ei.mName;
-                            item.SubItems[1].Text = ei.mTotal.ToString();
-                            item.SubItems[2].Text = ei.mAssign.ToString();
-                            item.SubItems[3].Text = ei.mCancel.ToString();
-                            item.SubItems[4].Text = STR.toMoney(ei.mMoney);
+                            item.SubItems[Global.List.EstmStore.NAME].Text = ei.mName;
+                            item.SubItems[Global.List.EstmStore.TOTAL].Text = ei.mTotal.ToString();
+                            item.SubItems[Global.List.EstmStore.ASSIGN].Text = ei.mAssign.ToString();
+                            item.SubItems[Global.List.EstmStore.CANCEL].Text = ei.mCancel.ToString();
+                            item.SubItems[Global.List.EstmStore.MONEY].Text = STR.toMoney(ei.mMoney);
                             if (Global.OfcCfg.Dunchon)
-                                item.SubItems[5].Text =  ei.mCallLimit > 0 ? ei.mUseCall + "/" + ei.mCallLimit : "";
+                                item.SubItems[Global.List.EstmStore.CALLLIMIT].Text =  ei.mCallLimit > 0 ? ei.mUseCall + "/" + ei.mCallLimit : "";
 
                             item.Tag = ei;
 
@@ -251,11 +251,11 @@ namespace ixviro {
 
                         item = createItem(estmType.store);
 
-                        item.SubItems[0].Text = "합계";
-                        item.SubItems[1].Text = total.ToString();
-                        item.SubItems[2].Text = assign.ToString();
-                        item.SubItems[3].Text = cancel.ToString();
-                        item.SubItems[4].Text = STR.toMoney(money);
+                        item.SubItems[Global.List.EstmStore.NAME].Text = "합계";
+                        item.SubItems[Global.List.EstmStore.TOTAL].Text = total.ToString();
+                        item.SubItems[Global.List.EstmStore.ASSIGN].Text = assign.ToString();
+                        item.SubItems[Global.List.EstmStore.CANCEL].Text = cancel.ToString();
+                        item.SubItems[Global.List.EstmStore.MONEY].Text = STR.toMoney(money);
 
                         item.Tag = null;
 
@@ -266,12 +266,12 @@ namespace ixviro {
                         while ((bi = br.nextBrEstm()) != null) {
                             item = createItem(estmType.office);
 
-                            item.SubItems[0].Text = futil.DU.LongDate(bi.mReg);
-                            item.SubItems[1].Text = bi.mMoney > 0 ? "입" : "출";
-                            item.SubItems[2].Text = STR.toMoney(Math.Abs(bi.mMoney));
-                            item.SubItems[3].Text = STR.toMoney(bi.mRmn);
-                            item.SubItems[4].Text = bi.mCmt;
-                            item.SubItems[5].Text = bi.mMngr;
+                            item.SubItems[Global.List.EstmOffice.REG].Text = futil.DU.LongDate(bi.mReg);
+                            item.SubItems[Global.List.EstmOffice.TYPE].Text = bi.mMoney > 0 ? "입" : "출";
+                            item.SubItems[Global.List.EstmOffice.MONEY].Text = STR.toMoney(Math.Abs(bi.mMoney));
+                            item.SubItems[Global.List.EstmOffice.REMAIN].Text = STR.toMoney(bi.mRmn);
+                            item.SubItems[Global.List.EstmOffice.COMMENT].Text = bi.mCmt;
+                            item.SubItems[Global.List.EstmOffice.WHO].Text = bi.mMngr;
 
                             item.Tag = bi;
 
@@ -286,17 +286,17 @@ namespace ixviro {
                         while ((oi = brOl.next()) != null) {
                             item = createItem(estmType.ordList);
 
-                            item.SubItems[2].Text = oi.CNT;
-                            item.SubItems[1].Text = oi.TO + (oi.CARD ? "(카드)" : "");
-                            item.SubItems[4].Text = futil.DU.LongDate(oi.REG);
-                            item.SubItems[6].Text = futil.DU.LongDate(oi.DONETIME);
-                            item.SubItems[3].Text = oi.CRNAME;
-                            item.SubItems[8].Text = oi.CRHP;
-                            item.SubItems[0].Text = oi.FROM;
-                            item.SubItems[9].Text = ordStateHelper.desc(oi.STATE);
-                            item.SubItems[10].Text = ordRegTypeHelper.desc(oi.REGTYPE);
-                            item.SubItems[5].Text = oi.ASTIME != null ? futil.DU.LongDate(oi.ASTIME) : "";
-                            item.SubItems[7].Text = oi.PAY > 0 ? STR.toMoney(oi.PAY) : "";
+                            item.SubItems[Global.List.EstmOrder.CNT].Text = oi.CNT;
+                            item.SubItems[Global.List.EstmOrder.TO].Text = oi.TO + (oi.CARD ? "(카드)" : "");
+                            item.SubItems[Global.List.EstmOrder.REG].Text = futil.DU.LongDate(oi.REG);
+                            item.SubItems[Global.List.EstmOrder.DONE].Text = futil.DU.LongDate(oi.DONETIME);
+                            item.SubItems[Global.List.EstmOrder.CRNAME].Text = oi.CRNAME;
+                            item.SubItems[Global.List.EstmOrder.CRTEL].Text = oi.CRHP;
+                            item.SubItems[Global.List.EstmOrder.STORE].Text = oi.FROM;
+                            item.SubItems[Global.List.EstmOrder.STATE].Text = ordStateHelper.desc(oi.STATE);
+                            item.SubItems[Global.List.EstmOrder.REGTYPE].Text = ordRegTypeHelper.desc(oi.REGTYPE);
+                            item.SubItems[Global.List.EstmOrder.ASTIME].Text = oi.ASTIME != null ? futil.DU.LongDate(oi.ASTIME) : "";
+                            item.SubItems[Global.List.EstmOrder.PAY].Text = oi.PAY > 0 ? STR.toMoney(oi.PAY) : "";
 
                             item.Tag = oi;
 

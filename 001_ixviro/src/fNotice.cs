@@ -872,13 +872,13 @@ namespace ixviro
             switch (type)
             {
                 case toType.gs:
-                    cols = 1;
+                    cols = Global.List.Notice.Gs.MAXCOLS;
                     break;
                 case toType.store:
-                    cols = 1;
+                    cols = Global.List.Notice.Store.MAXCOLS;
                     break;
                 case toType.agent:
-                    cols = 1;
+                    cols = Global.List.Notice.Agent.MAXCOLS;
                     break;
             }
             return createRow(cols);
@@ -899,7 +899,7 @@ namespace ixviro
                         foreach (nn.com.gsInf gs in bnGss.mGs)
                         {
                             lvi = createRow(toType.gs);
-                            lvi.SubItems[0].Text = gs.mName;
+                            lvi.SubItems[Global.List.Notice.Gs.Name].Text = gs.mName;
                             // Tag must hold the gsInf, because getTo casts Tag back to read mId.
                             // The same holds for storeInf and agentInf below.
                             lCarrier.Items.Add(lvi); lvi.Tag = gs;
@@ -914,7 +914,7 @@ namespace ixviro
                         foreach (nn.com.storeInf store in bnStores.mStore)
                         {
                             lvi = createRow(toType.store);
-                            lvi.SubItems[0].Text = store.mName;
+                            lvi.SubItems[Global.List.Notice.Store.Name].Text = store.mName;
                             lStore.Items.Add(lvi); lvi.Tag = store;
                         }
                     }
@@ -927,7 +927,7 @@ namespace ixviro
                         foreach (nn.com.agentInf agent in bnAgents.mAgent)
                         {
                             lvi = createRow(toType.agent);
-                            lvi.SubItems[0].Text = agent.mName;
+                            lvi.SubItems[Global.List.Notice.Agent.Name].Text = agent.mName;
                             lAgent.Items.Add(lvi); lvi.Tag = agent;
                         }
                     }
@@ -955,13 +955,13 @@ namespace ixviro
                     lvNotice.Items.Clear();
                     foreach (nn.com.noticeItem nt in bnNotices.mNotice)
                     {
-                        lvi = createRow(3);
-                        lvi.SubItems[0].Text = futil.DU.ShortDate(nt.mReg);
+                        lvi = createRow(Global.List.Notice.List.MAXCOLS);
+                        lvi.SubItems[Global.List.Notice.List.REG].Text = futil.DU.ShortDate(nt.mReg);
                         string cnt = nt.getCnt();
                         // The list shows at most 50 characters plus " ...". The full text is still
                         // read from the noticeItem kept in Tag.
-                        lvi.SubItems[1].Text = (cnt.Length > 50 ? cnt.Substring(0, 50) + " ..." : cnt);
-                        lvi.SubItems[2].Text = nt.mTo;
+                        lvi.SubItems[Global.List.Notice.List.CNT].Text = (cnt.Length > Global.List.Notice.List.MAXCNTLEN ? cnt.Substring(0, Global.List.Notice.List.MAXCNTLEN) + " ..." : cnt);
+                        lvi.SubItems[Global.List.Notice.List.TO].Text = nt.mTo;
                         // lStoreNotice_Click reads the whole noticeItem back from Tag.
                         lvNotice.Items.Add(lvi); lvi.Tag = nt;
                     }

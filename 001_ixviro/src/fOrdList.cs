@@ -11,20 +11,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.ComponentModel;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
-using System.Diagnostics;
-using System.IO;
 using ixviro;
 using ixviro.MyControl;
 using bn.srv;
-using nn;
-using nn.com;
-using futil;
-using System.Threading;
+using Cols = ixviro.Global.List.Column;
 
 namespace ixviro {
     public partial class fOrdList : Form {
@@ -777,17 +768,17 @@ namespace ixviro {
         /// default sort.
         /// </summary>
         private void initOrderBy() {
-            mOrdby.Add(0, "OD_REG", true, "desc");
-            mOrdby.Add(5, "cr.CR_NAME", false);
-            mOrdby.Add(6, "OD_REG", false, "desc");
-            mOrdby.Add(4, "OD_CNT", false);
-            mOrdby.Add(11, "cr.CR_HP", false);
-            mOrdby.Add(2, "ST_NAME", false);
-            mOrdby.Add(3, "SA_ADNAME", false);
+            mOrdby.Add(Cols.WAIT, "OD_REG", true, "desc");
+            mOrdby.Add(Cols.CRNAME, "cr.CR_NAME", false);
+            mOrdby.Add(Cols.REG, "OD_REG", false, "desc");
+            mOrdby.Add(Cols.CNT, "OD_CNT", false);
+            mOrdby.Add(Cols.CRTEL, "cr.CR_HP", false);
+            mOrdby.Add(Cols.STORE, "ST_NAME", false);
+            mOrdby.Add(Cols.TO, "SA_ADNAME", false);
 
             // These column indices must match the ones registered above, or the sort arrow shows
             // on a column that does not sort.
-            Global.Util.ListViewHelper.showImageCol(lOrdList, colImages, 0, new int[] { 0, 5, 6, 4, 11, 2, 3 });
+            Global.Util.ListViewHelper.showImageCol(lOrdList, colImages, 0, new int[] { Cols.WAIT, Cols.CRNAME, Cols.REG, Cols.CNT, Cols.CRTEL, Cols.STORE, Cols.TO });
         }
 
         private void onTimerElapsed(int elapsedSec) {
@@ -815,7 +806,7 @@ namespace ixviro {
                 if ((o.WAIT / 60) > 0) {
                     int take = DU.timeDiffMin(o.REG, o.DONETIME);
                     string takeDesc = take > 0 && Global.OfcCfg.ShowWaitDone ? (" (" + take + ")") : "";
-                    li.SubItems[0].Text = DU.toMin(o.WAIT) + takeDesc;
+                    li.SubItems[Cols.WAIT].Text = DU.toMin(o.WAIT) + takeDesc;
                 }
                 // A row counts as late when it is not deleted, has no assign time, and is older
                 // than mLastAssign minutes. For example, mLastAssign 5 means older than 300
@@ -829,7 +820,7 @@ namespace ixviro {
                 }
 
                 // Redrawn every tick so the elapsed-minutes suffix keeps counting.
-                li.SubItems[7].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
+                li.SubItems[Cols.ASTIME].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
             }
 
             // Alarms only run when a late-assign interval is configured. The counter always grows
@@ -872,7 +863,7 @@ namespace ixviro {
         /// </summary>
         private MyListViewItem createListItem() {
             MyListViewItem li = new MyListViewItem();
-            for (int i = 0; i < 16; i++) {
+            for (int i = 0; i < Cols.MAXCOLS; i++) {
                 li.SubItems.Add("");
             }
             // Without this, the per-cell BackColor set in toColor and updateRow would be ignored
@@ -921,49 +912,49 @@ namespace ixviro {
         /// </summary>
         private void updateRow(ListViewItem li, ordInf o) {
             toColor(o, li);
-            li.SubItems[0].Text = DU.toMin(o.WAIT);
-            li.SubItems[4].Text = "" + o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
-            li.SubItems[3].Text = o.TO;
-            li.SubItems[6].Text = DU.ListDate(o.REG);
-            li.SubItems[10].Text = DU.ListDate(o.DONETIME);
+            li.SubItems[Cols.WAIT].Text = DU.toMin(o.WAIT);
+            li.SubItems[Cols.CNT].Text = "" + o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
+            li.SubItems[Cols.TO].Text = o.TO;
+            li.SubItems[Cols.REG].Text = DU.ListDate(o.REG);
+            li.SubItems[Cols.DONE].Text = DU.ListDate(o.DONETIME);
             // Cleared first so a courier name from an earlier state does not linger.
-            li.SubItems[5].Text = "";
-            li.SubItems[3].BackColor = o.PACK && config.User.Color.Pack != Color.Empty ? config.User.Color.Pack : li.SubItems[0].BackColor;
+            li.SubItems[Cols.CRNAME].Text = "";
+            li.SubItems[Cols.TO].BackColor = o.PACK && config.User.Color.Pack != Color.Empty ? config.User.Color.Pack : li.SubItems[Cols.WAIT].BackColor;
             if (o.STATE == ordState.assignCancel) {
-                li.SubItems[5].Text = "";
-                li.SubItems[5].BackColor = li.SubItems[0].BackColor;
+                li.SubItems[Cols.CRNAME].Text = "";
+                li.SubItems[Cols.CRNAME].BackColor = li.SubItems[Cols.WAIT].BackColor;
             }
 
             // Column 5 is written by several rules in turn, and the last matching rule wins. A
             // pending request name comes first, then the assigned courier, then "new<old" for a
             // pending change. Reordering these blocks changes what the courier column shows.
             if (o.AQCRNAME != null && o.DONETIME == null) {
-                li.SubItems[5].Text = o.AQCRNAME;
-                li.SubItems[5].BackColor = config.User.Color.GsAssign;
+                li.SubItems[Cols.CRNAME].Text = o.AQCRNAME;
+                li.SubItems[Cols.CRNAME].BackColor = config.User.Color.GsAssign;
             }
             if (o.ASSEQ > 0 && o.CRNAME != null) {
-                li.SubItems[5].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
-                li.SubItems[5].BackColor = li.SubItems[0].BackColor;
+                li.SubItems[Cols.CRNAME].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
+                li.SubItems[Cols.CRNAME].BackColor = li.SubItems[Cols.WAIT].BackColor;
             }
-            li.SubItems[9].Text = DU.ListDate(o.PICKUPTIME);
+            li.SubItems[Cols.PICK].Text = DU.ListDate(o.PICKUPTIME);
             if (o.CHCRNAME != null && o.DONETIME == null) {
-                li.SubItems[5].Text = o.CHCRNAME + "<" + o.CRNAME;
-                li.SubItems[5].BackColor = config.User.Color.GsAssign;
+                li.SubItems[Cols.CRNAME].Text = o.CHCRNAME + "<" + o.CRNAME;
+                li.SubItems[Cols.CRNAME].BackColor = config.User.Color.GsAssign;
             }
-            li.SubItems[11].Text = o.CRHP;
-            li.SubItems[1].Text = o.mOfcName;
-            li.SubItems[2].Text = o.FROM;
-            li.SubItems[14].Text = ordStateHelper.desc(o);
-            li.SubItems[15].Text = ordRegTypeHelper.desc(o.REGTYPE);
+            li.SubItems[Cols.CRTEL].Text = o.CRHP;
+            li.SubItems[Cols.OFC].Text = o.mOfcName;
+            li.SubItems[Cols.STORE].Text = o.FROM;
+            li.SubItems[Cols.STATE].Text = ordStateHelper.desc(o);
+            li.SubItems[Cols.REGTYPE].Text = ordRegTypeHelper.desc(o.REGTYPE);
 
-            li.SubItems[7].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
-            li.SubItems[8].Text = Global.OrdState.fromOrdState(o.PICKUP);
+            li.SubItems[Cols.ASTIME].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
+            li.SubItems[Cols.ASDELAY].Text = Global.OrdState.fromOrdState(o.PICKUP);
             // Until the order is done, the done column shows the delivery state instead of a time.
             if (o.DONETIME == null || o.DONETIME.Length <= 0) {
-                li.SubItems[10].Text = Global.OrdState.fromOrdState(o.DELIVERY);
+                li.SubItems[Cols.DONE].Text = Global.OrdState.fromOrdState(o.DELIVERY);
             }
-            li.SubItems[12].Text = futil.STR.toMoney(o.PAY);
-            li.SubItems[13].Text = futil.STR.toMoney(o.PRICE);
+            li.SubItems[Cols.DLPAY].Text = futil.STR.toMoney(o.PAY);
+            li.SubItems[Cols.PRICE].Text = futil.STR.toMoney(o.PRICE);
 
             // The Tag is the only link from a row to its order, and every lookup and menu handler
             // reads it.
@@ -987,10 +978,10 @@ namespace ixviro {
                         if (o.STATE != ordState.assignCancel) {
                             if (o.AQCRNAME == null || o.DONETIME != null) {
                                 if (o.ASSEQ > 0 && o.CRNAME != null) {
-                                    li.SubItems[5].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME + cntDesc;
+                                    li.SubItems[Cols.CRNAME].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME + cntDesc;
                                 }
                                 if (o.CHCRNAME != null && o.DONETIME == null) {
-                                    li.SubItems[5].Text = o.CHCRNAME + "<" + o.CRNAME + cntDesc;
+                                    li.SubItems[Cols.CRNAME].Text = o.CHCRNAME + "<" + o.CRNAME + cntDesc;
                                 }
                             }
                         }
@@ -1132,8 +1123,8 @@ namespace ixviro {
                             ordInf o = (ordInf)liGsChange.Tag;
                             if (o != null) {
                                 o.CHCRNAME = gsChangeReq.mToName;
-                                liGsChange.SubItems[5].Text = gsChangeReq.mToName + "<" + o.CRNAME;
-                                liGsChange.SubItems[5].BackColor = config.User.Color.GsAssign;
+                                liGsChange.SubItems[Cols.CRNAME].Text = gsChangeReq.mToName + "<" + o.CRNAME;
+                                liGsChange.SubItems[Cols.CRNAME].BackColor = config.User.Color.GsAssign;
                             }
                         }
                         updateCrAssign();
@@ -1153,8 +1144,8 @@ namespace ixviro {
                                 o.AQCRNAME = grGsAssign.mCrName;
                                 o.mCrOfcSeq = grGsAssign.mOfcSeq;
                                 o.mCrOfcName = grGsAssign.mOfcName;
-                                liGsAssign.SubItems[5].Text = grGsAssign.mCrName != null ? grGsAssign.mCrName : "";
-                                liGsAssign.SubItems[5].BackColor = config.User.Color.GsAssign;
+                                liGsAssign.SubItems[Cols.CRNAME].Text = grGsAssign.mCrName != null ? grGsAssign.mCrName : "";
+                                liGsAssign.SubItems[Cols.CRNAME].BackColor = config.User.Color.GsAssign;
                             }
                             updateCrAssign();
                         }
@@ -1169,8 +1160,8 @@ namespace ixviro {
                             ordInf o = (ordInf)liGsAssignCancel.Tag;
                             if (o != null && o.ASSEQ <= 0) {
                                 o.AQCRNAME = null;
-                                liGsAssignCancel.SubItems[5].Text = "";
-                                liGsAssignCancel.SubItems[5].BackColor = liGsAssignCancel.SubItems[0].BackColor;
+                                liGsAssignCancel.SubItems[Cols.CRNAME].Text = "";
+                                liGsAssignCancel.SubItems[Cols.CRNAME].BackColor = liGsAssignCancel.SubItems[Cols.WAIT].BackColor;
                             }
                             updateCrAssign();
                         }
@@ -1233,7 +1224,7 @@ namespace ixviro {
                                 ordInf o = (ordInf)liCard.Tag;
                                 if (o != null) {
                                     o.CARD = stateReq.mState == changeState.setCard;
-                                    liCard.SubItems[4].Text = "" + o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
+                                    liCard.SubItems[Cols.CNT].Text = "" + o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
                                 }
                             }
                             break;
@@ -1245,7 +1236,7 @@ namespace ixviro {
                                 if (o != null) {
                                     // PICKUP holds the state value while on and 0 while off.
                                     o.PICKUP = stateReq.mOnOff ? stateReq.mState : 0;
-                                    liPu.SubItems[8].Text = Global.OrdState.fromOrdState(o.PICKUP);
+                                    liPu.SubItems[Cols.ASDELAY].Text = Global.OrdState.fromOrdState(o.PICKUP);
                                 }
                             }
                             break;
@@ -1259,7 +1250,7 @@ namespace ixviro {
                                 // it.
                                 if (o != null && (o.DONETIME == null || o.DONETIME.Length <= 0)) {
                                     o.DELIVERY = stateReq.mOnOff ? stateReq.mState : 0;
-                                    liDone.SubItems[10].Text = Global.OrdState.fromOrdState(o.DELIVERY);
+                                    liDone.SubItems[Cols.DONE].Text = Global.OrdState.fromOrdState(o.DELIVERY);
                                 }
                             }
                             break;
@@ -1318,7 +1309,7 @@ namespace ixviro {
                     ordInf o1 = (ordInf)li1.Tag;
                     o1.CHARGE = gstPay.Stat;
                     o1.PRICE = gstPay.Price;
-                    li1.SubItems[14].Text = nn.com.ordStateHelper.desc(o1);
+                    li1.SubItems[Cols.STATE].Text = nn.com.ordStateHelper.desc(o1);
                     break;
                 case CmdType.SB_HIDE:
                     break;
@@ -1328,8 +1319,8 @@ namespace ixviro {
                         if (li != null) {
                             ordInf o = (ordInf)li.Tag;
                             o.PICKUPTIME = data1.mPickupTime;
-                            li.SubItems[9].Text = DU.ListDate(o.PICKUPTIME);
-                            li.SubItems[7].Text = DU.ListDate(o.ASTIME) + assignElapsed(o);
+                            li.SubItems[Cols.PICK].Text = DU.ListDate(o.PICKUPTIME);
+                            li.SubItems[Cols.ASTIME].Text = DU.ListDate(o.ASTIME) + assignElapsed(o);
                             Global.Util.Sound.playAlarm();
                         }
                         break;
@@ -1395,7 +1386,7 @@ namespace ixviro {
         /// received today, or 0 when the sort differs or every row is from today.
         /// </summary>
         private int findLastOfToday() {
-            if (mOrdby.colIdx() == 0/*orderby*/) {
+            if (mOrdby.colIdx() == Cols.WAIT/*orderby*/) {
                 for (int i = 0; i < lOrdList.vItems.Count; i++) {
                     ordInf ordInf = (ordInf)lOrdList.vItems[i].Tag;
                     if (!DU.IsToday(ordInf.REG)) {
@@ -1415,15 +1406,15 @@ namespace ixviro {
             if (req.mOrder != null && !lOrdList.ordExist(req.mOrder.SEQ)) {
                 ListViewItem li = createListItem();
                 toColor(req.mOrder, li);
-                li.SubItems[0].Text = DU.toMin(req.mOrder.WAIT);
-                li.SubItems[2].Text = req.mOrder.FROM;
-                li.SubItems[4].Text = "" + req.mOrder.CNT + (req.mOrder.CARD ? "(카드)" : "") + (req.mOrder.mOnPay ? "(선결제)" : "");
-                li.SubItems[3].Text = req.mOrder.TO;
-                li.SubItems[6].Text = DU.ListDate(req.mOrder.REG);
-                li.SubItems[3].BackColor = req.mOrder.PACK && config.User.Color.Pack != Color.Empty ? config.User.Color.Pack : li.SubItems[0].BackColor;
-                li.SubItems[12].Text = futil.STR.toMoney(req.mOrder.PAY);
-                li.SubItems[13].Text = futil.STR.toMoney(req.mOrder.PRICE);
-                li.SubItems[1].Text = req.mOrder.mOfcName;
+                li.SubItems[Cols.WAIT].Text = DU.toMin(req.mOrder.WAIT);
+                li.SubItems[Cols.STORE].Text = req.mOrder.FROM;
+                li.SubItems[Cols.CNT].Text = "" + req.mOrder.CNT + (req.mOrder.CARD ? "(카드)" : "") + (req.mOrder.mOnPay ? "(선결제)" : "");
+                li.SubItems[Cols.TO].Text = req.mOrder.TO;
+                li.SubItems[Cols.REG].Text = DU.ListDate(req.mOrder.REG);
+                li.SubItems[Cols.TO].BackColor = req.mOrder.PACK && config.User.Color.Pack != Color.Empty ? config.User.Color.Pack : li.SubItems[Cols.WAIT].BackColor;
+                li.SubItems[Cols.DLPAY].Text = futil.STR.toMoney(req.mOrder.PAY);
+                li.SubItems[Cols.PRICE].Text = futil.STR.toMoney(req.mOrder.PRICE);
+                li.SubItems[Cols.OFC].Text = req.mOrder.mOfcName;
                 li.Tag = req.mOrder;
 
                 lOrdList.vItems.vInsert(0, (MyListViewItem)li);
@@ -1458,11 +1449,11 @@ namespace ixviro {
                         o.AQCRNAME = null;
 
                         toColor(o, li);
-                        li.SubItems[5].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
-                        li.SubItems[11].Text = o.CRHP;
-                        li.SubItems[14].Text = ordStateHelper.desc(o.STATE);
-                        li.SubItems[7].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
-                        li.SubItems[5].BackColor = li.SubItems[0].BackColor;
+                        li.SubItems[Cols.CRNAME].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
+                        li.SubItems[Cols.CRTEL].Text = o.CRHP;
+                        li.SubItems[Cols.STATE].Text = ordStateHelper.desc(o.STATE);
+                        li.SubItems[Cols.ASTIME].Text = (o.ASTIME != null ? DU.ListDate(o.ASTIME) : "") + assignElapsed(o);
+                        li.SubItems[Cols.CRNAME].BackColor = li.SubItems[Cols.WAIT].BackColor;
                         break;
                     }
                 } catch (Exception) {
@@ -1488,11 +1479,11 @@ namespace ixviro {
                         o.DONETIME = req.mOrder.DONETIME;
 
                         toColor(o, li);
-                        li.SubItems[5].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
-                        li.SubItems[10].Text = DU.ListDate(o.DONETIME);
-                        li.SubItems[11].Text = o.CRHP;
-                        li.SubItems[14].Text = ordStateHelper.desc(o);
-                        li.SubItems[7].Text = DU.ListDate(o.ASTIME) + assignElapsed(o);
+                        li.SubItems[Cols.CRNAME].Text = (o.mCrOfcSeq != Global.Login.OffSeq ? "(타)" : "") + o.CRNAME;
+                        li.SubItems[Cols.DONE].Text = DU.ListDate(o.DONETIME);
+                        li.SubItems[Cols.CRTEL].Text = o.CRHP;
+                        li.SubItems[Cols.STATE].Text = ordStateHelper.desc(o);
+                        li.SubItems[Cols.ASTIME].Text = DU.ListDate(o.ASTIME) + assignElapsed(o);
                         break;
                     }
                 } catch (Exception) {
@@ -1777,7 +1768,7 @@ namespace ixviro {
                 if (f.ShowDialog() == DialogResult.OK) {
                     ListViewItem li = findOrder(f.Ord.SEQ);
                     if (li != null) {
-                        li.SubItems[12].Text = futil.STR.toMoney(o.PAY);
+                        li.SubItems[Cols.DLPAY].Text = futil.STR.toMoney(o.PAY);
                     }
                 }
             }

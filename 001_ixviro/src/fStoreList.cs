@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections;
 using nn.cli;
 using futil;
+using Cols = ixviro.Global.List.StoreCols;
 
 namespace ixviro
 {
@@ -76,14 +77,14 @@ namespace ixviro
         {
             // Keys are list column indexes and must match the SubItems indexes filled for reply
             // 1008. The same indexes go to showImageCol, so keep both lists in step.
-            mOrdby.Add(1, "ST_NAME", true);
-            mOrdby.Add(4, "ST_ADDR", false);
-            mOrdby.Add(5, "ST_TEL", false);
-            mOrdby.Add(6, "ST_HP", false);
-            mOrdby.Add(11, "ST_REG", false);
-            mOrdby.Add(2, "ST_ID", false);
+            mOrdby.Add(Cols.NAME, "ST_NAME", true);
+            mOrdby.Add(Cols.ADDR, "ST_ADDR", false);
+            mOrdby.Add(Cols.TEL, "ST_TEL", false);
+            mOrdby.Add(Cols.HP, "ST_HP", false);
+            mOrdby.Add(Cols.REG, "ST_REG", false);
+            mOrdby.Add(Cols.ID, "ST_ID", false);
 
-            Global.Util.ListViewHelper.showImageCol(lStoreList, colImages, 0, new int[] {1, 4, 5, 6, 11, 2});
+            Global.Util.ListViewHelper.showImageCol(lStoreList, colImages, 0, new int[] {Cols.NAME, Cols.ADDR, Cols.TEL, Cols.HP, Cols.REG, Cols.ID});
         }
 
         public void onPage(int page)
@@ -94,9 +95,9 @@ namespace ixviro
         private ListViewItem createItem()
         {
             ListViewItem lvi = new ListViewItem();
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < Cols.MAXCOLS; i++)
                 lvi.SubItems.Add("");
-            lvi.SubItems[0].Text = "";
+            lvi.SubItems[Cols.LOGINSTATE].Text = "";
             return lvi;
         }
 
@@ -136,17 +137,17 @@ namespace ixviro
                             // createItem gives each row enough subitems for every column index
                             // used below. Index 0 holds the auto-dispatch mark set by reply 1057.
                             ListViewItem lvi = createItem();
-                            lvi.SubItems[2].Text = s.mId;
-                            lvi.SubItems[1].Text = s.mName;
-                            lvi.SubItems[4].Text = s.mAddr;
-                            lvi.SubItems[5].Text = s.mTel;
-                            lvi.SubItems[6].Text = s.mHp;
-                            lvi.SubItems[11].Text = futil.DU.ShortDate(s.mReg);
-                            lvi.SubItems[7].Text = s.mReceipt;
-                            lvi.SubItems[3].Text = (s.mEnable ? "" : "금지") + " " + gsDelayState(s);
-                            lvi.SubItems[9].Text = s.mRemain != 0 ? futil.STR.toMoney(s.mRemain)+"원" : "";
-                            lvi.SubItems[8].Text = (s.mPrePay ? "" : "미적용");
-                            lvi.SubItems[10].Text = s.mPayTblName;
+                            lvi.SubItems[Cols.ID].Text = s.mId;
+                            lvi.SubItems[Cols.NAME].Text = s.mName;
+                            lvi.SubItems[Cols.ADDR].Text = s.mAddr;
+                            lvi.SubItems[Cols.TEL].Text = s.mTel;
+                            lvi.SubItems[Cols.HP].Text = s.mHp;
+                            lvi.SubItems[Cols.REG].Text = futil.DU.ShortDate(s.mReg);
+                            lvi.SubItems[Cols.RECEIPT].Text = s.mReceipt;
+                            lvi.SubItems[Cols.STATE].Text = (s.mEnable ? "" : "금지") + " " + gsDelayState(s);
+                            lvi.SubItems[Cols.REMAIN].Text = s.mRemain != 0 ? futil.STR.toMoney(s.mRemain)+"원" : "";
+                            lvi.SubItems[Cols.PREPAY].Text = (s.mPrePay ? "" : "미적용");
+                            lvi.SubItems[Cols.PAYTBL].Text = s.mPayTblName;
                             // The storeInf kept in Tag is what every other handler reads. Rows
                             // must always carry one.
                             lvi.Tag = s;
@@ -166,7 +167,7 @@ namespace ixviro
                         {
                             nn.com.storeInf store = (nn.com.storeInf)lvi.Tag;
                             store.mEnable = arg.mEnable;
-                            lvi.SubItems[3].Text = (store.mEnable ? "" : "금지") + " " + gsDelayState(store);
+                            lvi.SubItems[Cols.STATE].Text = (store.mEnable ? "" : "금지") + " " + gsDelayState(store);
 
                             //상세 정보 보고 있으면
                             if (mStoreSel != null && mStoreSel.mSeq == arg.mStSeq)
@@ -293,7 +294,7 @@ namespace ixviro
                                     if (cs.mStore == s.mSeq)
                                     {
                                         mStState[lvi.Index] = cs.mState == nn.com.stConStateType.AutoDispatch;
-                                        lvi.SubItems[0].Text = mStState[lvi.Index] ? "✔" : "";
+                                        lvi.SubItems[Cols.LOGINSTATE].Text = mStState[lvi.Index] ? "✔" : "";
                                         exist = true;
                                         break;
                                     }
@@ -305,7 +306,7 @@ namespace ixviro
                                 if (br.mAll && !exist)
                                 {
                                     mStState[lvi.Index] = false;
-                                    lvi.SubItems[0].Text = "";
+                                    lvi.SubItems[Cols.LOGINSTATE].Text = "";
                                 }
                             }
 
@@ -363,11 +364,11 @@ namespace ixviro
                 fStoreReg f = new fStoreReg();
                 // The fields are read from the row's column text, plus the storeInf in Tag.
                 f.setInfo(
-                    sel.SubItems[2].Text, //id
-                    sel.SubItems[1].Text, //name
-                    sel.SubItems[5].Text, //tel
-                    sel.SubItems[6].Text,  //hp
-                    sel.SubItems[4].Text,  //addr
+                    sel.SubItems[Cols.ID].Text, //id
+                    sel.SubItems[Cols.NAME].Text, //name
+                    sel.SubItems[Cols.TEL].Text, //tel
+                    sel.SubItems[Cols.HP].Text,  //hp
+                    sel.SubItems[Cols.ADDR].Text,  //addr
                     (nn.com.storeInf)lStoreList.Items[lStoreList.SelectedIndices[0] ].Tag
                 );
 
