@@ -1570,7 +1570,7 @@ namespace ixviro {
                     break;
                 }
                 case bnType.POLICY: {
-                    var o = ((brPolicy) d);
+                    var o = (brPolicy) d;
 
                     if (o.mEnd == 0 && o.mStart == 0 && o.mEnd == 0) {
                         MessageBox.Show("운영시간이 설정되지 않았습니다. 설정에서 운영시간을 설정해 주세요", config.Prog.Name, MessageBoxButtons.OK,

@@ -70,18 +70,15 @@ namespace ixviro
         {
             if (mGs.Count > 0)
             {
-                nn.com.gsInf[] a = new nn.com.gsInf[mGs.Count];
-                int b = 0;
-                foreach (nn.com.gsInf buf in mGs.Values)
+                nn.com.gsInf[] all = new nn.com.gsInf[mGs.Count];
+                int count = 0;
+                foreach (nn.com.gsInf gs in mGs.Values)
                 {
-                    a[b++] = buf;
+                    all[count++] = gs;
                 }
 
-                // b always ends equal to Count, so res is a same-sized copy; an empty table yields
-                // null, not an empty array.
-                nn.com.gsInf[] res = new nn.com.gsInf[b];
-                Array.Copy(a, res, b);
-                return res;
+                // An empty table yields null, not an empty array.
+                return all;
             }
             return null;
         }
@@ -108,15 +105,13 @@ namespace ixviro
         {
             if (mStore.Count > 0)
             {
-                nn.com.storeInf[] a = new nn.com.storeInf[mStore.Count];
-                int b = 0;
-                foreach (nn.com.storeInf buf in mStore.Values)
+                nn.com.storeInf[] all = new nn.com.storeInf[mStore.Count];
+                int count = 0;
+                foreach (nn.com.storeInf store in mStore.Values)
                 {
-                    a[b++] = buf;
+                    all[count++] = store;
                 }
-                nn.com.storeInf[] res = new nn.com.storeInf[b];
-                Array.Copy(a, res, b);
-                return res;
+                return all;
             }
             return null;
         }
@@ -231,11 +226,11 @@ namespace ixviro
                         bn.srv.brStoreList r = (bn.srv.brStoreList)data;
                         if(r.mStore != null && r.mStore.Count > 0)
                         {
-                            for (int a = r.mStore.Count - 1; a >= 0; a--)
+                            for (int i = r.mStore.Count - 1; i >= 0; i--)
                             {
-                                if(!isCmStore(r.mStore[a].mSeq))
+                                if(!isCmStore(r.mStore[i].mSeq))
                                 {
-                                    r.mStore.RemoveAt(a);
+                                    r.mStore.RemoveAt(i);
                                 }
                             }
                             r.mTotal = r.mStore.Count;
@@ -256,11 +251,11 @@ namespace ixviro
                         bn.srv.brOrdList r = (bn.srv.brOrdList)data;
                         if(r != null && r.mOrd != null && r.mOrd.Count > 0)
                         {
-                            for (int a = r.mOrd.Count - 1; a >= 0; a--)
+                            for (int i = r.mOrd.Count - 1; i >= 0; i--)
                             {
-                                if (!isCmStore(r.mOrd[a].FROMSEQ))
+                                if (!isCmStore(r.mOrd[i].FROMSEQ))
                                 {
-                                    r.mOrd.RemoveAt(a);
+                                    r.mOrd.RemoveAt(i);
                                 }
                             }
                             r.mTotal = r.mOrd.Count;

@@ -330,7 +330,7 @@ namespace ixviro {
                             aefn, false, false, cr, false, false, 0, null, null);
                     obj.cliData = Global.Data.CliData.ESTM_ORDLIST;
 
-                    ((clientImpl)Global.Client).writeUTF8(obj.ToString());
+                    Global.Client.writeUTF8(obj.ToString());
                 }
                 else {
                     lOrdList.Items.Clear();
@@ -351,7 +351,7 @@ namespace ixviro {
                         f, false, false, null, false, false, 0, null, null);
                     obj.cliData = Global.Data.CliData.ESTM_STOREORD;
 
-                    ((clientImpl)Global.Client).writeUTF8(obj.ToString());
+                    Global.Client.writeUTF8(obj.ToString());
                 }
                 else {
                     lOrdList.Items.Clear();

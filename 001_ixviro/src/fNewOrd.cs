@@ -104,7 +104,7 @@ namespace ixviro
                 }
                 // Sending does not close the form; the outcome arrives later as a reply.
                 bnRegOrder data = new bnRegOrder(addrSeq, this.cbTo.Text, regCnt, this.txtToTel.Text, storeSeq, this.chkCard.Checked, price, this.chkPPay.Checked, this.chkPack.Checked, msg, null, null, null, null, null, null, 0L, 0.0, 0.0, 0.0, bOnPay);
-                ((clientImpl) Global.Client).writeUTF8(data.ToString());
+                Global.Client.writeUTF8(data.ToString());
             }
         }
 
@@ -120,7 +120,7 @@ namespace ixviro
                     bnStoreAddr addr = new bnStoreAddr();
                     addr.cliData = Global.Data.CliData.NEWORD;
                     addr.add(item.mSeq);
-                    ((clientImpl) Global.Client).writeUTF8(addr.ToString());
+                    Global.Client.writeUTF8(addr.ToString());
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace ixviro
             DesignHelper.loadHeaderDesign(this, this.Text);
             // Requests the store list; the reply fills cbStore.
             bnStoreList list = new bnStoreList(0, 0, false, "", null);
-            ((clientImpl) Global.Client).writeUTF8(list.ToString());
+            Global.Client.writeUTF8(list.ToString());
         }
 
         /// <summary>

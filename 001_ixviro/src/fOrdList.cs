@@ -798,9 +798,6 @@ namespace ixviro {
                 // WAIT is recomputed from the receipt time on every tick, corrected by the login's
                 // server time offset.
                 o.WAIT = DU.timeDiff(o.REG, Global.Login.TimeDiff);
-                if (o.ASTIME != null && o.ASTIME.Length > 0) {
-                    int elapsed = DU.timeDiff(o.ASTIME, Global.Login.TimeDiff);
-                }
                 // WAIT is in seconds, and the text is only rewritten from one full minute on. WAIT
                 // 59 gives 0 and keeps the previous text, while 60 gives 1 and rewrites it.
                 if ((o.WAIT / 60) > 0) {
@@ -844,7 +841,7 @@ namespace ixviro {
 
         private void requestList(int page) {
             bnOrdList req = ManInfData.INST.getOrdRequest(page, config.User.CPP, mOrdby.col(), mOrdby.dir());
-            ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+            Global.Client.writeUTF8(req.ToString());
         }
 
         /// <summary>
@@ -1529,7 +1526,7 @@ namespace ixviro {
 
         public void doRefresh() {
             bnOrdList req = ManInfData.INST.getOrdRequest(pnPage.getPage(), config.User.CPP, mOrdby.col(), mOrdby.dir());
-            ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+            Global.Client.writeUTF8(req.ToString());
         }
 
         private void fOrdList_Activated(object sender, EventArgs e) {
@@ -1657,7 +1654,7 @@ namespace ixviro {
             if (o != null) {
                 if (MessageBox.Show(gs.mName + " 기사님을 배정하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnGsAssign req = new bnGsAssign(o.SEQ, gs.mSeq, gs.mName);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
@@ -1667,7 +1664,7 @@ namespace ixviro {
             if (o != null) {
                 if (MessageBox.Show("강제배정 취소하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnGsAssignCancel req = new bnGsAssignCancel(o.SEQ, 0, null);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
@@ -1679,62 +1676,57 @@ namespace ixviro {
                 if (MessageBox.Show(o.CRNAME + " 기사님을 " + gs.mName + " 기사님으로 변경하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     // The assignment seq is sent so the reply can be matched with findAssign.
                     bnGsChange req = new bnGsChange(o.ASSEQ, o.SEQ, 0, o.CRNAME, gs.mSeq, gs.mName);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
 
         private void cmiCancelAssign_Click(object sender, EventArgs e) {
-            gsInf gs = (gsInf)((ToolStripItem)sender).Tag;
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("배정취소 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.cancelAssign);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
 
         private void cmiDone_Click(object sender, EventArgs e) {
-            gsInf gs = (gsInf)((ToolStripItem)sender).Tag;
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("완료처리 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.normalDone);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
 
         private void cmiCard_Click(object sender, EventArgs e) {
-            gsInf gs = (gsInf)((ToolStripItem)sender).Tag;
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("카드완료 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.cardDone);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
 
         private void cmiComplete_Click(object sender, EventArgs e) {
-            gsInf gs = (gsInf)((ToolStripItem)sender).Tag;
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("일반완료 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.normalDone);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
 
         private void cmiCancel_Click(object sender, EventArgs e) {
-            gsInf gs = (gsInf)((ToolStripItem)sender).Tag;
             ordInf o = getSelected();
             if (o != null) {
                 if (MessageBox.Show("취소 하시겠습니까 ?", config.Prog.Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
                     bnOrdState req = new bnOrdState(o.SEQ, o.ASSEQ, changeState.cancel);
-                    ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+                    Global.Client.writeUTF8(req.ToString());
                 }
             }
         }
@@ -1854,7 +1846,7 @@ namespace ixviro {
                     tsiState2.SelectedIndex);
 
             bnOrdList req = ManInfData.INST.getOrdRequest(pnPage.getPage(), config.User.CPP, mOrdby.col(), mOrdby.dir());
-            ((nn.cli.clientImpl)Global.Client).writeUTF8(req.ToString());
+            Global.Client.writeUTF8(req.ToString());
         }
 
         /// <summary>
@@ -1876,7 +1868,7 @@ namespace ixviro {
                     gi != null ? gi.mId : "",
                     os
                 );
-            ((nn.cli.clientImpl)Global.Client).writeUTF8(s.ToString());
+            Global.Client.writeUTF8(s.ToString());
         }
 
         #endregion

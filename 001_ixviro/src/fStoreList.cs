@@ -345,9 +345,7 @@ namespace ixviro
         public void doHandle(bn.srv.brData data)
         {
             onHandleRequst d = new onHandleRequst(handleRequest);
-            object[] arg = new object[1];
-            arg[0] = data;
-            Invoke(d, arg);
+            Invoke(d, data);
         }
 
         public void doRefresh()
@@ -700,7 +698,7 @@ namespace ixviro
             // The loop above unchecked and re-enabled chkAddAddr. It is turned back on here
             // because the default-destination option applies only to new registrations. setInfo
             // disables it for edits.
-            chkAddAddr.Enabled = chkAddAddr.Checked = chkAddAddr.Checked = true;
+            chkAddAddr.Enabled = chkAddAddr.Checked = true;
             btnOk.Text = "등록";
             // The id is writable only for a new store. setInfo makes it read-only because an edit
             // is sent under the existing id.
@@ -732,7 +730,6 @@ namespace ixviro
             nmShareDay.Value = 0;
             rdShareEnable.Checked = true;
             rdShareDisable.Checked = false;
-            DateTime now = DateTime.Now;
             dtShareStart.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
             dtShareEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
             chkShareTimeAll.Checked = true;
@@ -818,7 +815,6 @@ namespace ixviro
             // The login id followed by day-of-year, hour, minute and second with no padding. For
             // example day 45 at 09:05:07 appends "45957".
             string receipt = Global.Login.Id + (DateTime.Now.DayOfYear.ToString() +DateTime.Now.Hour.ToString() +  DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString());
-            bool chkPrepay_ = chkPrepay.Checked;
             string addr1 = mTmpAddr1 != null ? mTmpAddr1 : "";
             string addr2 = mTmpAddr2 != null ? mTmpAddr2 : "";
 
@@ -859,7 +855,7 @@ namespace ixviro
                 chkCard.Checked,
                 update,
                 chkAddAddr.Checked,
-                chkPrepay_,
+                chkPrepay.Checked,
                 0,
                 addr1,
                 addr2,
@@ -926,8 +922,6 @@ namespace ixviro
 
         private void btnCharge_Click(object sender, EventArgs e)
         {
-            int money = futil.STR.toInt(txtCharge.Text);
-            
             fPrePay f = new fPrePay();
             f.Store = mStoreSel;
             // Sends only for a non-zero amount and a selected store, and only after the charge
@@ -1009,7 +1003,6 @@ namespace ixviro
         /// </summary>
         private void lStoreList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            nn.com.storeInf s = (nn.com.storeInf)lStoreList.Items[e.Index].Tag;
             if (mStState.ContainsKey(e.Index))
             {
                 e.NewValue = mStState[e.Index] ? CheckState.Checked : CheckState.Unchecked;

@@ -79,8 +79,7 @@ namespace ixviro.gpsType {
         private void selectDone() {
             // With nothing selected, the dialog stays open.
             if (lBuilding.SelectedItems.Count > 0) {
-                aiItem selItem = (aiItem)lBuilding.SelectedItems[0].Tag;
-                mSelected = selItem;
+                mSelected = (aiItem)lBuilding.SelectedItems[0].Tag;
                 DialogResult = DialogResult.OK;
             }
         }

@@ -30,7 +30,7 @@ namespace ixviro.option {
 			// holds it before the send.
 			bnCfg cfg = new bnCfg();
 			cfg.Add(new cfgItem(cfgDefine.Store.KEY_BANKACCOUNT, Global.OfcCfg.BankAccount));
-			((clientImpl)Global.Client).writeUTF8(cfg.ToString());
+			Global.Client.writeUTF8(cfg.ToString());
 		}
 
 		/// 사용되는 모든 리소스를 정리합니다.

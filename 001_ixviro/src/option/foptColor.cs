@@ -635,7 +635,7 @@ namespace ixviro.option {
 			pnAssignCancel.Text = "없음";
 		}
 		private void btnCancel_Click(object sender, System.EventArgs e) {
-			pnCancel.BackColor = mCancel = SystemColors.Control;
+			pnCancel.BackColor = SystemColors.Control;
 			mCancel = Color.Empty;
 			pnCancel.Text = "없음";
 		}
