@@ -2026,7 +2026,7 @@ namespace ixviro {
         /// </summary>
         private void adjustCallManUi() {
             ToolStripButton[] btns = null;
-            ToolStripLabel[] laberls = null;
+            ToolStripLabel[] labels = null;
             if (config.Prog.Header != headerType.BOX) {
                 btns = new ToolStripButton[] {
                     tbnGsList,
@@ -2040,7 +2040,7 @@ namespace ixviro {
                     tbnGpsOv,
                     tbnEstm
                 };
-                laberls = new[] {
+                labels = new[] {
                     tbnRemain
                 };
             } else {
@@ -2056,7 +2056,7 @@ namespace ixviro {
                     tbnGpsOvWn,
                     tbnEstmWn
                 };
-                laberls = new[] {
+                labels = new[] {
                     tbnRemainWn
                 };
             }
@@ -2073,7 +2073,7 @@ namespace ixviro {
                     btn.Visible = false;
                 }
 
-                foreach (var l in laberls) {
+                foreach (var l in labels) {
                     l.Visible = false;
                 }
 

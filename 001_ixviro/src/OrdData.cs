@@ -12,50 +12,50 @@ namespace ixviro
 
         public void recv(bn.srv.brData data)
         {
-            nn.com.ordInf a;
+            nn.com.ordInf ord;
             switch (data.dataType)
             { 
                 // A full list replaces everything held; a null list leaves the list empty.
                 case nn.servKind.fos_ord_list:
-                    bn.srv.brOrdList c=(bn.srv.brOrdList)   data;
+                    bn.srv.brOrdList list = (bn.srv.brOrdList)data;
                     mOrds.Clear();
-                    if(c.mOrd!=null)
-                        foreach (nn.com.ordInf d in c.mOrd)
-                            mOrds.Add(d);
+                    if(list.mOrd!=null)
+                        foreach (nn.com.ordInf item in list.mOrd)
+                            mOrds.Add(item);
                     break;
                 case nn.servKind.fos_neworder:
-                    bn.srv.brNew e =(bn.srv.brNew)data;
+                    bn.srv.brNew added = (bn.srv.brNew)data;
                     // Added without a SEQ check, so a resent new order appears twice and find
                     // returns only the first copy.
-                    mOrds.Add(e.mOrder);
+                    mOrds.Add(added.mOrder);
                     break;
                 case nn.servKind.fos_assign:
-                    bn.srv.brAssign f = (bn.srv.brAssign)data;
+                    bn.srv.brAssign assign = (bn.srv.brAssign)data;
                     // Messages for an order not held are ignored, here and in every case below.
-                    if (null == (a = find(f.mOrder.SEQ))) 
+                    if (null == (ord = find(assign.mOrder.SEQ))) 
                         break;
-                    a.CRNAME = f.mOrder.CRNAME;
-                    a.CRHP = f.mOrder.CRHP;
-                    a.CRNO = f.mOrder.CRNO;
-                    a.ASSEQ = f.mOrder.ASSEQ;
-                    a.STATE = f.mOrder.STATE;
-                    a.ASTIME = f.mOrder.ASTIME;
+                    ord.CRNAME = assign.mOrder.CRNAME;
+                    ord.CRHP = assign.mOrder.CRHP;
+                    ord.CRNO = assign.mOrder.CRNO;
+                    ord.ASSEQ = assign.mOrder.ASSEQ;
+                    ord.STATE = assign.mOrder.STATE;
+                    ord.ASTIME = assign.mOrder.ASTIME;
                     // A fresh assignment clears both alternate courier names.
-                    a.CHCRNAME = null;
-                    a.AQCRNAME = null;
+                    ord.CHCRNAME = null;
+                    ord.AQCRNAME = null;
                     break;
                 case nn.servKind.fos_done:
-                    bn.srv.brDone g = (bn.srv.brDone)data;
-                    if (null == (a = find(g.mOrder.SEQ)))
+                    bn.srv.brDone done = (bn.srv.brDone)data;
+                    if (null == (ord = find(done.mOrder.SEQ)))
                         break;
-                    a.CRNAME = g.mOrder.CRNAME;
-                    a.CRHP = g.mOrder.CRHP;
-                    a.STATE = g.mOrder.STATE;
-                    a.DONETIME = g.mOrder.DONETIME;
+                    ord.CRNAME = done.mOrder.CRNAME;
+                    ord.CRHP = done.mOrder.CRHP;
+                    ord.STATE = done.mOrder.STATE;
+                    ord.DONETIME = done.mOrder.DONETIME;
                     break;
                 case nn.servKind.fos_ordstate:
-                    bn.srv.brOrdState i = (bn.srv.brOrdState)data;
-                    switch (i.mState)
+                    bn.srv.brOrdState state = (bn.srv.brOrdState)data;
+                    switch (state.mState)
                     {
                         case nn.com.changeState.승인:
                             break;
@@ -63,31 +63,31 @@ namespace ixviro
                             break;
                         case nn.com.changeState.진행:
                             // Changes apply only when the server reports success.
-                            if ((i.mResult) && (null != (a = find(i.mOrder))))
+                            if ((state.mResult) && (null != (ord = find(state.mOrder))))
                             {
                                 // Returning to 진행 detaches the courier number, phone and
                                 // assignment sequence, but CRNAME is left as it was.
-                                a.CRNO = 0;
-                                a.CRHP = null;
-                                a.ASSEQ = 0;
-                                a.STATE = nn.com.ordState.delivery;
-                                a.ASTIME = i.mTime;
+                                ord.CRNO = 0;
+                                ord.CRHP = null;
+                                ord.ASSEQ = 0;
+                                ord.STATE = nn.com.ordState.delivery;
+                                ord.ASTIME = state.mTime;
                             }
                             break;
                         case nn.com.changeState.cancel:
                         case nn.com.changeState.cancelLocal:
                         case nn.com.changeState.cancelStore:
-                            if ((i.mResult) && (null != (a = find(i.mOrder))))
+                            if ((state.mResult) && (null != (ord = find(state.mOrder))))
                             {
                                 // Cancelled orders stay in the list, marked DEL, so callers must
                                 // skip them.
-                                a.DEL = true;
-                                a.ASTIME = i.mTime;
-                                a.CRHP = null;
-                                a.ASSEQ = 0;
+                                ord.DEL = true;
+                                ord.ASTIME = state.mTime;
+                                ord.CRHP = null;
+                                ord.ASSEQ = 0;
                                 // The cancel kind is mapped to the matching cancelled order state.
-                                a.STATE = nn.com.changeStateHelper.toCancelOrdState(i.mState);
-                                a.ASTIME = i.mTime;
+                                ord.STATE = nn.com.changeStateHelper.toCancelOrdState(state.mState);
+                                ord.ASTIME = state.mTime;
                             }
                             break;
                         case nn.com.changeState.배차:
@@ -96,9 +96,9 @@ namespace ixviro
                     }
                     break;
                 case nn.servKind.fos_pickup:
-                    bn.srv.brPickup o = (bn.srv.brPickup)data;
-                    if (null != (a = find(o.mOrd)))
-                        a.PICKUPTIME = o.mPickupTime;
+                    bn.srv.brPickup pickup = (bn.srv.brPickup)data;
+                    if (null != (ord = find(pickup.mOrd)))
+                        ord.PICKUPTIME = pickup.mPickupTime;
                     break;
                 case nn.servKind.fos_starorddel:
                 case nn.servKind.fos_star:
@@ -107,9 +107,9 @@ namespace ixviro
         }
         private nn.com.ordInf find(int seq)
         {
-            foreach (nn.com.ordInf a in mOrds)
-                if (a.SEQ == seq)
-                    return a;
+            foreach (nn.com.ordInf ord in mOrds)
+                if (ord.SEQ == seq)
+                    return ord;
             return null;
         }
 
@@ -121,10 +121,10 @@ namespace ixviro
         public bool isCrPickup(int crSeq, out int pickupCount)
         {
             pickupCount = 0;
-            foreach (nn.com.ordInf a in mOrds)
-                if (a.CRNO == crSeq && null != a.PICKUPTIME && a.PICKUPTIME.Length > 0)
-                    if (null == a.DONETIME || a.DONETIME.Length == 0)
-                        if (!a.DEL)
+            foreach (nn.com.ordInf ord in mOrds)
+                if (ord.CRNO == crSeq && null != ord.PICKUPTIME && ord.PICKUPTIME.Length > 0)
+                    if (null == ord.DONETIME || ord.DONETIME.Length == 0)
+                        if (!ord.DEL)
                             pickupCount++;
             return pickupCount > 0;
         }

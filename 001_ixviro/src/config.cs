@@ -70,7 +70,7 @@ namespace ixviro
             Prog.DefaultUpdateNews = get("Prog", "DefaultUpdateNews", Prog.DefaultUpdateNews);
             Prog.HelpUrl = get("Prog", "HelpUrl", Prog.HelpUrl);
             Prog.StatsUrl = get("Prog", "StatsUrl", Prog.StatsUrl);
-            Prog.Timer.mElpasedSec = getInt("Prog", "TimerSec", Prog.Timer.mElpasedSec);
+            Prog.Timer.mElapsedSec = getInt("Prog", "TimerSec", Prog.Timer.mElapsedSec);
             Global.ServerList = get("Server", "ServerList", Global.ServerList);
 
             User.CPP = getInt("User", "CPP", User.CPP);
@@ -100,7 +100,7 @@ namespace ixviro
             public static class Timer
             {
                 /// <summary>Seconds between ticks of the application timer.</summary>
-                public static int mElpasedSec = 1;
+                public static int mElapsedSec = 1;
             }
         }
 

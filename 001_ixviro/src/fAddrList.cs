@@ -56,7 +56,7 @@ namespace ixviro
         private System.Windows.Forms.ColumnHeader columnHeader8;
         private ColOrdInf mOrdby = new ColOrdInf();
 
-        private delegate void onHandleRequst(bn.srv.brData data);
+        private delegate void onHandleRequest(bn.srv.brData data);
 
         public fAddrList()
         {
@@ -214,9 +214,9 @@ namespace ixviro
         /// </summary>
         public void doHandle(bn.srv.brData data)
         {
-            onHandleRequst onHandle = delegate(bn.srv.brData data1)
+            onHandleRequest onHandle = delegate(bn.srv.brData reply)
             {
-                handleRequest(data1);
+                handleRequest(reply);
             };
             // Invoke runs handleRequest on the UI thread and blocks the caller until it finishes,
             // because handleRequest edits list and combo controls.

@@ -24,7 +24,7 @@ namespace ixviro {
         int[] mWebTabs;
         int[] mHalfTabs ;
 
-        delegate void onHandleRequst(brData data);
+        delegate void onHandleRequest(brData data);
 
         private void fEstm_Load(object sender, EventArgs e) {
             DesignHelper.loadHeaderDesign(this);
@@ -64,7 +64,7 @@ namespace ixviro {
                 request(getStart(), getEnd());
         }
 
-        bool isWebReuestSelected() {
+        bool isWebRequestSelected() {
             foreach (int t in mWebTabs) {
                 if (tabEstm.SelectedIndex == t) {
                     return true;
@@ -73,7 +73,7 @@ namespace ixviro {
             return false;
         }
 
-        bool isWebReuest(int idx) {
+        bool isWebRequest(int idx) {
             foreach (int t in mWebTabs) {
                 if (t == idx)
                     return true;
@@ -112,7 +112,7 @@ namespace ixviro {
             Thread t = new Thread(new ParameterizedThreadStart(threadReq));
             t.Start(url);
 
-            if (isWebReuestSelected())
+            if (isWebRequestSelected())
                 requestWeb(tabEstm.SelectedIndex);
         }
 
@@ -145,7 +145,7 @@ namespace ixviro {
             // An answer that comes after the window closed has nowhere to go.
             if (IsDisposed || !IsHandleCreated)
                 return;
-            this.Invoke(new onHandleRequst(handleRequest), data);
+            this.Invoke(new onHandleRequest(handleRequest), data);
         }
 
         enum estmType {
@@ -323,11 +323,11 @@ namespace ixviro {
                     string end = getEnd();
 
                     string cr = i.mId;
-                    string aefn = null;
+                    string store = null;
 
                     bnOrdList obj = new bnOrdList(1
                             , 400, null, start, end,
-                            aefn, false, false, cr, false, false, 0, null, null);
+                            store, false, false, cr, false, false, 0, null, null);
                     obj.cliData = Global.Data.CliData.ESTM_ORDLIST;
 
                     Global.Client.writeUTF8(obj.ToString());
@@ -345,10 +345,10 @@ namespace ixviro {
                 if (i != null) {
                     string start = getStart();
                     string end = getEnd();
-                    string f = i.mId;
+                    string store = i.mId;
 
                     bnOrdList obj = new bnOrdList(1, 400, null, start, end,
-                        f, false, false, null, false, false, 0, null, null);
+                        store, false, false, null, false, false, 0, null, null);
                     obj.cliData = Global.Data.CliData.ESTM_STOREORD;
 
                     Global.Client.writeUTF8(obj.ToString());
@@ -425,18 +425,18 @@ namespace ixviro {
                 if (path != null && path.Length > 0) {
                     string s = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path));
                     string gs = s + "_기사통계.xls";
-                    ListViewExcel ee = new ListViewExcel(gs, lGsEstm);
-                    ee.save();
+                    ListViewExcel gsExcel = new ListViewExcel(gs, lGsEstm);
+                    gsExcel.save();
 
-                    ListViewExcel ee1 = new ListViewExcel( s + "_상점통계.xls", lStoreEstm);
-                    ee1.save();
+                    ListViewExcel storeExcel = new ListViewExcel( s + "_상점통계.xls", lStoreEstm);
+                    storeExcel.save();
 
-                    ListViewExcel ee2 = new ListViewExcel(s + "_지사지점.xls", lOffice);
-                    ee2.save();
+                    ListViewExcel officeExcel = new ListViewExcel(s + "_지사지점.xls", lOffice);
+                    officeExcel.save();
 
                     if (lOrdList.Items.Count > 0) {
-                        ListViewExcel ee3 = new ListViewExcel(s + "_콜목록.xls", lOrdList);
-                        ee3.save();
+                        ListViewExcel ordExcel = new ListViewExcel(s + "_콜목록.xls", lOrdList);
+                        ordExcel.save();
                     }
 
                     if (File.Exists(gs)) {

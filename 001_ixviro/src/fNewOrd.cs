@@ -264,16 +264,16 @@ namespace ixviro
                 case bnType.STOREADDR:
                 {
                     brStoreAddr addr = (brStoreAddr) data;
-                    storeAddr addr2 = null;
+                    storeAddr item = null;
                     this.cbTo.Items.Clear();
                     this.mAddrList.Clear();
                     for (int i = 0; i < addr.mAddr.Count; i++)
                     {
-                        addr2 = addr.mAddr[i];
+                        item = addr.mAddr[i];
                         // Items.Add returns the new item's index, and after Clear these run
                         // 0..n-1, matching the mAddrList keys.
-                        int num2 = this.cbTo.Items.Add(addr2.mName);
-                        this.mAddrList[num2] = addr2;
+                        int index = this.cbTo.Items.Add(item.mName);
+                        this.mAddrList[index] = item;
                     }
                     // Clears the selection so an index from the previous store's addresses is not
                     // carried over.

@@ -1128,20 +1128,20 @@ namespace ixviro {
                     }
                     break;
                 case CmdType.SB_GSASSIGN_BR:
-                    brGsAssign grGsAssign = (brGsAssign)data;
-                    MyListViewItem liGsAssign = findOrder(grGsAssign.mSeq);
+                    brGsAssign gsAssign = (brGsAssign)data;
+                    MyListViewItem liGsAssign = findOrder(gsAssign.mSeq);
                     if (liGsAssign != null) {
-                        fMsgBox.Show(grGsAssign.mMsg, config.Prog.Name);
-                        if (grGsAssign.mResult) {
+                        fMsgBox.Show(gsAssign.mMsg, config.Prog.Name);
+                        if (gsAssign.mResult) {
                             ordInf o = (ordInf)liGsAssign.Tag;
                             // A forced-assign reply is only applied while the order has no
                             // assignment, so a real assignment that arrived first is not
                             // overwritten.
                             if (o != null && o.ASSEQ <= 0) {
-                                o.AQCRNAME = grGsAssign.mCrName;
-                                o.mCrOfcSeq = grGsAssign.mOfcSeq;
-                                o.mCrOfcName = grGsAssign.mOfcName;
-                                liGsAssign.SubItems[Cols.CRNAME].Text = grGsAssign.mCrName != null ? grGsAssign.mCrName : "";
+                                o.AQCRNAME = gsAssign.mCrName;
+                                o.mCrOfcSeq = gsAssign.mOfcSeq;
+                                o.mCrOfcName = gsAssign.mOfcName;
+                                liGsAssign.SubItems[Cols.CRNAME].Text = gsAssign.mCrName != null ? gsAssign.mCrName : "";
                                 liGsAssign.SubItems[Cols.CRNAME].BackColor = config.User.Color.GsAssign;
                             }
                             updateCrAssign();
@@ -1299,23 +1299,23 @@ namespace ixviro {
                 // Charge and price are stored, but only the state column is redrawn.
                 case CmdType.SB_GSTPAY:
                     brGstPay gstPay = (brGstPay)data;
-                    MyListViewItem li1 = findOrder(gstPay.Ord);
-                    if (li1 == null) {
+                    MyListViewItem liGstPay = findOrder(gstPay.Ord);
+                    if (liGstPay == null) {
                         break;
                     }
-                    ordInf o1 = (ordInf)li1.Tag;
-                    o1.CHARGE = gstPay.Stat;
-                    o1.PRICE = gstPay.Price;
-                    li1.SubItems[Cols.STATE].Text = nn.com.ordStateHelper.desc(o1);
+                    ordInf gstOrd = (ordInf)liGstPay.Tag;
+                    gstOrd.CHARGE = gstPay.Stat;
+                    gstOrd.PRICE = gstPay.Price;
+                    liGstPay.SubItems[Cols.STATE].Text = nn.com.ordStateHelper.desc(gstOrd);
                     break;
                 case CmdType.SB_HIDE:
                     break;
                 case CmdType.SB_PICKUP: {
-                        brPickup data1 = (brPickup)data;
-                        MyListViewItem li = findOrder(data1.mOrd);
+                        brPickup pickup = (brPickup)data;
+                        MyListViewItem li = findOrder(pickup.mOrd);
                         if (li != null) {
                             ordInf o = (ordInf)li.Tag;
-                            o.PICKUPTIME = data1.mPickupTime;
+                            o.PICKUPTIME = pickup.mPickupTime;
                             li.SubItems[Cols.PICK].Text = DU.ListDate(o.PICKUPTIME);
                             li.SubItems[Cols.ASTIME].Text = DU.ListDate(o.ASTIME) + assignElapsed(o);
                             Global.Util.Sound.playAlarm();

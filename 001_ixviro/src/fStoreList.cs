@@ -119,7 +119,7 @@ namespace ixviro
             else return nn.com.officeStateHelper.desc(s.mDelayState);
         }
 
-        private delegate void onHandleRequst(bn.srv.brData data);
+        private delegate void onHandleRequest(bn.srv.brData data);
         private void handleRequest(bn.srv.brData data)
         {
             switch (data.dataType)
@@ -344,7 +344,7 @@ namespace ixviro
         /// </summary>
         public void doHandle(bn.srv.brData data)
         {
-            onHandleRequst d = new onHandleRequst(handleRequest);
+            onHandleRequest d = new onHandleRequest(handleRequest);
             Invoke(d, data);
         }
 
@@ -1369,14 +1369,14 @@ namespace ixviro
             dlg.Filter = "액셀파일 (*.xls)|*.xls|모든파일 (*.*)|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string url = dlg.FileName;
+                string fileName = dlg.FileName;
                 // Exports the rows currently in lStoreList, which is one page of results.
-                nn.util.ListViewExcel le = new nn.util.ListViewExcel(url, lStoreList);
-                le.save();
+                nn.util.ListViewExcel excel = new nn.util.ListViewExcel(fileName, lStoreList);
+                excel.save();
                 // Explorer opens with the file selected only if it was written.
-                if (System.IO.File.Exists(url))
+                if (System.IO.File.Exists(fileName))
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", "/select, \"" + url + "\"");
+                    System.Diagnostics.Process.Start("explorer.exe", "/select, \"" + fileName + "\"");
                 }
             }
         }

@@ -86,7 +86,7 @@ namespace ixviro
         {
             public static void init()
             {
-                Timer.start(config.Prog.Timer.mElpasedSec);
+                Timer.start(config.Prog.Timer.mElapsedSec);
             }
 
             public static futil.TimerHelper Timer = new futil.TimerHelper();
@@ -231,23 +231,23 @@ namespace ixviro
                 {
                     if (list != null && list.mOrd != null)
                     {
-                        foreach (ordInf ofc in list.mOrd)
+                        foreach (ordInf ord in list.mOrd)
                         {
                             ++Total;
 
-                            if (ofc.CHARGE == payState.card && ofc.DEL != true)
+                            if (ord.CHARGE == payState.card && ord.DEL != true)
                             {
                                 ++Card;
                             }
-                            if (ofc.DEL == true)
+                            if (ord.DEL == true)
                             {
                                 ++Cancel;
                             }
-                            else if (ofc.DONETIME != null && ofc.DONETIME.Length > 0)
+                            else if (ord.DONETIME != null && ord.DONETIME.Length > 0)
                             {
                                 ++Done;
                             }
-                            else if (ofc.CRNAME != null && ofc.CRNAME.Length > 0)
+                            else if (ord.CRNAME != null && ord.CRNAME.Length > 0)
                             {
                                 ++Assign;
                             }

@@ -7,7 +7,7 @@ namespace ixviro.gpsType {
     public partial class fSelBuilding : Form {
 
         nn.com.gpsAddr mSelDong = null;
-        aiService      mAiSerivce = new aiService();
+        aiService      mAiService = new aiService();
         aiItem mSelected = null;
         Cursor mCursor = null;
         public fSelBuilding() {
@@ -48,7 +48,7 @@ namespace ixviro.gpsType {
                 // Every initial-letter button shares this handler. The query is the button's Tag,
                 // not its Text: ㄱ sends "가", A~Z sends "A" and 0~9 sends "0".
                 string        qry = (string)btn.Tag;
-                aiResult      aiR = mAiSerivce.jfindWithOfc(mSelDong.mSido, mSelDong.mGugun, mSelDong.mDong, qry, Global.Login.Id);
+                aiResult      aiR = mAiService.jfindWithOfc(mSelDong.mSido, mSelDong.mGugun, mSelDong.mDong, qry, Global.Login.Id);
                 if (aiR != null && aiR.mCount > 0) {
                     for (int ii = 0; ii < aiR.mResult.Count; ii++) {
                         ListViewItem lvWork = new ListViewItem(aiR.mResult[ii].mBuilding);
