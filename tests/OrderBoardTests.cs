@@ -254,7 +254,7 @@ public class OrderBoardTests : IDisposable
     internal static void Export(Form f, string handler, string file)
     {
         string dir = Environment.CurrentDirectory;
-        Environment.CurrentDirectory = Path.Combine(Global.ExecDir, "..", "..", "..", "..", "001_ixviro", "bin", Path.GetFileName(Path.GetDirectoryName(Global.ExecDir)), "net48");
+        Environment.CurrentDirectory = Path.Combine(Global.ExecDir, "..", "..", "..", "..", "ixviro", "bin", Path.GetFileName(Path.GetDirectoryName(Global.ExecDir)), "net48");
         try { SessionTests.Answering(() => Call(f, handler, null, EventArgs.Empty), d => SaveAs(d, file)); }
         finally { Environment.CurrentDirectory = dir; }
     }
